@@ -1,0 +1,41 @@
+using System;
+using QuaneniaSoftware.Products.Windows.Design.Models;
+using Microsoft.Windows.Design.Metadata;
+using Microsoft.Windows.Design.Model;
+
+namespace QuaneniaSoftware.Products.Editors.Design.Models {
+	/// <summary>
+	/// Provides information about the CountryComboBox class that is bound to a ModelItem.
+	/// </summary>
+	public class CountryComboBoxModel : ComboBoxModel {
+
+		/// <summary>
+		/// Gets a model for an item.
+		/// </summary>
+		/// <param name="item">A ModelItem that this object is based on.</param>
+		/// <returns>The singleton object associated with the item.</returns>
+		public static CountryComboBoxModel For(ModelItem item) {
+			// The lambda gives the inherited helper access to the protected constructor. This
+			// class declares no property models of its own. Only its type identifier and this
+			// factory set it apart from ComboBoxModel, and a subclass without its own For would
+			// get a CountryComboBoxModel.
+			return For(item, i => new CountryComboBoxModel(i));
+		}
+
+		/// <summary>
+		/// The type on the current platform this design-time type is associated with.
+		/// </summary>
+		public static Type PlatformType { get; set; }
+
+		/// <summary>
+		/// The type identifier associated with this model.
+		/// </summary>
+		public static readonly TypeIdentifier Type = new TypeIdentifier("http://schemas.quaneniasoftware.com/winfx/xaml/editors", "CountryComboBox");
+
+		/// <summary>
+		/// Initializes a new instance of the <see cref="CountryComboBoxModel"/> class.
+		/// </summary>
+		/// <param name="item">The model item associated with this model.</param>
+		protected CountryComboBoxModel(ModelItem item) : base(item) { }
+	}
+}

@@ -1,0 +1,71 @@
+using QuaneniaSoftware.Products.Windows.Design.Models;
+using Microsoft.Windows.Design;
+using Microsoft.Windows.Design.Metadata;
+using Microsoft.Windows.Design.Model;
+using System;
+using System.ComponentModel;
+using System.Diagnostics.CodeAnalysis;
+
+namespace QuaneniaSoftware.Products.Bars.Design.Models {
+  /// <summary>
+	/// Represents a custom <see cref="ModelBase"/> for <c>RibbonControlGroupPanel</c>.
+	/// </summary>
+	public class RibbonControlGroupPanelModel : PanelModel {
+
+		/// <summary>
+		/// Specifies the platform type.
+		/// </summary>
+		public static Type PlatformType { get; set; }
+
+		/// <summary>
+		/// Specifies type identification information for the model.
+		/// </summary>
+		public static readonly TypeIdentifier Type = new TypeIdentifier(@"http://schemas.quaneniasoftware.com/winfx/xaml/bars", @"RibbonControlGroupPanel");
+
+		/// <summary>
+		/// Initializes a new instance of the <see cref="RibbonControlGroupPanelModel"/> class.
+		/// </summary>
+		/// <param name="item">The <see cref="ModelItem"/> that the model is based on.</param>
+		protected RibbonControlGroupPanelModel(ModelItem item) : base(item) { }
+
+		/// <summary>
+		/// Gets an instance of <see cref="RibbonControlGroupPanelModel"/> for the specified <see cref="ModelItem"/>.
+		/// </summary>
+		/// <param name="item">The model item to return the model for.</param>
+		/// <returns>An instances of <see cref="RibbonControlGroupPanelModel"/>.</returns>
+		public static RibbonControlGroupPanelModel For(ModelItem item) {
+			// The lambda lets the shared helper call the protected constructor. The cast throws
+			// InvalidCastException if the helper returns another model type.
+			return (RibbonControlGroupPanelModel)For<RibbonControlGroupPanelModel>(item, i => new RibbonControlGroupPanelModel(i));
+		}
+
+		/// <summary>
+		/// Provides a collection of custom attributes that can be used to extend the design experience for the type.
+		/// </summary>
+		[SuppressMessage("Microsoft.Performance", "CA1819:PropertiesShouldNotReturnArrays")]
+		public static Attribute[] TypeAttributes {
+			get {
+				// Each access builds a new array, and ToolboxBrowsableAttribute(false) keeps
+				// RibbonControlGroupPanel out of the toolbox.
+				return new Attribute[] {
+					new ToolboxBrowsableAttribute(false)
+				};
+			}
+		}
+
+		/// <summary>
+		/// Gets a <see cref="PropertyModel"/> that represents the <see cref="RibbonControlGroupPanel.Orientation"/> property.
+		/// </summary>
+		public static PropertyModel OrientationProperty {
+			get {
+				// Orientation is the only property described here, and its text marks it
+				// read-only. The name string must match the runtime member exactly.
+				return new PropertyModel(Type, "Orientation",
+          new CategoryAttribute(CommonPropertiesCategoryName),
+					new DescriptionAttribute("Gets the orientation of the control.")
+				);
+			}
+		}
+
+	}
+}

@@ -1,0 +1,25 @@
+namespace QuaneniaSoftware.Products.Ribbon.Design {
+	using System.Windows;
+	using System.Windows.Controls;
+	using Microsoft.Windows.Design.Model;
+	using Microsoft.Windows.Design.Metadata;
+	using QuaneniaSoftware.Products.Windows.Design;
+	using QuaneniaSoftware.Products.Ribbon.Design.Properties;
+	using QuaneniaSoftware.Windows.Controls.Ribbon.Controls;
+
+	/// <summary>
+	/// Shows the Backstage task pane. It keeps the base move task, so it adds no drag limits of its
+	/// own.
+	/// </summary>
+	internal class BackstageAdornerProvider : PrimarySelectionAdornerProviderBase {
+
+		public BackstageAdornerProvider()
+			: base("Backstage Tasks") {
+		}
+
+		protected override TaskPane CreateTaskPane(ModelItem item) {
+			return new BackstageTaskPane(this.Context, item);
+		}
+		
+	}
+}

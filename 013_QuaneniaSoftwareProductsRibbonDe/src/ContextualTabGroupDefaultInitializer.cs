@@ -1,0 +1,32 @@
+namespace QuaneniaSoftware.Products.Ribbon.Design
+{
+	using Microsoft.Windows.Design.Model;
+	using System;
+	using QuaneniaSoftware.Windows.Controls.Ribbon.UI;
+
+	/// <summary>Initializes default values for the ContextualTabGroup.</summary>
+	internal class ContextualTabGroupDefaultInitializer : DefaultInitializer
+	{
+		/// <summary>
+		/// When overridden in a derived class, pre-initializes the default state for the specified <see cref="T:Microsoft.Windows.Design.Model.ModelItem" />.
+		/// </summary>
+		/// <param name="item">The <see cref="T:Microsoft.Windows.Design.Model.ModelItem" /> for which to get the default values. </param>
+		public override void InitializeDefaults(ModelItem item) {
+			// A null item is rejected before editing. The label is set through the literal
+			// property name "Label", not a dependency property field, so the control must expose a
+			// property with exactly that name.
+			if (item == null)
+				throw new ArgumentNullException("item");
+
+			// Start a new editing scope around our property initializations
+			using (ModelEditingScope editingScope = item.BeginEdit()) {
+
+				// Set initial label
+				item.Properties["Label"].SetValue("New Tab Group");
+
+				// Commit all values initialized to the model
+				editingScope.Complete();
+			}
+		}
+	}
+}

@@ -1,0 +1,8 @@
+namespace QuaneniaSoftware.Windows.Controls.Editors.Interop.PropertyGrid.PropertyEditors {
+
+	/// <summary>
+	/// Represents an editor for modifying a non-nullable <see cref="double"/> type property.
+	/// </summary>
+	public class DoublePropertyEditor : NullableDoublePropertyEditor {
+	}
+}

@@ -1,0 +1,18 @@
+using Microsoft.Windows.Design.Model;
+using QuaneniaSoftware.Products.Windows.Design;
+using QuaneniaSoftware.Windows.Controls.Docking;
+
+namespace QuaneniaSoftware.Products.Docking.Design {
+	
+	/// <summary>
+	/// Represents properties related to adapting the parent layout.
+	/// </summary>
+	internal class DockingWindowParentAdapter : ContentControlParentAdapter<DockingWindow> {
+	
+	/// <summary>
+	/// Initializes a new instance of the <see cref="DockingWindowParentAdapter"/> class.
+	/// </summary>
+	public DockingWindowParentAdapter() : base() {
+	}
+}
+}

@@ -1,0 +1,57 @@
+using System;
+using System.Diagnostics.CodeAnalysis;
+using QuaneniaSoftware.Products.Windows.Design.Models;
+using Microsoft.Windows.Design;
+using Microsoft.Windows.Design.Metadata;
+using Microsoft.Windows.Design.Model;
+
+namespace QuaneniaSoftware.Products.Docking.Design.Models
+{
+    /// <summary>
+    /// Represents the design-time model of the <see cref="DockGuideInnerBottom"/> class.
+    /// </summary>
+    /// <admin />
+    public class DockGuideInnerBottomModel : DockGuideBaseModel
+    {
+        /// <summary>
+        /// Identifies the type.
+        /// </summary>
+        public static readonly TypeIdentifier Type = new TypeIdentifier("http://schemas.quaneniasoftware.com/winfx/xaml/docking", "DockGuideInnerBottom");
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="DockGuideInnerBottomModel"/> class as a wrapper around a <see cref="ModelItem"/> instance.
+        /// </summary>
+        /// <param name="item">A <c>ModelItem</c> representing a <see cref="DockGuideInnerBottom"/> instance.</param>
+        protected DockGuideInnerBottomModel(ModelItem item) : base(item) {}
+
+        /// <summary>
+        /// Gets a <see cref="DockGuideInnerBottomModel"/> wrapper around a <see cref="ModelItem"/> instance that represents an instance of this type.
+        /// </summary>
+        /// <param name="item">A <c>ModelItem</c> representing a <see cref="DockGuideInnerBottom"/> instance.</param>
+        /// <returns>A <c>DockGuideInnerBottomModel</c> associated with the <c>ModelItem</c>.</returns>
+        public static new DockGuideInnerBottomModel For(ModelItem item) {
+            // The factory lambda calls the protected constructor and always returns this exact
+            // class. DockGuideBaseModel.For is hidden here, not overridden, so the call-site class
+            // chooses the wrapper.
+            return ModelBase.For<DockGuideInnerBottomModel>(item, i => new DockGuideInnerBottomModel(i));
+        }
+
+        /// <summary>
+        /// Gets or sets the platform type of the model.
+        /// </summary>
+        /// <value>An optional type to use instead of the actual Wpf type derived from <see cref="ModelBase"/>.</value>
+        public static new Type PlatformType { get; set; }
+
+        /// <summary>
+        /// Gets an array containing a <see cref="ToolboxBrowsableAttribute"/>.
+        /// </summary>
+        [SuppressMessage("Microsoft.Performance", "CA1819:PropertiesShouldNotReturnArrays")]
+        new public static Attribute[] TypeAttributes {
+            get {
+                // ToolboxBrowsableAttribute(false) keeps this guide off the toolbox. The array is
+                // new on every read.
+                return new Attribute[] { new ToolboxBrowsableAttribute(false) };
+            }
+        }
+    }
+}

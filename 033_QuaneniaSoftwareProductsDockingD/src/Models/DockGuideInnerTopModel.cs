@@ -1,0 +1,57 @@
+using System;
+using System.Diagnostics.CodeAnalysis;
+using QuaneniaSoftware.Products.Windows.Design.Models;
+using Microsoft.Windows.Design;
+using Microsoft.Windows.Design.Metadata;
+using Microsoft.Windows.Design.Model;
+
+namespace QuaneniaSoftware.Products.Docking.Design.Models
+{
+    /// <summary>
+    /// Represents the design-time model of the <see cref="DockGuideInnerTop"/> class.
+    /// </summary>
+    /// <admin />
+    public class DockGuideInnerTopModel : DockGuideBaseModel
+    {
+        /// <summary>
+        /// Identifies the type.
+        /// </summary>
+        public static readonly TypeIdentifier Type = new TypeIdentifier("http://schemas.quaneniasoftware.com/winfx/xaml/docking", "DockGuideInnerTop");
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="DockGuideInnerTopModel"/> class as a wrapper around a <see cref="ModelItem"/> instance.
+        /// </summary>
+        /// <param name="item">A <c>ModelItem</c> representing a <see cref="DockGuideInnerTop"/> instance.</param>
+        protected DockGuideInnerTopModel(ModelItem item) : base(item) {}
+
+        /// <summary>
+        /// Gets a <see cref="DockGuideInnerTopModel"/> wrapper around a <see cref="ModelItem"/> instance that represents an instance of this type.
+        /// </summary>
+        /// <param name="item">A <c>ModelItem</c> representing a <see cref="DockGuideInnerTop"/> instance.</param>
+        /// <returns>A <c>DockGuideInnerTopModel</c> associated with the <c>ModelItem</c>.</returns>
+        public static new DockGuideInnerTopModel For(ModelItem item) {
+            // The lambda reaches the protected constructor and always yields this exact class.
+            // DockGuideBaseModel.For is hidden rather than overridden, so it would build the base
+            // wrapper instead.
+            return ModelBase.For<DockGuideInnerTopModel>(item, i => new DockGuideInnerTopModel(i));
+        }
+
+        /// <summary>
+        /// Gets or sets the platform type of the model.
+        /// </summary>
+        /// <value>An optional type to use instead of the actual Wpf type derived from <see cref="ModelBase"/>.</value>
+        public static new Type PlatformType { get; set; }
+
+        /// <summary>
+        /// Gets an array containing a <see cref="ToolboxBrowsableAttribute"/>.
+        /// </summary>
+        [SuppressMessage("Microsoft.Performance", "CA1819:PropertiesShouldNotReturnArrays")]
+        new public static Attribute[] TypeAttributes {
+            get {
+                // ToolboxBrowsableAttribute(false) hides this guide from the toolbox. The array is
+                // rebuilt on every read, so caller edits stay local.
+                return new Attribute[] { new ToolboxBrowsableAttribute(false) };
+            }
+        }
+    }
+}

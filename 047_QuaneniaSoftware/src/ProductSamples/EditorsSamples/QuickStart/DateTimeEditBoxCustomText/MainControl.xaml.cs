@@ -1,0 +1,12 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media.Animation;
+using QuaneniaSoftware.Windows.Controls.Editors;
+
+namespace QuaneniaSoftware.ProductSamples.EditorsSamples.QuickStart.DateTimeEditBoxCustomText {
+	/// <summary>
+	/// Main control for the sample.
+	/// </summary>
+	public partial class MainControl : UserControl {
+	}
+}

@@ -1,0 +1,33 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Ink;
+using System.Windows.Media.Animation;
+using QuaneniaSoftware.ProductSamples.MicroChartsSamples.Common;
+using QuaneniaSoftware.SampleBrowser;
+
+namespace QuaneniaSoftware.ProductSamples.MicroChartsSamples.ChartTypes.Scatter {
+	/// <summary>
+	/// Interaction logic for MainControl.xaml
+	/// </summary>
+	public partial class MainControl : ProductItemControl {
+
+		public MainControl() {
+			InitializeComponent();
+
+			// Set a new DataContext to prevent the parent DataContext from providing the DataContext
+			SalesDataGenerator dataContext = new SalesDataGenerator();
+			// Must follow InitializeComponent, which fills the combo box. If the first item is not
+			// a SalesDataOptions, Options is null and no points are generated.
+			dataContext.Options = optionsComboBox.Items[0] as SalesDataOptions;
+			this.DataContext = dataContext;
+		}
+
+		/// <summary>
+		/// Regenerates the data sets.
+		/// </summary>
+		private void OnRegenerateDataButtonClick(object sender, RoutedEventArgs e) {
+			((SalesDataGenerator)this.DataContext).RegenerateDataSets();
+		}
+	}
+
+}

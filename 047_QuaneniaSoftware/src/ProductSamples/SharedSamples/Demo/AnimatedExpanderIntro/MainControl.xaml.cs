@@ -1,0 +1,11 @@
+using System.Windows;
+using System.Windows.Controls;
+using QuaneniaSoftware.Windows;
+
+namespace QuaneniaSoftware.ProductSamples.SharedSamples.Demo.AnimatedExpanderIntro {
+	/// <summary>
+	/// Main control for the sample.
+	/// </summary>
+	public partial class MainControl : UserControl {
+	}
+}
