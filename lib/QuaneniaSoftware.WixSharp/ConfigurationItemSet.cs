@@ -1,0 +1,20 @@
+// Stand-in for the setup library's item set, which this repository lacks: only the members the Setup app uses.
+namespace QuaneniaSoftware.WixSharp {
+
+	/// <summary>
+	/// A named set over configuration items; an inverted set stands for the items not being selected.
+	/// </summary>
+	public class ConfigurationItemSet {
+
+		public ConfigurationItemSet(string id, System.Collections.Generic.IEnumerable<ConfigurationItem> items) {
+			this.Id = id;
+			this.Items = items;
+		}
+
+		public string Id { get; }
+
+		public bool IsInverted { get; set; }
+
+		public System.Collections.Generic.IEnumerable<ConfigurationItem> Items { get; }
+	}
+}
