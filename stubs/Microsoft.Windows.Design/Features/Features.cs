@@ -1,0 +1,90 @@
+// Stand-in for the older Visual Studio designer API (Microsoft.Windows.Design.Features), which no registry serves: only the members its callers use.
+using System;
+
+namespace Microsoft.Windows.Design.Features {
+
+	/// <summary>Base of every designer extension that FeatureAttribute names.</summary>
+	public abstract class FeatureProvider {
+	}
+
+	/// <summary>Names a feature provider the designer creates for the attributed type.</summary>
+	[AttributeUsage(AttributeTargets.Class | AttributeTargets.Interface, AllowMultiple = true)]
+	public sealed class FeatureAttribute : Attribute {
+		public FeatureAttribute(Type featureProviderType) {
+			if (featureProviderType == null) throw new ArgumentNullException("featureProviderType");
+			if (!typeof(FeatureProvider).IsAssignableFrom(featureProviderType))
+				throw new ArgumentException("The type is not a FeatureProvider.", "featureProviderType");
+			this.FeatureProviderType = featureProviderType;
+		}
+
+		public Type FeatureProviderType { get; private set; }
+
+		public override object TypeId {
+			get { return this.FeatureProviderType; }
+		}
+	}
+
+	/// <summary>Names the FeatureConnector that manages the attributed feature provider.</summary>
+	[AttributeUsage(AttributeTargets.Class, AllowMultiple = false)]
+	public sealed class FeatureConnectorAttribute : Attribute {
+		public FeatureConnectorAttribute(Type featureConnectorType) {
+			if (featureConnectorType == null) throw new ArgumentNullException("featureConnectorType");
+			this.FeatureConnectorType = featureConnectorType;
+		}
+
+		public Type FeatureConnectorType { get; private set; }
+	}
+
+	/// <summary>Says the feature needs a context item of the given type.</summary>
+	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
+	public sealed class RequiresContextItemAttribute : Attribute {
+		public RequiresContextItemAttribute(Type contextItemType) {
+			if (contextItemType == null) throw new ArgumentNullException("contextItemType");
+			this.ContextItemType = contextItemType;
+		}
+
+		public Type ContextItemType { get; private set; }
+
+		public override object TypeId {
+			get { return this.ContextItemType; }
+		}
+	}
+
+	/// <summary>Creates feature connectors and providers for an editing context.</summary>
+	public class FeatureManager {
+		public FeatureManager(EditingContext context) {
+			if (context == null) throw new ArgumentNullException("context");
+			this.Context = context;
+		}
+
+		public EditingContext Context { get; private set; }
+
+		/// <summary>Creates the feature providers of the given type.</summary>
+		public object CreateFeatureProvider(Type featureProviderType) {
+			if (featureProviderType == null) throw new ArgumentNullException("featureProviderType");
+			return Activator.CreateInstance(featureProviderType, true);
+		}
+	}
+
+	/// <summary>Manages feature providers of type T for the life of an editing context.</summary>
+	public abstract class FeatureConnector<TFeatureProviderType> : IDisposable where TFeatureProviderType : FeatureProvider {
+		protected FeatureConnector(FeatureManager manager) {
+			if (manager == null) throw new ArgumentNullException("manager");
+			this.Manager = manager;
+		}
+
+		protected EditingContext Context {
+			get { return this.Manager.Context; }
+		}
+
+		protected FeatureManager Manager { get; private set; }
+
+		public void Dispose() {
+			this.Dispose(true);
+			GC.SuppressFinalize(this);
+		}
+
+		protected virtual void Dispose(bool disposing) {
+		}
+	}
+}
