@@ -1,0 +1,11 @@
+// Stand-in for the text framework's lexer and token interfaces, which this repository lacks: only the members their callers use.
+namespace QuaneniaSoftware.Text.Lexing {
+
+	/// <summary>Splits text into tokens.</summary>
+	public interface ILexer {
+	}
+
+	/// <summary>A token that a lexer produced.</summary>
+	public interface IToken {
+	}
+}

@@ -1,0 +1,26 @@
+// Stand-in for the text framework's tagging interfaces, which this repository lacks: the types generated language code names.
+namespace QuaneniaSoftware.Text.Tagging {
+
+	/// <summary>Data attached to a range of text.</summary>
+	public interface ITag {
+	}
+
+	/// <summary>A tag that carries a token.</summary>
+	public interface ITokenTag : ITag {
+	}
+
+	/// <summary>Supplies tags of type <typeparamref name="T"/>.</summary>
+	public interface ITagger<T> where T : ITag {
+	}
+
+	/// <summary>Creates taggers for a document.</summary>
+	public interface ICodeDocumentTaggerProvider {
+	}
+
+	namespace Implementation {
+
+		/// <summary>A tagger that tags each token of a document.</summary>
+		public class TokenTagger : ITagger<ITokenTag> {
+		}
+	}
+}
