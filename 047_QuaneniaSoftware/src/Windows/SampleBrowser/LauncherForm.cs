@@ -444,7 +444,9 @@ namespace QuaneniaSoftware.Windows.SampleBrowser {
 		    // 
 		    // productFamilyImageList
 		    // 
-		    this.productFamilyImageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("productFamilyImageList.ImageStream")));
+		    // Mono cannot write an ImageListStreamer, so the five 32x32 images are read from one strip.
+		    this.productFamilyImageList.ImageSize = new System.Drawing.Size(32, 32);
+		    this.productFamilyImageList.Images.AddStrip(((System.Drawing.Image)(resources.GetObject("productFamilyImageList.ImageStrip"))));
 		    this.productFamilyImageList.TransparentColor = System.Drawing.Color.Transparent;
 		    this.productFamilyImageList.Images.SetKeyName(0, "ProductBars32.png");
 		    this.productFamilyImageList.Images.SetKeyName(1, "ProductDocking32.png");
