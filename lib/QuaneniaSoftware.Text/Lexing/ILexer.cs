@@ -7,5 +7,13 @@ namespace QuaneniaSoftware.Text.Lexing {
 
 	/// <summary>A token that a lexer produced.</summary>
 	public interface IToken {
+		int EndOffset { get; }
+		TextPosition EndPosition { get; }
+		int Id { get; }
+		int Length { get; }
+		int LexicalStateId { get; }
+		int StartOffset { get; }
+		TextPosition StartPosition { get; }
+		TextRange TextRange { get; }
 	}
 }

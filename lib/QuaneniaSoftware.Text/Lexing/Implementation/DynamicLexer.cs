@@ -32,10 +32,10 @@ namespace QuaneniaSoftware.Text.Lexing.Implementation {
 	}
 
 	/// <summary>The base of a class listing a language's token ids.</summary>
-	public abstract class TokenIdProviderBase {
+	public abstract class TokenIdProviderBase : IdProviderBase, ITokenIdProvider {
 	}
 
 	/// <summary>The base of a class listing a language's lexical state ids.</summary>
-	public abstract class LexicalStateIdProviderBase {
+	public abstract class LexicalStateIdProviderBase : IdProviderBase, ILexicalStateIdProvider {
 	}
 }

@@ -1,0 +1,39 @@
+// Stand-in for the text framework's line/character positions, which this repository lacks: only the members its callers use.
+using System;
+
+namespace QuaneniaSoftware.Text {
+
+	/// <summary>A zero-based line and character position.</summary>
+	public struct TextPosition : IEquatable<TextPosition> {
+
+		public TextPosition(int line, int character) {
+			this.Line = line;
+			this.Character = character;
+		}
+
+		public int Line { get; }
+		public int Character { get; }
+
+		public bool Equals(TextPosition other) { return (Line == other.Line) && (Character == other.Character); }
+		public override bool Equals(object obj) { return (obj is TextPosition) && Equals((TextPosition)obj); }
+		public override int GetHashCode() { return (Line << 16) ^ Character; }
+		public static bool operator ==(TextPosition left, TextPosition right) { return left.Equals(right); }
+		public static bool operator !=(TextPosition left, TextPosition right) { return !left.Equals(right); }
+		public override string ToString() { return "(" + Line + "," + Character + ")"; }
+	}
+
+	/// <summary>A range between two positions.</summary>
+	public struct TextPositionRange {
+
+		public TextPositionRange(TextPosition startPosition, TextPosition endPosition) {
+			this.StartPosition = startPosition;
+			this.EndPosition = endPosition;
+		}
+
+		public TextPositionRange(int startLine, int startCharacter, int endLine, int endCharacter)
+			: this(new TextPosition(startLine, startCharacter), new TextPosition(endLine, endCharacter)) {}
+
+		public TextPosition StartPosition { get; }
+		public TextPosition EndPosition { get; }
+	}
+}
