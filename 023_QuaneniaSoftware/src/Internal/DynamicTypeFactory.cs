@@ -18,10 +18,10 @@ namespace QuaneniaSoftware.Internal
 
 			AssemblyName assemblyName = new AssemblyName(StringTable.Q2n(13918));
 
-			// ReflectionOnly access lets the generated type be inspected but never executed.
-			AssemblyBuilder assemblyBuilder = AppDomain.CurrentDomain.DefineDynamicAssembly(assemblyName, AssemblyBuilderAccess.ReflectionOnly);
+			// .NET has no ReflectionOnly builder access; the type is only inspected, never executed.
+			AssemblyBuilder assemblyBuilder = AssemblyBuilder.DefineDynamicAssembly(assemblyName, AssemblyBuilderAccess.Run);
 
-			ModuleBuilder moduleBuilder = assemblyBuilder.DefineDynamicModule(assemblyName.Name, assemblyName.Name + StringTable.Q2n(13962), false);
+			ModuleBuilder moduleBuilder = assemblyBuilder.DefineDynamicModule(assemblyName.Name);
 			#endregion
 
 			TypeBuilder generatedType = moduleBuilder.DefineType(typeName, TypeAttributes.Public | TypeAttributes.ClassSemanticsMask | TypeAttributes.Abstract | TypeAttributes.Serializable);
@@ -30,8 +30,6 @@ namespace QuaneniaSoftware.Internal
 
 		public DynamicTypeFactory()
 		{
-			// Invoked on every construction.
-			RuntimeInitializer.zBFehz();
 		}
 
 		internal static bool IsInstanceNull()

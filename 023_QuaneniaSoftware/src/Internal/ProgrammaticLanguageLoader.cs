@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Linq;
 using QuaneniaSoftware.Text;
-using QuaneniaSoftware.Text.Lexing.Implementation;
 using QuaneniaSoftware.Text.LanguageSerialization;
 namespace QuaneniaSoftware.Internal
 {

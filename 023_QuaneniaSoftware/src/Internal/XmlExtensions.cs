@@ -53,9 +53,10 @@ namespace QuaneniaSoftware.Internal
 		}
 		
 		/// <summary>
-		/// Looks for a container named after the parent's local name, then a fixed separator from
-		/// the string table, then name. It returns the first child of that container whose name is
-		/// one of languageVersions. A null languageVersions gives null.
+		/// Looks for a container named after the parent's local name, then '.', then name (as the
+		/// serializer writes sections), or named name alone (as it writes nested containers). It
+		/// returns the first child of that container whose name is one of languageVersions. A null
+		/// languageVersions gives null.
 		/// </summary>
 		public static XElement GetNestedChildByNames(this XElement parent, string name, string[] languageVersions, string nameSpace)
 		{
@@ -63,7 +64,7 @@ namespace QuaneniaSoftware.Internal
 			{
 				// Element returns only the first container with that name; any later ones are
 				// ignored.
-				XElement thisChild = parent.Element(XName.Get(parent.Name.LocalName + StringTable.Q2n(13068) + name, nameSpace));
+				XElement thisChild = parent.Element(XName.Get(parent.Name.LocalName + "." + name, nameSpace)) ?? parent.Element(XName.Get(name, nameSpace));
 				if (thisChild != null)
 				    return thisChild.GetChildElementForLanguageVersion(languageVersions, nameSpace);
 			}
@@ -79,7 +80,7 @@ namespace QuaneniaSoftware.Internal
         {
             if (languageVersions != null)
             {
-                XElement thisChild = parent.GetChildElementForLanguageVersion(new string[] { parent.Name.LocalName + StringTable.Q2n(13068) + name }, nameSpace);
+                XElement thisChild = parent.GetChildElementForLanguageVersion(new string[] { parent.Name.LocalName + "." + name, name }, nameSpace);
                 if (thisChild != null)
                     return thisChild.GetChildElementsForLanguageVersion(languageVersions, nameSpace);
             }

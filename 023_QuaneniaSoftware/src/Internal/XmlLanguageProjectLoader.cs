@@ -4,7 +4,7 @@ using System.IO;
 using System.Xml;
 using System.Xml.Linq;
 using QuaneniaSoftware.Text;
-using QuaneniaSoftware.Text.Lexing.Implementation;
+using DynamicLexicalPatternType = QuaneniaSoftware.Text.Lexing.Implementation.DynamicLexicalPatternType;
 using QuaneniaSoftware.Text.LanguageSerialization;
 namespace QuaneniaSoftware.Internal
 {

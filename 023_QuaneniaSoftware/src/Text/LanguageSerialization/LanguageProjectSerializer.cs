@@ -620,7 +620,7 @@ namespace QuaneniaSoftware.Text.LanguageSerialization
 
         private void ImportLLParser(SerializationContext context)
         {
-            var parserElement = XmlExtensions.GetNestedChild(context.Root, "LLCodeGeneratedParser", "LLCodeGeneratedParser", context.LanguageNamespace);
+            var parserElement = XmlExtensions.GetNestedChild(context.Root, "LLParser", "LLCodeGeneratedParser", context.LanguageNamespace);
             if (parserElement == null)
                 return;
 
@@ -840,10 +840,10 @@ namespace QuaneniaSoftware.Text.LanguageSerialization
                             context.Writer.WriteStartElement("DarkStyles");
                         context.Writer.WriteStartElement("HighlightingStyle");
 
-                        if (defaultStyle.Foreground != null)
-                            WriteAttribute(context, "Foreground", defaultStyle.Foreground.Value.ToString());
-                        if (defaultStyle.Background != null)
-                            WriteAttribute(context, "Background", defaultStyle.Background.Value.ToString());
+                        if (darkStyle.Foreground != null)
+                            WriteAttribute(context, "Foreground", darkStyle.Foreground.Value.ToString());
+                        if (darkStyle.Background != null)
+                            WriteAttribute(context, "Background", darkStyle.Background.Value.ToString());
 
                         context.Writer.WriteEndElement();
                         if (context.Format == OutputFormat.V40)
