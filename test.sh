@@ -6,8 +6,7 @@ cd "$(dirname "$0")"
 export MONO_IOMAP=all DOTNET_CLI_TELEMETRY_OPTOUT=1 DOTNET_NOLOGO=1
 dotnet build Quanenia.sln -c Release -nologo -v q -nodeReuse:false -clp:ErrorsOnly || { echo "build failed"; exit 1; }
 passed=0; failed=0; status=0
-for proj in tests/*/*.csproj; do
-  [ -e "$proj" ] || continue
+for proj in $(dotnet sln Quanenia.sln list | tr '\\' / | grep '^tests/.*\.csproj$'); do
   name=$(basename "$proj" .csproj)
   if grep -q '<TargetFramework>net48</TargetFramework>' "$proj"; then
     runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
