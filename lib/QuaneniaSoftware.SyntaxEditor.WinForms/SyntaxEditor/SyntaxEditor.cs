@@ -1,0 +1,500 @@
+// Stand-in for the Windows Forms syntax editor control, which this repository lacks: a plain text box inside shows and edits the document; only the members its callers use.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Windows.Forms;
+
+namespace QuaneniaSoftware.SyntaxEditor {
+
+	public enum ScrollBarType { Default, None, HorizontalScrollBarOnly, VerticalScrollBarOnly, Both }
+	public enum SyntaxEditorSplitType { None, OneWay, DualHorizontal, DualVertical, FourWay }
+	public enum WordWrapType { None, Windowed, Column }
+	public enum MacroRecordingState { Stopped, Recording, Paused }
+	public enum ColumnGuideValueType { Column, Pixel }
+	public enum LocationToPositionAlgorithm { Block, BestEffort }
+	public enum SyntaxEditorHitTestTarget { None, Text, IndicatorMargin, MarginIndicator = IndicatorMargin, LineNumberMargin, SelectionMargin, UserMargin, OutliningMargin, ScrollBar }
+
+	/// <summary>The editor control. A multi-line text box inside shows and edits the document's text.</summary>
+	[DefaultEvent("DocumentTextChanged")]
+	public class SyntaxEditor : Control {
+		private static ImageList reflectionImageList;
+		private readonly TextBox textBox;
+		private Document document;
+		private bool updatingTextBox;
+		private bool overwriteMode;
+		private bool hasHorizontalSplit, hasVerticalSplit;
+		private char? pendingKeyChar;
+		private WordWrapType wordWrap;
+
+		public SyntaxEditor() {
+			textBox = new TextBox();
+			textBox.Multiline = true;
+			textBox.AcceptsTab = true;
+			textBox.AcceptsReturn = true;
+			textBox.WordWrap = false;
+			textBox.ScrollBars = ScrollBars.Both;
+			textBox.HideSelection = false;
+			textBox.Dock = DockStyle.Fill;
+			textBox.TextChanged += textBox_TextChanged;
+			textBox.KeyPress += textBox_KeyPress;
+			textBox.KeyUp += (s, e) => OnSelectionChanged();
+			textBox.MouseUp += (s, e) => OnSelectionChanged();
+			textBox.MouseDown += textBox_MouseDown;
+			textBox.MouseHover += textBox_MouseHover;
+			Controls.Add(textBox);
+			SelectedView = new EditorView(this);
+			Caret = new Caret(this);
+			IntelliPrompt = new IntelliPrompt(this);
+			MacroRecording = new MacroRecording(this);
+			RendererResolved = new VisualStudio2005SyntaxEditorRenderer();
+			Document = new Document();
+			Size = new Size(200, 150);
+		}
+
+		#region Events
+		public event AutoReplaceEventHandler AutoReplacePerformed;
+		public event CodeSnippetEventHandler CodeSnippetActivating;
+		public event CodeSnippetEventHandler CodeSnippetDeactivated;
+		public event CodeSnippetFieldEventHandler CodeSnippetFieldActivated;
+		public event CodeSnippetFieldEventHandler CodeSnippetFieldDeactivating;
+		public event CodeSnippetFieldEventHandler CodeSnippetFieldModified;
+		public event ContextMenuRequestEventHandler ContextMenuRequested;
+		public event CutCopyDragEventHandler CutCopyDrag;
+		public event IndicatorEventHandler DocumentIndicatorAdded;
+		public event IndicatorEventHandler DocumentIndicatorRemoved;
+		public event IndicatorEventHandler DocumentIndicatorResized;
+		public event EventHandler DocumentModifiedChanged;
+		public event SyntaxLanguageEventHandler DocumentSyntaxLanguageLoaded;
+		public event DocumentModificationEventHandler DocumentTextChanged;
+		public event UndoRedoStateChangedEventHandler DocumentUndoRedoStateChanged;
+		public event IncrementalSearchEventHandler IncrementalSearch;
+		public event CancelEventHandler IntelliPromptMemberListClosing;
+		public event EventHandler IntelliPromptMemberListSelectedItemChanged;
+		public event EventHandler IntelliPromptSmartTagClicked;
+		public event KeyTypedEventHandler KeyTyped;
+		public event KeyTypingEventHandler KeyTyping;
+		public event EventHandler MacroRecordingStateChanged;
+		public event EventHandler OverwriteModeChanged;
+		public event PasteDragDropEventHandler PasteDragDrop;
+		public event EventHandler SelectedViewChanged;
+		public event SelectionEventHandler SelectionChanged;
+		public event SmartIndentEventHandler SmartIndent;
+		public event EditorViewMouseEventHandler TokenMouseEnter;
+		public event EditorViewMouseEventHandler TokenMouseLeave;
+		public event TriggerEventHandler TriggerActivated;
+		public event EventHandler UserInterfaceUpdate;
+		public event UserMarginPaintEventHandler UserMarginPaint;
+		public event EditorViewButtonLinkEventHandler ViewButtonLinkClicked;
+		public event EditorViewMouseEventHandler ViewMouseDown;
+		public event EditorViewMouseEventHandler ViewMouseHover;
+		public event SyntaxEditorSplitEventHandler ViewSplitAdded;
+		public event SyntaxEditorSplitEventHandler ViewSplitMoved;
+		public event SyntaxEditorSplitEventHandler ViewSplitRemoved;
+		public event EditorViewEventHandler ViewVerticalScroll;
+		#endregion
+
+		/// <summary>The images the reflection-based IntelliPrompt lists and outline views index into.</summary>
+		public static ImageList ReflectionImageList {
+			get {
+				if (reflectionImageList == null) reflectionImageList = new ImageList();
+				return reflectionImageList;
+			}
+		}
+
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public Document Document {
+			get { return document; }
+			set {
+				if (document != null) {
+					document.TextChanged -= document_TextChanged;
+					document.ModifiedChanged -= document_ModifiedChanged;
+					document.SyntaxLanguageLoaded -= document_SyntaxLanguageLoaded;
+					document.UndoRedoStateChanged -= document_UndoRedoStateChanged;
+					document.SemanticParseDataChanged -= document_SemanticParseDataChanged;
+					document.IndicatorAdded -= document_IndicatorAdded;
+					document.IndicatorRemoved -= document_IndicatorRemoved;
+				}
+				document = value ?? new Document();
+				document.TextChanged += document_TextChanged;
+				document.ModifiedChanged += document_ModifiedChanged;
+				document.SyntaxLanguageLoaded += document_SyntaxLanguageLoaded;
+				document.UndoRedoStateChanged += document_UndoRedoStateChanged;
+				document.SemanticParseDataChanged += document_SemanticParseDataChanged;
+				document.IndicatorAdded += document_IndicatorAdded;
+				document.IndicatorRemoved += document_IndicatorRemoved;
+				UpdateTextBox();
+			}
+		}
+
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public EditorView SelectedView { get; }
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public Caret Caret { get; }
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public IntelliPrompt IntelliPrompt { get; }
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public MacroRecording MacroRecording { get; }
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public SyntaxEditorRenderer RendererResolved { get; }
+
+		public override string Text {
+			get { return document != null ? document.Text : string.Empty; }
+			set { if (document != null) document.Text = value; }
+		}
+
+		public override Font Font {
+			get { return base.Font; }
+			set { base.Font = value; textBox.Font = value; }
+		}
+
+		public bool AcceptsTab { get { return textBox.AcceptsTab; } set { textBox.AcceptsTab = value; } }
+		public bool AllowDrag { get; set; } = true;
+		public bool BracketHighlightingVisible { get; set; }
+		public bool CurrentLineHighlightingVisible { get; set; }
+		public bool CutCopyDragWithHtml { get; set; }
+		public bool CutCopyDragWithRtf { get; set; } = true;
+		public bool IndicatorMarginVisible { get; set; } = true;
+		public bool LineNumberMarginVisible { get; set; }
+		public bool UseDisabledRenderingForReadOnlyMode { get; set; }
+		public bool UserMarginVisible { get; set; }
+		public int UserMarginWidth { get; set; } = 75;
+		public Font UserMarginFont { get; set; }
+		public int SelectionMarginWidth { get; set; } = 10;
+		public ScrollBarType ScrollBarType { get; set; }
+		public SyntaxEditorSplitType SplitType { get; set; } = SyntaxEditorSplitType.DualHorizontal;
+		public int HorizontalSplitPosition { get; set; }
+		public int VerticalSplitPosition { get; set; }
+		public List<ColumnGuide> ColumnGuides { get; } = new List<ColumnGuide>();
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+		public EditorViewButtonCommandCollection ScrollBarTopButtons { get; } = new EditorViewButtonCommandCollection();
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+		public EditorViewButtonCommandCollection ScrollBarBottomButtons { get; } = new EditorViewButtonCommandCollection();
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+		public EditorViewButtonCommandCollection ScrollBarLeftButtons { get; } = new EditorViewButtonCommandCollection();
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+		public EditorViewButtonCommandCollection ScrollBarRightButtons { get; } = new EditorViewButtonCommandCollection();
+
+		public WordWrapType WordWrap {
+			get { return wordWrap; }
+			set { wordWrap = value; textBox.WordWrap = (value != WordWrapType.None); }
+		}
+
+		public bool OverwriteMode {
+			get { return overwriteMode; }
+			set {
+				if (overwriteMode == value) return;
+				overwriteMode = value;
+				if (OverwriteModeChanged != null) OverwriteModeChanged(this, EventArgs.Empty);
+			}
+		}
+
+		/// <summary>Adds or removes the horizontal split and raises ViewSplitAdded or ViewSplitRemoved.</summary>
+		public bool HasHorizontalSplit {
+			get { return hasHorizontalSplit; }
+			set { SetSplit(ref hasHorizontalSplit, value, Orientation.Horizontal); }
+		}
+		public bool HasVerticalSplit {
+			get { return hasVerticalSplit; }
+			set { SetSplit(ref hasVerticalSplit, value, Orientation.Vertical); }
+		}
+		private void SetSplit(ref bool field, bool value, Orientation orientation) {
+			if (field == value) return;
+			field = value;
+			SyntaxEditorSplitEventHandler handler = value ? ViewSplitAdded : ViewSplitRemoved;
+			if (handler != null) handler(this, new SyntaxEditorSplitEventArgs(orientation, orientation == Orientation.Horizontal ? HorizontalSplitPosition : VerticalSplitPosition));
+		}
+
+		internal TextBox TextBox { get { return textBox; } }
+
+		public void SuspendPainting() { SuspendLayout(); }
+		public void ResumePainting() { ResumeLayout(); Invalidate(true); }
+		public void RefreshOutlining() { Invalidate(true); }
+		public void RefreshOutlining(TextRange textRange) { Invalidate(true); }
+
+		#region Printing
+		public void ShowPageSetupForm(IWin32Window owner) {
+			using (PageSetupDialog dialog = new PageSetupDialog()) {
+				dialog.PageSettings = new PageSettings();
+				dialog.ShowDialog(owner);
+			}
+		}
+
+		/// <summary>Prints the document's lines as plain text.</summary>
+		public void Print(bool showDialog, bool useBackgroundThread) {
+			using (PrintDocument printDocument = CreatePrintDocument()) {
+				if (showDialog) {
+					using (PrintDialog dialog = new PrintDialog()) {
+						dialog.Document = printDocument;
+						if (dialog.ShowDialog(this) != DialogResult.OK) return;
+					}
+				}
+				printDocument.Print();
+			}
+		}
+
+		public void PrintPreview() {
+			using (PrintPreviewDialog dialog = new PrintPreviewDialog()) {
+				dialog.Document = CreatePrintDocument();
+				dialog.ShowDialog(this);
+			}
+		}
+
+		private PrintDocument CreatePrintDocument() {
+			PrintDocument printDocument = new PrintDocument();
+			int lineIndex = 0;
+			printDocument.BeginPrint += (s, e) => lineIndex = 0;
+			printDocument.PrintPage += (s, e) => {
+				float y = e.MarginBounds.Top;
+				float lineHeight = Font.GetHeight(e.Graphics);
+				while ((lineIndex < document.Lines.Count) && (y + lineHeight <= e.MarginBounds.Bottom)) {
+					e.Graphics.DrawString(document.Lines[lineIndex++].Text.Replace("\t", "    "), Font, Brushes.Black, e.MarginBounds.Left, y);
+					y += lineHeight;
+				}
+				e.HasMorePages = lineIndex < document.Lines.Count;
+			};
+			return printDocument;
+		}
+		#endregion
+
+		#region Text box and document synchronization
+		/// <summary>Converts a document offset ("\n" lines) to a text box offset ("\r\n" lines).</summary>
+		internal int ToTextBoxOffset(int offset) {
+			offset = Math.Max(0, Math.Min(offset, document.Length));
+			return offset + document.Lines.IndexOf(offset);
+		}
+
+		internal int ToDocumentOffset(int textBoxOffset) {
+			string text = textBox.Text;
+			int offset = 0;
+			for (int i = 0; (i < textBoxOffset) && (i < text.Length); i++) {
+				if (text[i] != '\r') offset++;
+			}
+			return offset;
+		}
+
+		private void UpdateTextBox() {
+			updatingTextBox = true;
+			try {
+				textBox.ReadOnly = document.ReadOnly;
+				textBox.Text = document.Text.Replace("\n", "\r\n");
+			}
+			finally {
+				updatingTextBox = false;
+			}
+		}
+
+		private void textBox_TextChanged(object sender, EventArgs e) {
+			if (updatingTextBox) return;
+			updatingTextBox = true;
+			try {
+				int caret = ToDocumentOffset(textBox.SelectionStart);
+				document.Text = textBox.Text;
+				Caret.Offset = caret;
+			}
+			finally {
+				updatingTextBox = false;
+			}
+			if (pendingKeyChar.HasValue) {
+				char keyChar = pendingKeyChar.Value;
+				pendingKeyChar = null;
+				OnKeyTyped(new KeyTypedEventArgs(keyChar));
+			}
+		}
+
+		private void textBox_KeyPress(object sender, KeyPressEventArgs e) {
+			KeyTypingEventArgs typing = new KeyTypingEventArgs(e.KeyChar);
+			if (KeyTyping != null) KeyTyping(this, typing);
+			if (typing.Cancel) {
+				e.Handled = true;
+				return;
+			}
+			pendingKeyChar = e.KeyChar;
+		}
+
+		private void textBox_MouseDown(object sender, MouseEventArgs e) {
+			if (ViewMouseDown != null) ViewMouseDown(this, new EditorViewMouseEventArgs(SelectedView, e, HitTest(e.Location)));
+		}
+
+		private void textBox_MouseHover(object sender, EventArgs e) {
+			Point location = textBox.PointToClient(MousePosition);
+			EditorViewMouseEventArgs args = new EditorViewMouseEventArgs(SelectedView, new MouseEventArgs(MouseButtons.None, 0, location.X, location.Y, 0), HitTest(location));
+			if (ViewMouseHover != null) ViewMouseHover(this, args);
+			document.Language.OnSyntaxEditorViewMouseHover(this, args);
+		}
+
+		/// <summary>Finds the text offset under a point of the text box.</summary>
+		internal HitTestResult HitTest(Point location) {
+			int offset = ToDocumentOffset(textBox.GetCharIndexFromPosition(location));
+			return new HitTestResult(this, SyntaxEditorHitTestTarget.Text, offset);
+		}
+
+		protected virtual void OnKeyTyped(KeyTypedEventArgs e) {
+			if (KeyTyped != null) KeyTyped(this, e);
+			document.Language.OnSyntaxEditorKeyTyped(this, e);
+		}
+
+		internal void OnSelectionChanged() {
+			if (SelectionChanged != null) {
+				DocumentPosition position = Caret.DocumentPosition;
+				SelectionChanged(this, new SelectionEventArgs(position, position.Character));
+			}
+		}
+
+		internal void OnViewVerticalScroll() {
+			if (ViewVerticalScroll != null) ViewVerticalScroll(this, new EditorViewEventArgs(SelectedView));
+		}
+
+		internal void OnMacroRecordingStateChanged() {
+			if (MacroRecordingStateChanged != null) MacroRecordingStateChanged(this, EventArgs.Empty);
+		}
+
+		internal void OnIntelliPromptMemberListSelectedItemChanged() {
+			if (IntelliPromptMemberListSelectedItemChanged != null) IntelliPromptMemberListSelectedItemChanged(this, EventArgs.Empty);
+			document.Language.OnSyntaxEditorIntelliPromptMemberListItemDescriptionRequested(this, EventArgs.Empty);
+		}
+
+		internal void OnIntelliPromptParameterInfoParameterIndexChanged() {
+			document.Language.OnSyntaxEditorIntelliPromptParameterInfoParameterIndexChanged(this, EventArgs.Empty);
+		}
+
+		internal bool OnIntelliPromptMemberListClosing(bool cancel) {
+			CancelEventArgs args = new CancelEventArgs(cancel);
+			if (IntelliPromptMemberListClosing != null) IntelliPromptMemberListClosing(this, args);
+			return args.Cancel;
+		}
+
+		internal void OnCodeSnippetActivating(CodeSnippetEventArgs e) {
+			if (CodeSnippetActivating != null) CodeSnippetActivating(this, e);
+		}
+
+		/// <summary>Pastes text, letting PasteDragDrop handlers change it first.</summary>
+		internal void PasteText(IDataObject dataObject) {
+			string text = (dataObject != null) && dataObject.GetDataPresent(DataFormats.Text) ? (string)dataObject.GetData(DataFormats.Text) : null;
+			PasteDragDropEventArgs args = new PasteDragDropEventArgs(PasteDragDropSource.Paste, dataObject ?? new DataObject(), text, null);
+			if (PasteDragDrop != null) PasteDragDrop(this, args);
+			if (args.Text != null) SelectedView.SelectedText = args.Text;
+		}
+
+		/// <summary>Lets CutCopyDrag handlers see the data before it goes to the clipboard; returns false when cancelled.</summary>
+		internal bool OnCutCopyDrag(IDataObject dataObject) {
+			CutCopyDragEventArgs args = new CutCopyDragEventArgs(dataObject);
+			if (CutCopyDrag != null) CutCopyDrag(this, args);
+			return !args.Cancel;
+		}
+
+		private void document_TextChanged(object sender, DocumentModificationEventArgs e) {
+			if (!updatingTextBox) UpdateTextBox();
+			if (DocumentTextChanged != null) DocumentTextChanged(this, e);
+		}
+		private void document_ModifiedChanged(object sender, EventArgs e) {
+			if (DocumentModifiedChanged != null) DocumentModifiedChanged(this, e);
+		}
+		private void document_SyntaxLanguageLoaded(object sender, SyntaxLanguageEventArgs e) {
+			if (DocumentSyntaxLanguageLoaded != null) DocumentSyntaxLanguageLoaded(this, e);
+		}
+		private void document_UndoRedoStateChanged(object sender, UndoRedoStateChangedEventArgs e) {
+			if (!updatingTextBox) UpdateTextBox();
+			if (DocumentUndoRedoStateChanged != null) DocumentUndoRedoStateChanged(this, e);
+		}
+		private void document_SemanticParseDataChanged(object sender, EventArgs e) {
+			if (UserInterfaceUpdate != null) UserInterfaceUpdate(this, EventArgs.Empty);
+		}
+		private void document_IndicatorAdded(object sender, IndicatorEventArgs e) {
+			if (DocumentIndicatorAdded != null) DocumentIndicatorAdded(this, e);
+		}
+		private void document_IndicatorRemoved(object sender, IndicatorEventArgs e) {
+			if (DocumentIndicatorRemoved != null) DocumentIndicatorRemoved(this, e);
+		}
+		#endregion
+	}
+
+	/// <summary>What lies under a point of the editor.</summary>
+	public class HitTestResult {
+		internal HitTestResult(SyntaxEditor editor, SyntaxEditorHitTestTarget target, int offset) {
+			Target = target;
+			Offset = offset;
+			if (offset >= 0) {
+				DisplayLineIndex = editor.Document.Lines.IndexOf(offset);
+				DocumentLine = editor.Document.Lines[DisplayLineIndex];
+				DisplayLine = new DisplayLine(DocumentLine);
+				Token = editor.Document.Tokens.GetTokenAtOffset(offset);
+			}
+			else DisplayLineIndex = -1;
+		}
+		public SyntaxEditorHitTestTarget Target { get; }
+		public int Offset { get; }
+		public int DisplayLineIndex { get; }
+		public DisplayLine DisplayLine { get; }
+		public DocumentLine DocumentLine { get; }
+		public IToken Token { get; }
+	}
+
+	/// <summary>A line as shown; without word wrap each document line is one display line.</summary>
+	public class DisplayLine {
+		internal DisplayLine(DocumentLine documentLine) { DocumentLine = documentLine; }
+		public DocumentLine DocumentLine { get; }
+		public bool IsFirstForDocumentLine { get { return true; } }
+	}
+
+	/// <summary>The caret of an editor; it is the text box's caret.</summary>
+	public class Caret {
+		private readonly SyntaxEditor editor;
+		internal Caret(SyntaxEditor editor) { this.editor = editor; }
+		public int Offset {
+			get { return editor.ToDocumentOffset(editor.TextBox.SelectionStart + editor.TextBox.SelectionLength); }
+			set { editor.SelectedView.Selection.SelectRange(value, 0); }
+		}
+		public DocumentPosition DocumentPosition {
+			get { return editor.Document.OffsetToPosition(Offset); }
+			set { Offset = editor.Document.PositionToOffset(value); }
+		}
+	}
+
+	/// <summary>A vertical guide line at a column.</summary>
+	public class ColumnGuide {
+		public ColumnGuide(ColumnGuideValueType valueType, int value, Color color) {
+			ValueType = valueType;
+			Value = value;
+			Color = color;
+		}
+		public ColumnGuideValueType ValueType { get; }
+		public int Value { get; }
+		public Color Color { get; }
+	}
+
+	/// <summary>Colours the editor is drawn with.</summary>
+	public abstract class SyntaxEditorRenderer {
+		public Color SelectionFocusedBackColor { get; set; } = SystemColors.Highlight;
+		public Color SelectionFocusedForeColor { get; set; } = SystemColors.HighlightText;
+		public Color SelectionFocusedBorderColor { get; set; }
+		public Color CurrentLineHighlightBackColor { get; set; } = Color.FromArgb(40, Color.Gray);
+		public Color CurrentLineHighlightBorderColor { get; set; } = Color.Silver;
+		public bool CurrentLineHighlightExtendsToMargins { get; set; }
+		public Color LineModificationMarkingSavedColor { get; set; } = Color.FromArgb(108, 226, 108);
+		public Color LineModificationMarkingUnsavedColor { get; set; } = Color.FromArgb(255, 238, 98);
+	}
+
+	public class VisualStudio2005SyntaxEditorRenderer : SyntaxEditorRenderer {
+		public QuaneniaSoftware.Drawing.BackgroundFill UserMarginBackgroundFill { get; set; }
+		public Color UserMarginBorderColor { get; set; } = SystemColors.ControlDark;
+	}
+
+	/// <summary>The macro recording state of an editor.</summary>
+	public class MacroRecording {
+		private readonly SyntaxEditor editor;
+		private MacroRecordingState state;
+		internal MacroRecording(SyntaxEditor editor) { this.editor = editor; }
+		public MacroRecordingState State {
+			get { return state; }
+			internal set {
+				if (state == value) return;
+				state = value;
+				editor.OnMacroRecordingStateChanged();
+			}
+		}
+		public Commands.MacroCommand LastMacroCommand { get; internal set; }
+		internal Commands.MacroCommand CurrentMacroCommand { get; set; }
+	}
+}
