@@ -71,7 +71,7 @@ function IncrementAndMultiply(x, y) {
 
 			// The name "DefaultState" is looked up again at lines 67, 69 and 660, so it must stay
 			// in step with them.
-			this.LexicalStates.Add(new DefaultLexicalState((byte)LexicalStateID.DefaultState, "DefaultState"));
+			this.LexicalStates.Add(new DefaultLexicalState((byte)SimpleLexicalStateID.Default, "DefaultState"));
 			this.DefaultLexicalState = LexicalStates["DefaultState"];
 
 			this.LexicalStates["DefaultState"].DefaultHighlightingStyle = this.HighlightingStyles["DefaultStyle"];
@@ -316,7 +316,7 @@ function IncrementAndMultiply(x, y) {
 			textStream.GoToPreviousToken();
 			// The token right before the caret token must be '(', and the token before that the
 			// called name.
-			if (textStream.Token.ID != (byte)SimpleTokenID.OpenParen)
+			if (textStream.Token.ID != (byte)SimpleTokenID.OpenParenthesis)
 				return false;
 
 			// See if preceded by an identifier
@@ -540,7 +540,7 @@ function IncrementAndMultiply(x, y) {
 			switch (tokenID) {
 				case (byte)SimpleTokenID.DocumentEnd:
 					return "Document end"; // NOTE: Localizable
-				case (byte)SimpleTokenID.WhiteSpace:
+				case (byte)SimpleTokenID.Whitespace:
 					return "Whitespace"; // NOTE: Localizable
 				case (byte)SimpleTokenID.LineTerminator:
 					return "Line terminator"; // NOTE: Localizable
@@ -552,31 +552,31 @@ function IncrementAndMultiply(x, y) {
 					return "Number"; // NOTE: Localizable
 				case (byte)SimpleTokenID.Identifier:
 					return "Identifier"; // NOTE: Localizable
-				case (byte)SimpleTokenID.OpenBrace:
+				case (byte)SimpleTokenID.OpenCurlyBrace:
 					return "{"; // NOTE: Localizable
-				case (byte)SimpleTokenID.CloseBrace:
+				case (byte)SimpleTokenID.CloseCurlyBrace:
 					return "}"; // NOTE: Localizable
-				case (byte)SimpleTokenID.OpenParen:
+				case (byte)SimpleTokenID.OpenParenthesis:
 					return "("; // NOTE: Localizable
-				case (byte)SimpleTokenID.CloseParen:
+				case (byte)SimpleTokenID.CloseParenthesis:
 					return ")"; // NOTE: Localizable
 				case (byte)SimpleTokenID.Comma:
 					return ","; // NOTE: Localizable
-				case (byte)SimpleTokenID.Semicolon:
+				case (byte)SimpleTokenID.SemiColon:
 					return ";"; // NOTE: Localizable
-				case (byte)SimpleTokenID.Plus:
+				case (byte)SimpleTokenID.Addition:
 					return "+"; // NOTE: Localizable
-				case (byte)SimpleTokenID.Minus:
+				case (byte)SimpleTokenID.Subtraction:
 					return "-"; // NOTE: Localizable
-				case (byte)SimpleTokenID.Star:
+				case (byte)SimpleTokenID.Multiplication:
 					return "*"; // NOTE: Localizable
-				case (byte)SimpleTokenID.Slash:
+				case (byte)SimpleTokenID.Division:
 					return "/"; // NOTE: Localizable
 				case (byte)SimpleTokenID.Assignment:
 					return "="; // NOTE: Localizable
-				case (byte)SimpleTokenID.EqualTo:
+				case (byte)SimpleTokenID.Equality:
 					return "=="; // NOTE: Localizable
-				case (byte)SimpleTokenID.NotEqualTo:
+				case (byte)SimpleTokenID.Inequality:
 					return "!="; // NOTE: Localizable
 			}
 
@@ -807,12 +807,12 @@ function IncrementAndMultiply(x, y) {
 			while (textStream.Offset > startOffset) {
 				IToken token = textStream.ReadTokenReverse();
 				switch (token.ID) {
-					case (byte)SimpleTokenID.CloseBrace:
-					case (byte)SimpleTokenID.CloseParen:
+					case (byte)SimpleTokenID.CloseCurlyBrace:
+					case (byte)SimpleTokenID.CloseParenthesis:
 						// Skip matching token
 						textStream.GoToPreviousMatchingToken(token);
 						break;
-					case (byte)SimpleTokenID.OpenParen:
+					case (byte)SimpleTokenID.OpenParenthesis:
 						// EndOffset is just after the paren, which is the caret-like offset
 						// ShowParameterInfoCore expects. It then steps back over the paren and the
 						// name before it.
