@@ -24,7 +24,7 @@ namespace QuaneniaSoftware.Internal {
           methodList = EmptyFunctionCollection.Create(lazyFunctions.Value);
           foreach (FunctionDefinition td in methodList)
             if (td != null)
-              td.declaringType = this;
+              td.OwnerType = this;
         }
         return base.Methods;
       }
@@ -37,7 +37,7 @@ namespace QuaneniaSoftware.Internal {
         fieldList = FieldDefinitionCollection.CreateFrom(fieldDefs);
         foreach (FieldDefinition d in fieldDefs)
           if (d != null)
-            d.declaringType = this;
+            d.OwnerType = this;
       }
     }
 

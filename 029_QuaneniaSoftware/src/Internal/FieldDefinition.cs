@@ -118,6 +118,14 @@ namespace QuaneniaSoftware.Internal
         public FieldDefinition() 
             => this.TypeExpressionRange = TextRange.Deleted;
 
+        /// <summary>A built-in field; fields keep no docstring, so the description is not stored.</summary>
+        public FieldDefinition(string name, string description, ITypeDefinition type) : this()
+        {
+            this.FieldName = name;
+            this.FieldType = type;
+            this.ModuleReference = ModuleLoader.GetBuiltinModuleReference();
+        }
+
     }
 
 }

@@ -162,6 +162,25 @@ namespace QuaneniaSoftware.Internal
             this.ReturnTypeRange = TextRange.Deleted;
             this.SourceRange = TextRange.Deleted;
         }
+
+        /// <summary>A built-in function: name, docstring, return type and parameters.</summary>
+        public FunctionDefinition(string name, string docstring, ITypeDefinition returnType, IParameterDefinition[] parameters)
+            : this(name, docstring, false, false, returnType, parameters)
+        {
+        }
+
+        /// <summary>A built-in function or method with its class-method and static-method flags.</summary>
+        public FunctionDefinition(string name, string docstring, bool isClassMethod, bool isStaticMethod, ITypeDefinition returnType, IParameterDefinition[] parameters)
+            : this()
+        {
+            this.FunctionName = name;
+            this.DocstringText = docstring;
+            this.ClassMethodFlag = isClassMethod;
+            this.StaticMethodFlag = isStaticMethod;
+            this.ReturnTypeRef = returnType;
+            this.ParameterList = ParameterDefinitionCollection.FromItems(parameters);
+            this.ModuleReference = ModuleLoader.GetBuiltinModuleReference();
+        }
     }
 
 }

@@ -467,8 +467,8 @@ namespace QuaneniaSoftware.Internal
 					FromImportStatement fromImportStatement = node as FromImportStatement;
 					if (fromImportStatement != null && fromImportStatement.ModuleName != null && !String.IsNullOrEmpty(fromImportStatement.ModuleName.Original))
 					{
-						global::ImportDefinition importDefinition = new global::ImportDefinition();
-						importDefinition.Wtf = new global::AliasedText(fromImportStatement.ModuleName.Original, null);
+						ImportDefinition importDefinition = new ImportDefinition();
+						importDefinition.source = new AliasedText(fromImportStatement.ModuleName.Original, null);
 						if (fromImportStatement.HasIdentifiers)
 						{
 							List<IAliasedText> aliases = new List<IAliasedText>();
@@ -476,7 +476,7 @@ namespace QuaneniaSoftware.Internal
 							{
 								if (identifier != null && !String.IsNullOrEmpty(identifier.Original))
 								{
-									aliases.Add(new global::AliasedText(identifier.Original, identifier.Binding));
+									aliases.Add(new AliasedText(identifier.Original, identifier.Binding));
 								}
 							}
 							// A from-import whose identifiers are all empty is dropped entirely
@@ -485,13 +485,13 @@ namespace QuaneniaSoftware.Internal
 							{
 								break;
 							}
-							importDefinition.kt8 = global::AliasArrayFactory.VsM(aliases);
+							importDefinition.mergedNames = AliasArrayFactory.VsM(aliases);
 						}
 						else
 						{
 							// With no identifier list, the import gets a single AliasedText.Osw
 							// entry as its name list.
-							importDefinition.kt8 = global::AliasArrayFactory.VsM(new IAliasedText[] { global::AliasedText.Osw });
+							importDefinition.mergedNames = AliasArrayFactory.VsM(new IAliasedText[] { AliasedText.Osw });
 						}
 
 						imports.Add(importDefinition);
@@ -527,8 +527,8 @@ namespace QuaneniaSoftware.Internal
 						{
 							if (moduleName != null && !String.IsNullOrEmpty(moduleName.Original))
 							{
-								global::ImportDefinition importDefinition = new global::ImportDefinition();
-								importDefinition.Wtf = new global::AliasedText(moduleName.Original, moduleName.Binding);
+								ImportDefinition importDefinition = new ImportDefinition();
+								importDefinition.source = new AliasedText(moduleName.Original, moduleName.Binding);
 								imports.Add(importDefinition);
 							}
 						}
@@ -783,7 +783,7 @@ namespace QuaneniaSoftware.Internal
 			List<IFunctionDefinition> functions = new List<IFunctionDefinition>();
 			Dictionary<string, IReflectionDefinition> variables = new Dictionary<string, IReflectionDefinition>();
 			ExportCollector collector = new ExportCollector();
-			global::ModuleDefinition module = new global::ModuleDefinition(path);
+			ModuleDefinition module = new ModuleDefinition(path);
 			IModuleReference moduleReference = new ModuleNameReference(path);
 			if (compilationUnit != null && compilationUnit.HasStatements)
 			{
@@ -822,28 +822,28 @@ namespace QuaneniaSoftware.Internal
 			}
 			if (imports.Count > 0)
 			{
-				module.XtP = global::ImportCollectionFactory.YtA(imports);
+				module.imports = ImportCollectionFactory.YtA(imports);
 			}
 			if (types.Count > 0)
 			{
-				module.Gt3 = TypeDefinitionCollection.FromItems(types);
+				module.types = TypeDefinitionCollection.FromItems(types);
 			}
 			if (functions.Count > 0)
 			{
-				module.utW = EmptyFunctionCollection.htB(functions);
+				module.functions = EmptyFunctionCollection.Create(functions);
 			}
 			if (variables.Count > 0)
 			{
 				// Only VariableDefinition entries are kept, because OfType drops anything else the
 				// dictionary holds.
-				module.xtk = VariableDefinitionCollection.CreateFrom(variables.Values.OfType<IVariableDefinition>());
+				module.variables = VariableDefinitionCollection.CreateFrom(variables.Values.OfType<IVariableDefinition>());
 			}
 			// Collections are assigned only when non-empty, and exports only if an export
 			// statement was seen. Otherwise the module keeps its defaults.
 			if (collector.IsAllDefined())
 			{
-				module.Ptl = collector.GetModuleNames();
-				module.LtV = collector.GetAllNames();
+				module.externalPublicNameReferences = collector.GetModuleNames();
+				module.publicNames = collector.GetAllNames();
 			}
 			return module;
 		}
@@ -1120,7 +1120,7 @@ namespace QuaneniaSoftware.Internal
 						}
 						if (methods.Count > 0)
 						{
-							typeDefinition.methodList = EmptyFunctionCollection.htB(methods);
+							typeDefinition.methodList = EmptyFunctionCollection.Create(methods);
 						}
 						if (nestedTypes.Count > 0)
 						{

@@ -25,7 +25,7 @@ namespace QuaneniaSoftware.Internal
 		/// <param name="stream">The source <see cref="Stream"/>.</param>
 		/// <returns>The loaded package metadata or <see langword="null"/> if none was loaded.</returns>
 		[SuppressMessage("Microsoft.Performance", "CA1822:MarkMembersAsStatic")]
-		public PackageDataBase LoadPackageHeader(Stream stream)
+		public PackageDefinitionHeader LoadPackageHeader(Stream stream)
 		{
 			if (stream == null)
 				throw new ArgumentNullException("stream");
@@ -39,8 +39,8 @@ namespace QuaneniaSoftware.Internal
 						int formatVersion = reader.ReadInt32();
 						if (formatVersion == BaseFileFormatVersion)
 						{
-							var package = new PackageDefinitionData() { Path = reader.ReadString() };
-							package.SetPackageFileSize(reader.ReadInt32());
+							var package = new PackageDefinitionHeader() { Path = reader.ReadString() };
+							package.SetFilesHashCode(reader.ReadInt32());
 							return package;
 						}
 					}

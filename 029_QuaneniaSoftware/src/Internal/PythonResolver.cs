@@ -854,7 +854,7 @@ internal class PythonResolver : IResolver
 	private static Boolean AddBuiltinFunctions(ResolutionScope scope, String name)
 	{
 		Boolean found = false;
-		foreach (global::FunctionDefinition function in (IEnumerable<IFunctionDefinition>)ModuleLoader.GetBuiltinFunctions().Ss9())
+		foreach (FunctionDefinition function in (IEnumerable<IFunctionDefinition>)ModuleLoader.GetBuiltinFunctions().GetFunctionDefinitions())
 		{
 			if ((name == null) || (function.Name == name))
 			{
@@ -1561,7 +1561,7 @@ internal class PythonResolver : IResolver
 								// If the class has no such method, a synthetic one taking a single
 								// positional parameter stands in. Calling any class therefore
 								// still yields a result typed as that class.
-								scope.AddFunction(new global::FunctionDefinition(StringTable.jMZ(676), (String)null, type, new IParameterDefinition[] { ParameterDefinition.PositionalParameter }), null, FunctionReferenceKind.MethodInvocation, type, expression.Arguments);
+								scope.AddFunction(new FunctionDefinition(StringTable.jMZ(676), (String)null, type, new IParameterDefinition[] { ParameterDefinition.PositionalParameter }), null, FunctionReferenceKind.MethodInvocation, type, expression.Arguments);
 								found = true;
 							}
 						}

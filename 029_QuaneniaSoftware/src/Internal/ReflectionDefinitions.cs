@@ -248,7 +248,7 @@ namespace QuaneniaSoftware.Internal
                         if (en != null)
                             en.Dispose();
                     }
-                    methods = EmptyFunctionCollection.CreateFrom(dictionary.Values);
+                    methods = EmptyFunctionCollection.Create(dictionary.Values);
                     return methods;
                 }
                 return methods;

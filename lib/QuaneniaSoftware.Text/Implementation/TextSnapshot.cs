@@ -119,8 +119,10 @@ namespace QuaneniaSoftware.Text.Implementation {
 			public IToken Token { get { return null; } }
 			public string TokenText { get { return null; } }
 			public bool GoToNextToken() { return false; }
+			public bool GoToNextToken(Func<IToken, bool> predicate) { return false; }
 			public bool GoToPreviousMatchingTokenById(int openTokenId, int closeTokenId) { return false; }
 			public bool GoToPreviousToken() { return false; }
+			public bool GoToPreviousToken(Func<IToken, bool> predicate) { return false; }
 			public bool GoToPreviousTokenWithId(params int[] tokenIds) { return false; }
 			public IToken PeekTokenReverse() { return null; }
 			public char ReadCharacterReverse() { return bufferReader.ReadReverse(); }

@@ -15,11 +15,12 @@ namespace QuaneniaSoftware.Text.Parsing {
 		int? EndOffset { get; set; }
 		bool HasChildren { get; }
 		int Id { get; }
-		int? Length { get; }
+		int Length { get; }
 		IAstNode Parent { get; set; }
 		IAstNode Root { get; }
 		int? StartOffset { get; set; }
 		string Value { get; }
 		bool Contains(int offset);
+		IAstNode FindDescendantNode(int offset);
 	}
 }

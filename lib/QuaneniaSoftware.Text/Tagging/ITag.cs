@@ -21,6 +21,22 @@ namespace QuaneniaSoftware.Text.Tagging {
 
 		/// <summary>A tagger that tags each token of a document.</summary>
 		public class TokenTagger : ITagger<ITokenTag> {
+			public TokenTagger(ICodeDocument document) {
+				this.Document = document;
+			}
+
+			/// <summary>The document whose tokens are tagged.</summary>
+			public ICodeDocument Document { get; private set; }
+
+			/// <summary>The classification of a token; none unless a derived tagger gives one.</summary>
+			public virtual IClassificationType ClassifyToken(QuaneniaSoftware.Text.Lexing.IToken token) {
+				return null;
+			}
+		}
+
+		/// <summary>Base of a provider that creates taggers of type <typeparamref name="T"/> for documents.</summary>
+		public abstract class TaggerProviderBase<T> where T : class {
+			protected TaggerProviderBase() { }
 		}
 	}
 }

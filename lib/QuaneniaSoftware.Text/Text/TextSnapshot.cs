@@ -47,8 +47,10 @@ namespace QuaneniaSoftware.Text {
 		IToken Token { get; }
 		string TokenText { get; }
 		bool GoToNextToken();
+		bool GoToNextToken(Func<IToken, bool> predicate);
 		bool GoToPreviousMatchingTokenById(int openTokenId, int closeTokenId);
 		bool GoToPreviousToken();
+		bool GoToPreviousToken(Func<IToken, bool> predicate);
 		bool GoToPreviousTokenWithId(params int[] tokenIds);
 		IToken PeekTokenReverse();
 		char ReadCharacterReverse();
@@ -83,10 +85,11 @@ namespace QuaneniaSoftware.Text {
 		public override int GetHashCode() { return Offset ^ (Snapshot != null ? Snapshot.GetHashCode() : 0); }
 		public static bool operator ==(TextSnapshotOffset left, TextSnapshotOffset right) { return left.Equals(right); }
 		public static bool operator !=(TextSnapshotOffset left, TextSnapshotOffset right) { return !left.Equals(right); }
+		public static explicit operator int(TextSnapshotOffset snapshotOffset) { return snapshotOffset.Offset; }
 	}
 
 	/// <summary>A range within a snapshot.</summary>
-	public struct TextSnapshotRange {
+	public struct TextSnapshotRange : IEquatable<TextSnapshotRange> {
 
 		public TextSnapshotRange(ITextSnapshot snapshot, TextRange textRange) {
 			this.Snapshot = snapshot;
@@ -106,5 +109,11 @@ namespace QuaneniaSoftware.Text {
 		public TextSnapshotOffset StartSnapshotOffset { get { return new TextSnapshotOffset(Snapshot, StartOffset); } }
 		public TextSnapshotOffset EndSnapshotOffset { get { return new TextSnapshotOffset(Snapshot, EndOffset); } }
 		public string Text { get { return Snapshot != null ? Snapshot.GetSubstring(TextRange) : null; } }
+
+		public bool Equals(TextSnapshotRange other) { return (Snapshot == other.Snapshot) && (TextRange == other.TextRange); }
+		public override bool Equals(object obj) { return (obj is TextSnapshotRange) && Equals((TextSnapshotRange)obj); }
+		public override int GetHashCode() { return TextRange.GetHashCode() ^ (Snapshot != null ? Snapshot.GetHashCode() : 0); }
+		public static bool operator ==(TextSnapshotRange left, TextSnapshotRange right) { return left.Equals(right); }
+		public static bool operator !=(TextSnapshotRange left, TextSnapshotRange right) { return !left.Equals(right); }
 	}
 }

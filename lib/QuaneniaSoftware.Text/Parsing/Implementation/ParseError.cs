@@ -55,7 +55,7 @@ namespace QuaneniaSoftware.Text.Parsing.Implementation {
 
 		public abstract int Id { get; }
 
-		public int? Length { get { return (StartOffset.HasValue && EndOffset.HasValue) ? EndOffset - StartOffset : null; } }
+		public int Length { get { return (StartOffset.HasValue && EndOffset.HasValue) ? EndOffset.Value - StartOffset.Value : 0; } }
 
 		public IAstNode Parent { get; set; }
 
@@ -75,6 +75,15 @@ namespace QuaneniaSoftware.Text.Parsing.Implementation {
 		/// <summary>Whether the offset lies in the node's range; the end offset counts as inside.</summary>
 		public bool Contains(int offset) {
 			return StartOffset.HasValue && EndOffset.HasValue && (offset >= StartOffset.Value) && (offset <= EndOffset.Value);
+		}
+
+		/// <summary>The deepest descendant whose range contains the offset, or null.</summary>
+		public IAstNode FindDescendantNode(int offset) {
+			foreach (IAstNode child in Children) {
+				if (child.Contains(offset))
+					return child.FindDescendantNode(offset) ?? child;
+			}
+			return null;
 		}
 
 		protected virtual IEnumerator<IAstNode> GetChildrenEnumerator() {

@@ -12,6 +12,7 @@ using QuaneniaSoftware.Text.Parsing.Implementation;
 using QuaneniaSoftware.Text.Utility;
 using QuaneniaSoftware.Text.Languages.Python.Ast.Implementation;
 using QuaneniaSoftware.Text.Languages.Python.Reflection;
+using QuaneniaSoftware.Text.Languages.Python.Resolution;
 
 namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 

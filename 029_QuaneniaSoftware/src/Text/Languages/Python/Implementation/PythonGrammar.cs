@@ -20,6 +20,13 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 	[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling")]
 	[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1505:AvoidUnmaintainableCode")]
 	public partial class PythonGrammar : Grammar {
+
+		/// <summary>
+		/// Initializes a new instance of the <see cref="PythonGrammar"/> class. The generated part
+		/// with the grammar's terminals, non-terminals and productions is not in this repository.
+		/// </summary>
+		public PythonGrammar() : base("Python") {
+		}
 		
 		/// <summary>
 		/// A callback used by the parser to check whether a 'ClassMethodDeclaration' symbol can match at a given state.

@@ -20,6 +20,14 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation
 	{
 
 		/// <summary>
+		/// Instantiates a new instance of the <see cref="PythonParser"/> class with a <see cref="PythonGrammar"/>.
+		/// </summary>
+		public PythonParser()
+			: this(new PythonGrammar())
+		{
+		}
+
+		/// <summary>
 		/// Instantiates a new instance of the <see cref="PythonParser"/> class.
 		/// </summary>
 		/// <param name="grammar">The parser's grammar.</param>

@@ -451,6 +451,69 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation
 		/// </summary>
 		public const Int32 Dedent = 14100;
 
+		// The names PythonLexer uses for the ids above. They follow the ids they name, so GetKey and
+		// GetDescription, which return the first matching field, still give the names above.
+		public const Int32 Default = Whitespace;
+		public const Int32 EndOfLine = LineTerminator;
+		public const Int32 Number = LiteralDecimalInteger;
+		public const Int32 RealNumber = LiteralReal;
+		public const Int32 ImaginaryNumber = LiteralImaginary;
+		public const Int32 BinaryNumber = LiteralBinaryInteger;
+		public const Int32 OctalNumber = LiteralOctalInteger;
+		public const Int32 HexadecimalNumber = LiteralHexadecimalInteger;
+		public const Int32 Bytes = LiteralBytes;
+		public const Int32 DoubleQuoteString = LiteralDoubleQuoteString;
+		public const Int32 SingleQuoteString = LiteralSingleQuoteString;
+		public const Int32 TripleDoubleQuoteString = LiteralDoubleQuoteLongString;
+		public const Int32 TripleSingleQuoteString = LiteralSingleQuoteLongString;
+		public const Int32 Comment = CommentSingleLine;
+		public const Int32 DunderName = SystemIdentifier;
+		public const Int32 True = KeywordTrue;
+		public const Int32 False = KeywordFalse;
+		public const Int32 LeftParenthesis = OpenParenthesis;
+		public const Int32 RightParenthesis = CloseParenthesis;
+		public const Int32 OpenSquareBracket = OpenSquareBrace;
+		public const Int32 CloseSquareBracket = CloseSquareBrace;
+		public const Int32 OpenCurlyBracket = OpenCurlyBrace;
+		public const Int32 CloseCurlyBracket = CloseCurlyBrace;
+		public const Int32 Semicolon = SemiColon;
+		public const Int32 ReturnTypeIndicator = RightArrow;
+		public const Int32 DecoratorIndicator = OperatorMatrixMultiplication;
+		public const Int32 Walrus = OperatorWalrus;
+		public const Int32 Assignment = OperatorAssignment;
+		public const Int32 Equality = OperatorEquality;
+		public const Int32 Inequality = OperatorInequality;
+		public const Int32 Addition = OperatorAddition;
+		public const Int32 AdditionAssignment = OperatorAdditionAssignment;
+		public const Int32 Subtraction = OperatorSubtraction;
+		public const Int32 SubtractionAssignment = OperatorSubtractionAssignment;
+		public const Int32 Multiplication = OperatorMultiplication;
+		public const Int32 MultiplicationAssignment = OperatorMultiplicationAssignment;
+		public const Int32 MatrixMultiplicationAssignment = OperatorMatrixMultiplicationAssignment;
+		public const Int32 Division = OperatorDivision;
+		public const Int32 DivisionAssignment = OperatorDivisionAssignment;
+		public const Int32 FloorDivision = OperatorFloorDivision;
+		public const Int32 FloorDivisionAssignment = OperatorFloorDivisionAssignment;
+		public const Int32 Exponentiation = OperatorPower;
+		public const Int32 ExponentiationAssignment = OperatorPowerAssignment;
+		public const Int32 Modulo = OperatorModulus;
+		public const Int32 ModuloAssignment = OperatorModulusAssignment;
+		public const Int32 LeftShift = OperatorLeftShift;
+		public const Int32 LeftShiftAssignment = OperatorLeftShiftAssignment;
+		public const Int32 RightShift = OperatorRightShift;
+		public const Int32 RightShiftAssignment = OperatorRightShiftAssignment;
+		public const Int32 LessThan = OperatorLessThan;
+		public const Int32 LessThanOrEqual = OperatorLessThanOrEqual;
+		public const Int32 GreaterThan = OperatorGreaterThan;
+		public const Int32 GreaterThanOrEqual = OperatorGreaterThanOrEqual;
+		public const Int32 BitwiseAnd = OperatorBitwiseAnd;
+		public const Int32 BitwiseAndAssignment = OperatorBitwiseAndAssignment;
+		public const Int32 BitwiseOr = OperatorBitwiseOr;
+		public const Int32 BitwiseOrAssignment = OperatorBitwiseOrAssignment;
+		public const Int32 BitwiseExclusiveOr = OperatorExclusiveOr;
+		public const Int32 BitwiseExclusiveOrAssignment = OperatorExclusiveOrAssignment;
+		public const Int32 BitwiseNot = OperatorOnesComplement;
+
 		/// <summary>
 		/// Determines whether a given identifier is contained by the identifier provider.
 		/// </summary>

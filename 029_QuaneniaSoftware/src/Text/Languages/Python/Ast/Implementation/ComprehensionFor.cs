@@ -3,7 +3,6 @@ namespace QuaneniaSoftware.Text.Languages.Python.Ast.Implementation
 	using System;
 	using System.Collections.Generic;
 	using QuaneniaSoftware.Text;
-	using QuaneniaSoftware.Text.AddIns;
 	using QuaneniaSoftware.Text.Languages;
 	using QuaneniaSoftware.Text.Parsing;
 	using QuaneniaSoftware.Text.Parsing.Implementation;

@@ -104,14 +104,14 @@ namespace QuaneniaSoftware.Text.Languages.Python.Reflection.Implementation
                     }
                 }
             }
-            var reflectionPackageDef = new CachedPackageDefinition(packagePath);
+            var reflectionPackageDef = new PackageDefinition(packagePath);
 
             // Each collection is assigned only when non-empty. Otherwise the definition keeps
             // whatever CachedPackageDefinition sets by default.
             if (list.Count > 0)
-                reflectionPackageDef.ExportedPackages = PackageReferenceCollection.FromIterable(list);
+                reflectionPackageDef.childPackages = PackageReferenceCollection.FromIterable(list);
             if (list2.Count > 0)
-                reflectionPackageDef.ExportedModules = ModuleDefinitionCollection.FromIterable(list2);
+                reflectionPackageDef.modules = ModuleCollection.FromIterable(list2);
 
             return reflectionPackageDef;
         }
@@ -440,7 +440,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Reflection.Implementation
             if (!string.IsNullOrEmpty(this.CachePath))
             {
                 // A folder of DirectoryKind.None is skipped unless it is marked as a root.
-                if (isRootPath || ImportResolver.GetDirectoryKind(path) != DirectoryKind.None)
+                if (isRootPath || ImportResolver.GetDirectoryKind(path) != PythonPackageKind.NotValidPackage)
                 {
                     // The parent is queued before its subfolders, so a dispatcher that runs
                     // requests in order handles the parent first.
