@@ -150,8 +150,9 @@ namespace QuaneniaSoftware.SyntaxEditor {
 			}
 		}
 
-		/// <summary>Asks the language for a semantic parse and outlining after the text or language changes.</summary>
-		private void Reparse() {
+		/// <summary>Retokenizes the text and asks the language for a semantic parse and outlining after the text or language changes.</summary>
+		public void Reparse() {
+			tokensValid = false;
 			if (SemanticParsingEnabled && (language != null)) {
 				language.PerformSemanticParse(this, new TextRange(0, text.Length), SemanticParseFlags.None);
 				if (Outlining.Mode == OutliningMode.Automatic)

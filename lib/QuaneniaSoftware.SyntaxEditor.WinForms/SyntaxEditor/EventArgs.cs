@@ -173,6 +173,7 @@ namespace QuaneniaSoftware.SyntaxEditor {
 		public int DocumentLineIndex { get; }
 		public bool IsFirstDisplayLineForDocumentLine { get; }
 		public Color ForeColor { get; set; }
+		public string Text { get; set; }
 	}
 
 	public class EditorViewButtonLinkEventArgs : EventArgs {

@@ -9,7 +9,7 @@ using System.Windows.Forms;
 namespace QuaneniaSoftware.SyntaxEditor {
 
 	public enum FindReplaceSearchType { Normal, Wildcard, RegularExpressions }
-	public enum FindReplaceStatusChangeType { Ready, Find, PastEnd, Replace, ReplaceAll, MarkAll }
+	public enum FindReplaceStatusChangeType { Ready, Find, PastEnd, PastDocumentEnd = PastEnd, Replace, ReplaceAll, MarkAll }
 
 	/// <summary>What to find and what to replace it with.</summary>
 	public class FindReplaceOptions {
@@ -104,7 +104,7 @@ namespace QuaneniaSoftware.SyntaxEditor {
 		private readonly SyntaxEditor editor;
 		internal ViewFindReplace(SyntaxEditor editor) {
 			this.editor = editor;
-			IncrementalSearch = new IncrementalSearch();
+			IncrementalSearch = new IncrementalSearch(editor);
 		}
 
 		public IncrementalSearch IncrementalSearch { get; }
@@ -143,9 +143,26 @@ namespace QuaneniaSoftware.SyntaxEditor {
 
 	/// <summary>The state of incremental search.</summary>
 	public class IncrementalSearch {
+		private readonly SyntaxEditor editor;
+		internal IncrementalSearch(SyntaxEditor editor) { this.editor = editor; }
 		public string FindText { get; set; } = string.Empty;
 		public bool SearchUp { get; set; }
-		public bool Active { get; set; }
+		public bool Active { get; private set; }
+
+		/// <summary>Starts incremental search in the direction (or searches again when active) and raises IncrementalSearch.</summary>
+		public void PerformSearch(bool searchUp) {
+			SearchUp = searchUp;
+			FindReplaceResultSet results = new FindReplaceResultSet();
+			IncrementalSearchEventType eventType = Active ? IncrementalSearchEventType.Search : IncrementalSearchEventType.Activated;
+			if (Active && (FindText.Length > 0)) {
+				FindReplaceOptions options = new FindReplaceOptions();
+				options.FindText = FindText;
+				options.SearchUp = searchUp;
+				results = editor.SelectedView.FindReplace.Find(options);
+			}
+			Active = true;
+			editor.OnIncrementalSearch(new IncrementalSearchEventArgs(eventType, results));
+		}
 	}
 
 	public class FindReplaceStatusChangeEventArgs : EventArgs {

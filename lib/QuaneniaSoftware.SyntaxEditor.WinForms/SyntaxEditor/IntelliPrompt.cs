@@ -33,6 +33,7 @@ namespace QuaneniaSoftware.SyntaxEditor {
 		public IntelliPromptQuickInfo QuickInfo { get; }
 		public IntelliPromptSmartTag SmartTag { get; }
 		public IntelliPromptCodeSnippets CodeSnippets { get; }
+		public bool DropShadowEnabled { get; set; }
 
 		/// <summary>Escapes the characters that have a meaning in IntelliPrompt markup.</summary>
 		public static string EscapeMarkupText(string text) {

@@ -346,6 +346,10 @@ namespace QuaneniaSoftware.SyntaxEditor {
 			if (ViewVerticalScroll != null) ViewVerticalScroll(this, new EditorViewEventArgs(SelectedView));
 		}
 
+		internal void OnIncrementalSearch(IncrementalSearchEventArgs e) {
+			if (IncrementalSearch != null) IncrementalSearch(this, e);
+		}
+
 		internal void OnMacroRecordingStateChanged() {
 			if (MacroRecordingStateChanged != null) MacroRecordingStateChanged(this, EventArgs.Empty);
 		}

@@ -43,5 +43,3 @@ namespace QuaneniaSoftware.SyntaxEditor.Addons.Xml {
 	}
 }
 
-// The samples import this namespace; nothing of it is used.
-namespace QuaneniaSoftware.SyntaxEditor.Addons.Xml.Dom {}
