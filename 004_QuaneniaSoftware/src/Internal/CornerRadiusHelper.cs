@@ -18,7 +18,7 @@ namespace QuaneniaSoftware.Internal {
 
 			 // The pattern is built with the locale's delimiter, so text must use the same
 			 // delimiter that FormatCornerRadius writes.
-			 Regex regex = new Regex(string.Format(CultureInfo.InvariantCulture, ResourceStrings.oHi(29424), NumberFormatHelper.Delimiter()), RegexOptions.Singleline);
+			 Regex regex = new Regex(string.Format(CultureInfo.InvariantCulture, ResourceStrings.oHi(29424), NumberFormatHelper.Delimiter), RegexOptions.Singleline);
 			 Match match = regex.Match(value);
 			 if (match.Success) {
 				 // Groups 1 to 4 map to TopLeft, TopRight, BottomRight, BottomLeft; .Value throws
@@ -38,7 +38,7 @@ namespace QuaneniaSoftware.Internal {
 				 return null;
 
 			 // Corners are written in the same order the parser reads them.
-			 string separator = string.Concat(NumberFormatHelper.Delimiter().ToString(), ResourceStrings.oHi(29496));
+			 string separator = string.Concat(NumberFormatHelper.Delimiter.ToString(), ResourceStrings.oHi(29496));
 			 StringBuilder builder = new StringBuilder();
 			 builder.Append(NumberFormatHelper.FormatNullableDouble(cornerRadius.Value.TopLeft, thicknessDividerString));
 			 builder.Append(separator);

@@ -39,6 +39,10 @@ namespace QuaneniaSoftware.Internal {
 			return dataObject.GetDataPresent(format);
 		}
 
+		public bool ContainsDataFormat(string format) {
+			return this.HasData(format);
+		}
+
 		public void SetData(string format, object data, bool autoConvert) {
 			dataObject.SetData(format, data, autoConvert);
 		}

@@ -19,7 +19,7 @@ namespace QuaneniaSoftware.Internal
 			}
 			// The pattern is built from the current number delimiter. Group 1 holds X and group 2
 			// holds Y. Text that does not match gives null, not an exception.
-			Regex regex = new Regex(string.Format(CultureInfo.InvariantCulture, ResourceStrings.oHi(33648), NumberFormatHelper.Delimiter()), RegexOptions.Singleline);
+			Regex regex = new Regex(string.Format(CultureInfo.InvariantCulture, ResourceStrings.oHi(33648), NumberFormatHelper.Delimiter), RegexOptions.Singleline);
 			Match match = regex.Match(text);
 			if (match.Success)
 			{
@@ -41,7 +41,7 @@ namespace QuaneniaSoftware.Internal
 			}
 			// The separator starts with the same delimiter that ParseVector's pattern is built
 			// from, so formatted text can be parsed back.
-			string text = NumberFormatHelper.Delimiter().ToString() + ResourceStrings.oHi(29496);
+			string text = NumberFormatHelper.Delimiter.ToString() + ResourceStrings.oHi(29496);
 			StringBuilder stringBuilder = new StringBuilder();
 			stringBuilder.Append(NumberFormatHelper.FormatNullableDouble(value.Value.X, format));
 			stringBuilder.Append(text);

@@ -103,7 +103,7 @@ namespace QuaneniaSoftware.Internal {
             // Used by MarkEditedCharacters to compare nodes. A node that is neither literal nor
             // end-of-match yields '\0'.
             if (this.IsLiteral()) return this.literalChar;
-            else if (this.IsEndOfMatch()) return this.characterSet.GetInterval(0).Kw9();
+            else if (this.IsEndOfMatch()) return this.characterSet.GetInterval(0).Start;
             else return '\0';
         }
 
@@ -206,7 +206,7 @@ namespace QuaneniaSoftware.Internal {
 
                     Dictionary<CharacterSet, int> transitionMap;
                     if (this.GetMatcher().GetTransitions().TryGetValue(this.State, out transitionMap) &&
-                        (transitionMap.Count == 1) && this.characterSet.IsSingleChar()) {
+                        (transitionMap.Count == 1) && this.characterSet.IsSingleChar) {
                         foreach (System.Collections.Generic.KeyValuePair<CharacterSet, int> transitionItem in transitionMap) {
                             if (transitionItem.Value != this.State) {
                                 this.isEditable = new bool?(false);
@@ -231,7 +231,7 @@ namespace QuaneniaSoftware.Internal {
 
                 Dictionary<CharacterSet, int> transitionMap;
                 if (this.GetMatcher().GetTransitions().TryGetValue(this.State, out transitionMap)) {
-                    if (1 == transitionMap.Count && this.characterSet.IsSingleChar()) {
+                    if (1 == transitionMap.Count && this.characterSet.IsSingleChar) {
                         this.isEndOfMatch = true;
                         foreach (System.Collections.Generic.KeyValuePair<CharacterSet, int> transitionItem in transitionMap) {
                             if (transitionItem.Value == this.State) {
@@ -248,7 +248,7 @@ namespace QuaneniaSoftware.Internal {
                                 break;
                             }
                             isFirst = false;
-                            this.isEndOfMatch = transitionItem.Key.IsSingleChar();
+                            this.isEndOfMatch = transitionItem.Key.IsSingleChar;
                         }
                     }
                 }

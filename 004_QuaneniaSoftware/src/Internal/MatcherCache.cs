@@ -39,7 +39,7 @@ namespace QuaneniaSoftware.Internal {
                 }
 
                 if (result == null) {
-                    result = new RegexParser().Parse(mask, false).lnN();
+                    result = new RegexParser().Parse(mask, false).BuildAutomaton();
 
                     matchers[mask] = new WeakReference(result);
                 }

@@ -150,12 +150,12 @@ namespace QuaneniaSoftware.Internal {
 							// For a single-character set, the node records a character taken from
 							// the set, not the typed one. It is editable unless the state has a
 							// single transition that leaves it.
-							if (charMap.IsSingleChar()) {
+							if (charMap.IsSingleChar) {
 								bool isEditable = true;
 								if (transitions.Count == 1) {
 									isEditable = transitionState == state;
 								}
-								paths.Add(new MatchNode(this, state, charMap.GetInterval(0).Kw9(), isEditable, charMap));
+								paths.Add(new MatchNode(this, state, charMap.GetInterval(0).Start, isEditable, charMap));
 							}
 							else {
 								paths.Add(new MatchNode(this, state, textChar.Value, true, charMap));
@@ -164,7 +164,7 @@ namespace QuaneniaSoftware.Internal {
 						else {
 							// Without input, a node is built as end-of-match only when its set is
 							// one character and exactly one branch completed.
-							if (charMap.IsSingleChar() && (1 == completePathCount)) {
+							if (charMap.IsSingleChar && (1 == completePathCount)) {
 								paths.Add(new MatchNode(this, state, charMap, true));
 							}
 							else {
@@ -285,7 +285,7 @@ namespace QuaneniaSoftware.Internal {
 				if (!this.GetTransitions().TryGetValue(state, out transitionMap) || (transitionMap == null) || (transitionMap.Count != 1)) return MaskMatchState.Continue;
 
 				var item = System.Linq.Enumerable.First<System.Collections.Generic.KeyValuePair<CharacterSet, int>>(transitionMap);
-				if (!item.Key.IsSingleChar()) return MaskMatchState.Continue;
+				if (!item.Key.IsSingleChar) return MaskMatchState.Continue;
 				state = item.Value;
 			}
 

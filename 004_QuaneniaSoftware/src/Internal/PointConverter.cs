@@ -27,7 +27,7 @@ namespace QuaneniaSoftware.Internal
 			if (string.IsNullOrEmpty(pointString))
 				return null;
 
-			Regex regex = new Regex(String.Format(CultureInfo.InvariantCulture, @"\s*(.+?)\s*{0}\s*(.+?)\s*", NumberFormatHelper.Delimiter()), RegexOptions.Singleline);
+			Regex regex = new Regex(String.Format(CultureInfo.InvariantCulture, @"\s*(.+?)\s*{0}\s*(.+?)\s*", NumberFormatHelper.Delimiter), RegexOptions.Singleline);
 			Match match = regex.Match(pointString);
 			if (match.Success)
 			{
@@ -44,7 +44,7 @@ namespace QuaneniaSoftware.Internal
 				return null;
 
 			// Emits the delimiter followed by a space, e.g. "1, 2" when the delimiter is a comma.
-			string listSeparator = NumberFormatHelper.Delimiter().ToString() + " ";
+			string listSeparator = NumberFormatHelper.Delimiter.ToString() + " ";
 
 			StringBuilder sb = new StringBuilder();
 

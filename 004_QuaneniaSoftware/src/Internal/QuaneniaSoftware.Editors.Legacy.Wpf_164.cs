@@ -243,11 +243,11 @@ namespace QuaneniaSoftware.Internal
                     switch (ch)
                     {
                         case 'd':
-                            set.AddSet(CharacterSet.Digits());
+                            set.AddSet(CharacterSet.Digits);
                             break;
 
                         case 'D':
-                            set.AddSet(CharacterSet.NonDigits());
+                            set.AddSet(CharacterSet.NonDigits);
                             break;
 
                         case 's':
@@ -259,11 +259,11 @@ namespace QuaneniaSoftware.Internal
                             break;
 
                         case 'w':
-                            set.AddSet(CharacterSet.Word());
+                            set.AddSet(CharacterSet.Word);
                             break;
 
                         case 'W':
-                            set.AddSet(CharacterSet.NonWord());
+                            set.AddSet(CharacterSet.NonWord);
                             break;
                     }
                     continue;

@@ -27,7 +27,7 @@ namespace QuaneniaSoftware.Internal
 			if (string.IsNullOrEmpty(rectString))
 				return null;
 
-			Regex regex = new Regex(String.Format(CultureInfo.InvariantCulture, @"\s*(.+?)\s*{0}\s*(.+?)\s*{0}s*(.+?)\s*{0}\s*(.+?)\s*", NumberFormatHelper.Delimiter()), RegexOptions.Singleline);
+			Regex regex = new Regex(String.Format(CultureInfo.InvariantCulture, @"\s*(.+?)\s*{0}\s*(.+?)\s*{0}s*(.+?)\s*{0}\s*(.+?)\s*", NumberFormatHelper.Delimiter), RegexOptions.Singleline);
 			Match match = regex.Match(rectString);
 			if (match.Success)
 			{
@@ -46,7 +46,7 @@ namespace QuaneniaSoftware.Internal
 				return null;
 
 			// Uses the same delimiter-plus-space layout as FormatPoint, e.g. "0, 0, 10, 20".
-			string listSeparator = NumberFormatHelper.Delimiter().ToString() + " ";
+			string listSeparator = NumberFormatHelper.Delimiter.ToString() + " ";
 
 			StringBuilder sb = new StringBuilder();
 

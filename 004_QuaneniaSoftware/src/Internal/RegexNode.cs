@@ -47,10 +47,10 @@ namespace QuaneniaSoftware.Internal
         /// </summary>
         public RegexNode(CharacterSet set, bool negate)
         {
-            if (set.TotalCharCount() == 1)
+            if (set.TotalCharCount == 1)
             {
                 SetKind(negate ? RegexNodeKind.NegatedCharacter : RegexNodeKind.Character);
-                SetText(set.GetInterval(0).Start().ToString());
+                SetText(set.GetInterval(0).Start.ToString());
                 return;
             }
 
@@ -69,10 +69,10 @@ namespace QuaneniaSoftware.Internal
 
             foreach (CharacterInterval interval in set)
             {
-                builder.Append(interval.Start());
-                if (interval.End() != char.MaxValue)
+                builder.Append(interval.Start);
+                if (interval.End != char.MaxValue)
                 {
-                    builder.Append((char)(interval.End() + 1));
+                    builder.Append((char)(interval.End + 1));
                 }
             }
 
@@ -334,13 +334,13 @@ namespace QuaneniaSoftware.Internal
                     sets[GetPosition()] = GetCharClass();
                     return;
                 case RegexNodeKind.DigitChar:
-                    sets[GetPosition()] = CharacterSet.Digits();
+                    sets[GetPosition()] = CharacterSet.Digits;
                     return;
                 case RegexNodeKind.HexDigitChar:
-                    sets[GetPosition()] = CharacterSet.HexDigits();
+                    sets[GetPosition()] = CharacterSet.HexDigits;
                     return;
                 case RegexNodeKind.NonAlphaChar:
-                    sets[GetPosition()] = CharacterSet.NonAlpha();
+                    sets[GetPosition()] = CharacterSet.NonAlpha;
                     return;
                 case RegexNodeKind.NegatedCharacter:
                     CharacterSet negated = new CharacterSet(GetText()[0]);
@@ -348,22 +348,22 @@ namespace QuaneniaSoftware.Internal
                     sets[GetPosition()] = negated;
                     return;
                 case RegexNodeKind.NonDigitChar:
-                    sets[GetPosition()] = CharacterSet.NonDigits();
+                    sets[GetPosition()] = CharacterSet.NonDigits;
                     return;
                 case RegexNodeKind.NonHexDigitChar:
-                    sets[GetPosition()] = CharacterSet.NonHexDigits();
+                    sets[GetPosition()] = CharacterSet.NonHexDigits;
                     return;
                 case RegexNodeKind.NonWhitespaceChar:
                     sets[GetPosition()] = CharacterSet.NonWhitespace;
                     return;
                 case RegexNodeKind.NonWordChar:
-                    sets[GetPosition()] = CharacterSet.NonWord();
+                    sets[GetPosition()] = CharacterSet.NonWord;
                     return;
                 case RegexNodeKind.WhitespaceChar:
                     sets[GetPosition()] = CharacterSet.Whitespace;
                     return;
                 case RegexNodeKind.WordChar:
-                    sets[GetPosition()] = CharacterSet.Word();
+                    sets[GetPosition()] = CharacterSet.Word;
                     return;
                 case RegexNodeKind.NamedClass:
                     sets[GetPosition()] = GetNamedCharacterSet(GetText());
@@ -405,7 +405,7 @@ namespace QuaneniaSoftware.Internal
 
                 if (name == ResourceStrings.oHi(35906))
                 {
-                    return CharacterSet.Word();
+                    return CharacterSet.Word;
                 }
 
                 if (name == ResourceStrings.oHi(35950))
@@ -415,27 +415,27 @@ namespace QuaneniaSoftware.Internal
 
                 if (name == ResourceStrings.oHi(35974))
                 {
-                    return CharacterSet.Digits();
+                    return CharacterSet.Digits;
                 }
 
                 if (name == ResourceStrings.oHi(35878))
                 {
-                    return CharacterSet.NonWord();
+                    return CharacterSet.NonWord;
                 }
 
                 if (name == ResourceStrings.oHi(36092))
                 {
-                    return CharacterSet.HexDigits();
+                    return CharacterSet.HexDigits;
                 }
 
                 if (name == ResourceStrings.oHi(36032))
                 {
-                    return CharacterSet.NonAlpha();
+                    return CharacterSet.NonAlpha;
                 }
 
                 if (name == ResourceStrings.oHi(36062))
                 {
-                    return CharacterSet.NonDigits();
+                    return CharacterSet.NonDigits;
                 }
 
                 if (name == ResourceStrings.oHi(35998))
@@ -445,7 +445,7 @@ namespace QuaneniaSoftware.Internal
 
                 if (name == ResourceStrings.oHi(36162))
                 {
-                    return CharacterSet.NonHexDigits();
+                    return CharacterSet.NonHexDigits;
                 }
 
                 if (name == ResourceStrings.oHi(36122))
@@ -495,14 +495,14 @@ namespace QuaneniaSoftware.Internal
                         partitions[index].RemoveSet(intersection);
                         current.RemoveSet(intersection);
                         partitions.Add(intersection);
-                        if (current.TotalCharCount() == 0)
+                        if (current.TotalCharCount == 0)
                         {
                             break;
                         }
                     }
                 }
 
-                if (current != null && current.TotalCharCount() != 0)
+                if (current != null && current.TotalCharCount != 0)
                 {
                     partitions.Add(current);
                 }
@@ -511,7 +511,7 @@ namespace QuaneniaSoftware.Internal
             // A piece lying wholly inside a later set is emptied by RemoveSet and dropped here.
             for (int index = partitions.Count - 1; index >= 0; index--)
             {
-                if (partitions[index].TotalCharCount() == 0)
+                if (partitions[index].TotalCharCount == 0)
                 {
                     partitions.RemoveAt(index);
                 }

@@ -665,13 +665,13 @@ namespace QuaneniaSoftware.Internal {
 						daysPart.MinDigits = formatFragment.Length;
 
 					// Bind group's initial value to the time span part's initial value
-					SyncBinding.CreateBinding(parentGroup, TimeSpanPartGroup.InitialValueProperty, daysPart, TimeSpanPart.InitialValueProperty, UpdateSourceTrigger.PropertyChanged);
+					SyncBinding.CreateBinding(parentGroup, TimeSpanPartGroup.InitialValueProperty, daysPart, TimeSpanPartBase.InitialValueProperty, UpdateSourceTrigger.PropertyChanged);
 
 					// Bind time part's IsEditable via group's EditableParts property
 					daysPart.SetBinding(Part.IsEditableProperty, new Binding("EditableParts") { Source = parentGroup, Converter = IsEnumFlagSetConverter.Instance, ConverterParameter = TimeSpanEditableParts.Days });
 
 					// Bind group's value to this time span part's value
-					SyncBinding.CreateBinding(parentGroup, TimeSpanPartGroup.ValueProperty, daysPart, TimeSpanPart.ValueProperty, UpdateSourceTrigger.PropertyChanged);
+					SyncBinding.CreateBinding(parentGroup, TimeSpanPartGroup.ValueProperty, daysPart, TimeSpanPartBase.ValueProperty, UpdateSourceTrigger.PropertyChanged);
 
 					return daysPart;
 				case "Hours":
@@ -684,13 +684,13 @@ namespace QuaneniaSoftware.Internal {
 						hoursPart.MinDigits = formatFragment.Length;
 
 					// Bind group's initial value to the time span part's initial value
-					SyncBinding.CreateBinding(parentGroup, TimeSpanPartGroup.InitialValueProperty, hoursPart, TimeSpanPart.InitialValueProperty, UpdateSourceTrigger.PropertyChanged);
+					SyncBinding.CreateBinding(parentGroup, TimeSpanPartGroup.InitialValueProperty, hoursPart, TimeSpanPartBase.InitialValueProperty, UpdateSourceTrigger.PropertyChanged);
 
 					// Bind time part's IsEditable via group's EditableParts property
 					hoursPart.SetBinding(Part.IsEditableProperty, new Binding("EditableParts") { Source = parentGroup, Converter = IsEnumFlagSetConverter.Instance, ConverterParameter = TimeSpanEditableParts.Hours });
 
 					// Bind group's value to this time span part's value
-					SyncBinding.CreateBinding(parentGroup, TimeSpanPartGroup.ValueProperty, hoursPart, TimeSpanPart.ValueProperty, UpdateSourceTrigger.PropertyChanged);
+					SyncBinding.CreateBinding(parentGroup, TimeSpanPartGroup.ValueProperty, hoursPart, TimeSpanPartBase.ValueProperty, UpdateSourceTrigger.PropertyChanged);
 
 					return hoursPart;
 				case "Milliseconds":
@@ -703,13 +703,13 @@ namespace QuaneniaSoftware.Internal {
 						millisecondsPart.MinDigits = formatFragment.Length;
 
 					// Bind group's initial value to the time span part's initial value
-					SyncBinding.CreateBinding(parentGroup, TimeSpanPartGroup.InitialValueProperty, millisecondsPart, TimeSpanPart.InitialValueProperty, UpdateSourceTrigger.PropertyChanged);
+					SyncBinding.CreateBinding(parentGroup, TimeSpanPartGroup.InitialValueProperty, millisecondsPart, TimeSpanPartBase.InitialValueProperty, UpdateSourceTrigger.PropertyChanged);
 
 					// Bind time part's IsEditable via group's EditableParts property
 					millisecondsPart.SetBinding(Part.IsEditableProperty, new Binding("EditableParts") { Source = parentGroup, Converter = IsEnumFlagSetConverter.Instance, ConverterParameter = TimeSpanEditableParts.Milliseconds });
 
 					// Bind group's value to this time span part's value
-					SyncBinding.CreateBinding(parentGroup, TimeSpanPartGroup.ValueProperty, millisecondsPart, TimeSpanPart.ValueProperty, UpdateSourceTrigger.PropertyChanged);
+					SyncBinding.CreateBinding(parentGroup, TimeSpanPartGroup.ValueProperty, millisecondsPart, TimeSpanPartBase.ValueProperty, UpdateSourceTrigger.PropertyChanged);
 
 					return millisecondsPart;
 				case "Minutes":
@@ -722,13 +722,13 @@ namespace QuaneniaSoftware.Internal {
 						minutesPart.MinDigits = formatFragment.Length;
 
 					// Bind group's initial value to the time span part's initial value
-					SyncBinding.CreateBinding(parentGroup, TimeSpanPartGroup.InitialValueProperty, minutesPart, TimeSpanPart.InitialValueProperty, UpdateSourceTrigger.PropertyChanged);
+					SyncBinding.CreateBinding(parentGroup, TimeSpanPartGroup.InitialValueProperty, minutesPart, TimeSpanPartBase.InitialValueProperty, UpdateSourceTrigger.PropertyChanged);
 
 					// Bind time part's IsEditable via group's EditableParts property
 					minutesPart.SetBinding(Part.IsEditableProperty, new Binding("EditableParts") { Source = parentGroup, Converter = IsEnumFlagSetConverter.Instance, ConverterParameter = TimeSpanEditableParts.Minutes });
 
 					// Bind group's value to this time span part's value
-					SyncBinding.CreateBinding(parentGroup, TimeSpanPartGroup.ValueProperty, minutesPart, TimeSpanPart.ValueProperty, UpdateSourceTrigger.PropertyChanged);
+					SyncBinding.CreateBinding(parentGroup, TimeSpanPartGroup.ValueProperty, minutesPart, TimeSpanPartBase.ValueProperty, UpdateSourceTrigger.PropertyChanged);
 
 					return minutesPart;
 				case "Seconds":
@@ -741,13 +741,13 @@ namespace QuaneniaSoftware.Internal {
 						secondsPart.MinDigits = formatFragment.Length;
 
 					// Bind group's initial value to the time span part's initial value
-					SyncBinding.CreateBinding(parentGroup, TimeSpanPartGroup.InitialValueProperty, secondsPart, TimeSpanPart.InitialValueProperty, UpdateSourceTrigger.PropertyChanged);
+					SyncBinding.CreateBinding(parentGroup, TimeSpanPartGroup.InitialValueProperty, secondsPart, TimeSpanPartBase.InitialValueProperty, UpdateSourceTrigger.PropertyChanged);
 
 					// Bind time part's IsEditable via group's EditableParts property
 					secondsPart.SetBinding(Part.IsEditableProperty, new Binding("EditableParts") { Source = parentGroup, Converter = IsEnumFlagSetConverter.Instance, ConverterParameter = TimeSpanEditableParts.Seconds });
 
 					// Bind group's value to this time span part's value
-					SyncBinding.CreateBinding(parentGroup, TimeSpanPartGroup.ValueProperty, secondsPart, TimeSpanPart.ValueProperty, UpdateSourceTrigger.PropertyChanged);
+					SyncBinding.CreateBinding(parentGroup, TimeSpanPartGroup.ValueProperty, secondsPart, TimeSpanPartBase.ValueProperty, UpdateSourceTrigger.PropertyChanged);
 
 					return secondsPart;
 				case "PositiveNegative":
@@ -758,13 +758,13 @@ namespace QuaneniaSoftware.Internal {
 					signPart.ParentGroup = parentGroup;
 
 					// Bind group's initial value to the time span part's initial value
-					SyncBinding.CreateBinding(parentGroup, TimeSpanPartGroup.InitialValueProperty, signPart, TimeSpanPart.InitialValueProperty, UpdateSourceTrigger.PropertyChanged);
+					SyncBinding.CreateBinding(parentGroup, TimeSpanPartGroup.InitialValueProperty, signPart, TimeSpanPartBase.InitialValueProperty, UpdateSourceTrigger.PropertyChanged);
 
 					// Bind time part's IsEditable via group's EditableParts property
 					signPart.SetBinding(Part.IsEditableProperty, new Binding("EditableParts") { Source = parentGroup, Converter = IsEnumFlagSetConverter.Instance, ConverterParameter = TimeSpanEditableParts.Sign });
 
 					// Bind group's value to this time part's value
-					SyncBinding.CreateBinding(parentGroup, TimeSpanPartGroup.ValueProperty, signPart, TimeSpanPart.ValueProperty, UpdateSourceTrigger.PropertyChanged);
+					SyncBinding.CreateBinding(parentGroup, TimeSpanPartGroup.ValueProperty, signPart, TimeSpanPartBase.ValueProperty, UpdateSourceTrigger.PropertyChanged);
 
 					return signPart;
 
@@ -784,13 +784,13 @@ namespace QuaneniaSoftware.Internal {
 						ticksPart.MaxDigits = formatFragment.Length;
 
 					// Bind group's initial value to the time span part's initial value
-					SyncBinding.CreateBinding(parentGroup, TimeSpanPartGroup.InitialValueProperty, ticksPart, TimeSpanPart.InitialValueProperty, UpdateSourceTrigger.PropertyChanged);
+					SyncBinding.CreateBinding(parentGroup, TimeSpanPartGroup.InitialValueProperty, ticksPart, TimeSpanPartBase.InitialValueProperty, UpdateSourceTrigger.PropertyChanged);
 
 					// Bind time part's IsEditable via group's EditableParts property
 					ticksPart.SetBinding(Part.IsEditableProperty, new Binding("EditableParts") { Source = parentGroup, Converter = IsEnumFlagSetConverter.Instance, ConverterParameter = TimeSpanEditableParts.Ticks });
 
 					// Bind group's value to this time part's value
-					SyncBinding.CreateBinding(parentGroup, TimeSpanPartGroup.ValueProperty, ticksPart, TimeSpanPart.ValueProperty, UpdateSourceTrigger.PropertyChanged);
+					SyncBinding.CreateBinding(parentGroup, TimeSpanPartGroup.ValueProperty, ticksPart, TimeSpanPartBase.ValueProperty, UpdateSourceTrigger.PropertyChanged);
 
 					return ticksPart;
 
@@ -806,13 +806,13 @@ namespace QuaneniaSoftware.Internal {
 						ticksNoZerosPart.MaxDigits = formatFragment.Length;
 
 					// Bind group's initial value to the time span part's initial value
-					SyncBinding.CreateBinding(parentGroup, TimeSpanPartGroup.InitialValueProperty, ticksNoZerosPart, TimeSpanPart.InitialValueProperty, UpdateSourceTrigger.PropertyChanged);
+					SyncBinding.CreateBinding(parentGroup, TimeSpanPartGroup.InitialValueProperty, ticksNoZerosPart, TimeSpanPartBase.InitialValueProperty, UpdateSourceTrigger.PropertyChanged);
 
 					// Bind time part's IsEditable via group's EditableParts property
 					ticksNoZerosPart.SetBinding(Part.IsEditableProperty, new Binding("EditableParts") { Source = parentGroup, Converter = IsEnumFlagSetConverter.Instance, ConverterParameter = TimeSpanEditableParts.Ticks });
 
 					// Bind group's value to this time part's value
-					SyncBinding.CreateBinding(parentGroup, TimeSpanPartGroup.ValueProperty, ticksNoZerosPart, TimeSpanPart.ValueProperty, UpdateSourceTrigger.PropertyChanged);
+					SyncBinding.CreateBinding(parentGroup, TimeSpanPartGroup.ValueProperty, ticksNoZerosPart, TimeSpanPartBase.ValueProperty, UpdateSourceTrigger.PropertyChanged);
 
 					return ticksNoZerosPart;
 

@@ -46,6 +46,18 @@ namespace QuaneniaSoftware.Internal
         {
             return null;
         }
+        public bool ContainsDataFormat(string format)
+        {
+            return HasKey(format);
+        }
+        public object GetData(string format)
+        {
+            return GetValue(format);
+        }
+        public void SetData(string format, object data, bool autoConvert)
+        {
+            SetValue(format, data, autoConvert);
+        }
         public ValueStore()
         {
             values = new Dictionary<string, object>();
@@ -70,7 +82,7 @@ namespace QuaneniaSoftware.Internal
             }
             // The pattern gets the culture's number delimiter inserted at its format placeholder.
             // Group 1 holds the width and group 2 the height.
-            System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex(string.Format(CultureInfo.InvariantCulture, ResourceStrings.GetString(33648), NumberFormatHelper.Delimiter()), System.Text.RegularExpressions.RegexOptions.Singleline);
+            System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex(string.Format(CultureInfo.InvariantCulture, ResourceStrings.GetString(33648), NumberFormatHelper.Delimiter), System.Text.RegularExpressions.RegexOptions.Singleline);
             System.Text.RegularExpressions.Match match = regex.Match(text);
             if (match.Success)
             {
@@ -91,7 +103,7 @@ namespace QuaneniaSoftware.Internal
             }
             // The separator is the number delimiter plus a fixed suffix, so the output can be
             // parsed again by ParseSize.
-            string separator = NumberFormatHelper.Delimiter().ToString() + ResourceStrings.GetString(29496);
+            string separator = NumberFormatHelper.Delimiter.ToString() + ResourceStrings.GetString(29496);
             System.Text.StringBuilder builder = new System.Text.StringBuilder();
             builder.Append(NumberFormatHelper.FormatNullableDouble(value.Value.Width, format));
             builder.Append(separator);
@@ -134,7 +146,7 @@ namespace QuaneniaSoftware.Internal
             }
             // Groups 1 to 4 hold left, top, right and bottom, in the same order FormatThickness
             // writes them.
-            System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex(string.Format(CultureInfo.InvariantCulture, ResourceStrings.GetString(29424), NumberFormatHelper.Delimiter()), System.Text.RegularExpressions.RegexOptions.Singleline);
+            System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex(string.Format(CultureInfo.InvariantCulture, ResourceStrings.GetString(29424), NumberFormatHelper.Delimiter), System.Text.RegularExpressions.RegexOptions.Singleline);
             System.Text.RegularExpressions.Match match = regex.Match(text);
             if (match.Success)
             {
@@ -155,7 +167,7 @@ namespace QuaneniaSoftware.Internal
                 return null;
             }
             // The same separator as FormatSize is used between all four sides.
-            string separator = NumberFormatHelper.Delimiter().ToString() + ResourceStrings.GetString(29496);
+            string separator = NumberFormatHelper.Delimiter.ToString() + ResourceStrings.GetString(29496);
             System.Text.StringBuilder builder = new System.Text.StringBuilder();
             builder.Append(NumberFormatHelper.FormatNullableDouble(value.Value.Left, format));
             builder.Append(separator);

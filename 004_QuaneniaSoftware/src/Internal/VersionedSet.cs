@@ -18,6 +18,13 @@ namespace QuaneniaSoftware.Internal {
 		private int version;
 
 		/// <summary>
+		/// Initializes a new instance of the <see cref="VersionedSet{T}"/> class with the default comparer.
+		/// </summary>
+		public VersionedSet()
+			: this(EqualityComparer<T>.Default) {
+		}
+
+		/// <summary>
 		/// Initializes a new instance of the <see cref="VersionedSet{T}"/> class.
 		/// </summary>
 		/// <param name="comparer">The comparer used to compare items.</param>

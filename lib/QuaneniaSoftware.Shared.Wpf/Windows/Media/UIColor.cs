@@ -36,6 +36,13 @@ namespace QuaneniaSoftware.Windows.Media {
 			return new UIColor(Color.FromArgb((byte)(argb >> 24), (byte)(argb >> 16), (byte)(argb >> 8), (byte)argb));
 		}
 
+		/// <summary>
+		/// Returns the colour whose brightness is the complement of <paramref name="color"/> (each channel inverted), with the given alpha.
+		/// </summary>
+		public static UIColor FromColorComplement(Color color, byte alpha) {
+			return new UIColor(Color.FromArgb(alpha, (byte)(255 - color.R), (byte)(255 - color.G), (byte)(255 - color.B)));
+		}
+
 		public Color ToColor() => this.color;
 	}
 }

@@ -11,14 +11,7 @@ using System.Windows.Media.Animation;
 using System.Windows.Media.Effects;
 using System.Windows.Media.Media3D;
 using System.Windows.Media.TextFormatting;
-using QuaneniaSoftware.ComponentModel;
-using QuaneniaSoftware.Ensemble;
 using QuaneniaSoftware.Windows.Controls;
-using QuaneniaSoftware.Windows.Controls.Editors.MaskedEdit;
-using QuaneniaSoftware.Windows.Controls.Editors.Rules;
-using QuaneniaSoftware.Windows.Controls.Editors.ToggleSwitch;
-using QuaneniaSoftware.Windows.Controls.Editors.Validation;
-using QuaneniaSoftware.Windows.Controls.Primitives;
 using QuaneniaSoftware.Windows.Data;
 using QuaneniaSoftware.Windows.Themes;
 

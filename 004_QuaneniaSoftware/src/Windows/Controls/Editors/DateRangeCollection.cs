@@ -676,7 +676,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors {
 				if (this.intUpdatingCount == 0) {
 					// If the copy has no pending change, this goes to the rollback branch. Neither
 					// Changing nor Committed is raised, and EndUpdate returns false.
-					commitChanges &= this.colItems.IsNotificationPending();
+					commitChanges &= this.colItems.IsNotificationPending;
 
 					// Commit changes
 					if (commitChanges) {
@@ -788,7 +788,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors {
 		/// </returns>
 		public bool IsDirty {
 			get {
-				return this.colItems.IsNotificationPending();
+				return this.colItems.IsNotificationPending;
 			}
 		}
 

@@ -154,7 +154,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors {
 			// The CollectionChanged subscription is made only when ConsolidatedItems exists at
 			// construction.
 			if (this.ConsolidatedItems != null)
-				this.ConsolidatedItems.CollectionChanged += new NotifyCollectionChangedEventHandler(this.OnItemsCollectionChanged);
+				((INotifyCollectionChanged)this.ConsolidatedItems).CollectionChanged += new NotifyCollectionChangedEventHandler(this.OnItemsCollectionChanged);
 
 			this.Loaded += new RoutedEventHandler(this.OnLoaded);
 			this.LostFocus += new RoutedEventHandler(this.OnMyLostFocus);

@@ -8,6 +8,7 @@ using System.Windows.Automation.Peers;
 using System.Windows.Media;
 using QuaneniaSoftware.Internal;
 using QuaneniaSoftware.Windows.Controls.Editors.Automation.Peers;
+using PasswordBoxAutomationPeer = QuaneniaSoftware.Windows.Controls.Editors.Automation.Peers.PasswordBoxAutomationPeer;
 using QuaneniaSoftware.Windows.Controls.Editors.Primitives;
 
 namespace QuaneniaSoftware.Windows.Controls.Editors

@@ -4,6 +4,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.Windows;
 using System.Windows.Data;
 using QuaneniaSoftware.Internal;
+using PointConverter = QuaneniaSoftware.Internal.PointConverter;
 using QuaneniaSoftware.Windows.Controls.Editors.Parts;
 using QuaneniaSoftware.Windows.Controls.Editors.Parts.Primitives;
 using QuaneniaSoftware.Windows.Controls.Editors.Primitives;

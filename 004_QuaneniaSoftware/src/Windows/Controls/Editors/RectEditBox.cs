@@ -10,7 +10,6 @@ namespace QuaneniaSoftware.Windows.Controls.Editors {
 	using QuaneniaSoftware.Windows.Controls.Editors.Parts;
 	using QuaneniaSoftware.Windows.Controls.Editors.Parts.Primitives;
 	using QuaneniaSoftware.Windows.Controls.Editors.Primitives;
-	using QuaneniaSoftware.Windows.Controls.Shared;
 	
 	/// <summary>
 	///		Represents an edit box used for editing <see cref="Rect"/> values.

@@ -10,7 +10,6 @@ namespace QuaneniaSoftware.Windows.Controls.Editors {
 	using System.Windows;
 	using System.Windows.Controls;
 	using System.Windows.Data;
-	using QuaneniaSoftware.Windows.Controls.Shared;
 
 	/// <summary>
 	///		Represents an edit box used for editing <see cref="Size"/> values.

@@ -103,7 +103,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts {
 
 			// The list delimiter followed by a space: typing either character moves focus to the
 			// next part, and the same text is shown as the separator between parts.
-			var moveFocusCharacters = NumberFormatHelper.Delimiter().ToString() + " ";
+			var moveFocusCharacters = NumberFormatHelper.Delimiter.ToString() + " ";
 
 			// Parts are added top-left, top-right, bottom-right, bottom-left, the same order as
 			// the CornerRadius constructor arguments.
@@ -263,6 +263,10 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts {
 	[SuppressMessage("Microsoft.Maintainability", "CA1501:AvoidExcessiveInheritance")]
 	[DesignTimeVisible(false)]
 	public class DateTimeAMPMDesignatorPart : DateTimePartBase, ISpinnable {
+
+		// The two designator formats: the one-letter and the full designator.
+		private const string FormatHH = "t";
+		private const string FormatHH_tt = "tt";
 
 		// Fields
 		private static readonly string[] abbreviatedDesignators;

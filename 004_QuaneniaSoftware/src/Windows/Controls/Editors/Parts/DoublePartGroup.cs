@@ -6,7 +6,6 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts
 	using System.Diagnostics.CodeAnalysis;
 	using System.Windows;
 	using System.Windows.Data;
-	using QuaneniaSoftware.ComponentModel;
 	using QuaneniaSoftware.Windows.Controls.Editors.Primitives;
 
 	/// <summary>

@@ -1,6 +1,5 @@
 namespace QuaneniaSoftware.Windows.Controls.Editors.Parts
 {
-	using QuaneniaSoftware.ComponentModel;
 	using QuaneniaSoftware.Internal;
 	using QuaneniaSoftware.Windows;
 	using QuaneniaSoftware.Windows.Controls.Editors.Parts.Primitives;

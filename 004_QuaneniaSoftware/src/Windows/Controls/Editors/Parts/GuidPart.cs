@@ -4,7 +4,6 @@ using System.Diagnostics.CodeAnalysis;
 using QuaneniaSoftware.Internal;
 using QuaneniaSoftware.Windows.Controls.Editors.Parts.Primitives;
 using QuaneniaSoftware.Windows.Data;
-using QuaneniaSoftware.Windows.Controls.Primitives;
 using System.Windows;
 using QuaneniaSoftware.Windows.Controls.Editors.Primitives;
 using System.Windows.Controls;

@@ -1,5 +1,4 @@
 using QuaneniaSoftware;
-using QuaneniaSoftware.ComponentModel;
 using QuaneniaSoftware.Internal;
 using QuaneniaSoftware.Windows;
 using QuaneniaSoftware.Windows.Controls;
@@ -7,7 +6,6 @@ using QuaneniaSoftware.Windows.Controls.Editors;
 using QuaneniaSoftware.Windows.Controls.Editors.Parts;
 using QuaneniaSoftware.Windows.Controls.Editors.Parts.Primitives;
 using QuaneniaSoftware.Windows.Controls.Editors.Primitives;
-using QuaneniaSoftware.Windows.Controls.Primitives;
 using QuaneniaSoftware.Windows.Data;
 using System;
 using System.ComponentModel;

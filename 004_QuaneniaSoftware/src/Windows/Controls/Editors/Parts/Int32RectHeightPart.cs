@@ -1,12 +1,10 @@
 using QuaneniaSoftware;
-using QuaneniaSoftware.ComponentModel;
 using QuaneniaSoftware.Windows;
 using QuaneniaSoftware.Windows.Controls;
 using QuaneniaSoftware.Windows.Controls.Editors;
 using QuaneniaSoftware.Windows.Controls.Editors.Parts;
 using QuaneniaSoftware.Windows.Controls.Editors.Parts.Primitives;
 using QuaneniaSoftware.Windows.Controls.Editors.Primitives;
-using QuaneniaSoftware.Windows.Controls.Primitives;
 using QuaneniaSoftware.Windows.Data;
 using QuaneniaSoftware.Internal;
 using System.ComponentModel;

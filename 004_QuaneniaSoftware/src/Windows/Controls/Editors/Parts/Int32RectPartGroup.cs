@@ -6,6 +6,7 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Media;
 using QuaneniaSoftware.Internal;
+using RectConverter = QuaneniaSoftware.Internal.RectConverter;
 using QuaneniaSoftware.Windows.Controls.Editors;
 using QuaneniaSoftware.Windows.Controls.Editors.Parts;
 using QuaneniaSoftware.Windows.Controls.Editors.Parts.Primitives;

@@ -114,7 +114,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts
 
 			// The same string serves as the keys that move focus out of the X part and as the
 			// visible separator, so the separator shown is always one of those keys.
-			var moveFocusCharacters = NumberFormatHelper.Delimiter() + ", ";
+			var moveFocusCharacters = NumberFormatHelper.Delimiter + ", ";
 			
 			var xPart = new PointXPart();
 			xPart.ParentGroup = this;

@@ -106,7 +106,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts {
 
 			// The culture's list delimiter plus a space. For example, a delimiter of ';' gives ";
 			// ". The same string is shown between fields and used as focus-move characters.
-			string separator = NumberFormatHelper.Delimiter().ToString() + " ";
+			string separator = NumberFormatHelper.Delimiter.ToString() + " ";
 
 			xPart = new RectXPart();
 			xPart.ParentGroup = this;

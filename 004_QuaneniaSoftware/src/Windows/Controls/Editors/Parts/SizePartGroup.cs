@@ -103,7 +103,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts {
 
 			// One string serves as both the move-focus characters and the visible separator, so
 			// the two cannot drift apart.
-			var moveCharacters = NumberFormatHelper.Delimiter() + Utility.PreinternedStringTable.Instance[40];
+			var moveCharacters = NumberFormatHelper.Delimiter + Utility.PreinternedStringTable.Instance[40];
 
 			var widthPart = new SizeWidthPart();
 			widthPart.ParentGroup = this;

@@ -103,7 +103,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts {
 
 			// One string serves as both the move-focus characters and the visible separator text,
 			// so the two cannot drift apart.
-			var moveCharacters = NumberFormatHelper.Delimiter() + Utility.PreinternedStringTable.Instance[40];
+			var moveCharacters = NumberFormatHelper.Delimiter + Utility.PreinternedStringTable.Instance[40];
 
 			var leftPart = new ThicknessLeftPart();
 			leftPart.ParentGroup = this;

@@ -105,7 +105,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts {
 			base.GenerateDefaultItems(defaultItems);
 
 			// X Part
-			string moveFocusCharacters = NumberFormatHelper.Delimiter().ToString() + "<";
+			string moveFocusCharacters = NumberFormatHelper.Delimiter.ToString() + "<";
 			// The separator TextBlock displays the same delimiter-plus-'<' string that the X part
 			// uses as its move-focus characters. The Y part is given no move-focus characters.
 			VectorXPart vectorXPart = new VectorXPart();

@@ -12,6 +12,7 @@ using QuaneniaSoftware.Windows.Controls.Editors.Parts.Primitives;
 using QuaneniaSoftware.Windows.Data;
 using QuaneniaSoftware.Windows.Extensions; 
 using QuaneniaSoftware.Windows.Properties;
+using DateTimeFormatInfo = System.Globalization.DateTimeFormatInfo;
 
 namespace QuaneniaSoftware.Windows.Controls.Editors.Primitives {
 	/// <summary>

@@ -1,6 +1,5 @@
 namespace QuaneniaSoftware.Windows.Controls.Editors.Primitives;
 
-using QuaneniaSoftware.Windows.Automation.Peers;
 using QuaneniaSoftware.Windows.Controls.Editors.Automation.Peers;
 using QuaneniaSoftware.Windows.Media;
 using System;

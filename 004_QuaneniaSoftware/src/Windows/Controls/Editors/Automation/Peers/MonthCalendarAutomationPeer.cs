@@ -79,7 +79,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Automation.Peers {
 			get {
 				MonthCalendar owner = (MonthCalendar)this.Owner;
 				// Every mode other than Single counts as allowing multiple selection.
-				return (owner.SelectionMode != System.Windows.Controls.SelectionMode.Single);
+				return (owner.SelectionMode != CalendarSelectionMode.Single);
 			}
 		}
 

@@ -10,6 +10,12 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts.Primitives {
 	/// </summary>
   [DesignTimeVisible(false)]
   public abstract class DateTimePartBase : RangeTypeSpecificPartBase<DateTime?> {
+    /// <summary>Provides the default formats.</summary>
+    public static class DefaultFormats {
+      /// <summary>The default date and time format (the one <see cref="DateTimeEditBox"/> uses).</summary>
+      public const string Default = "general date short time";
+    }
+
     /// <summary>Identifies the Format dependency property.</summary>
     public static readonly DependencyProperty FormatProperty = DependencyProperty.Register(nameof(Format), typeof(string), typeof(DateTimePartBase), new FrameworkPropertyMetadata(null, OnFormatChanged, CoerceFormat));
 

@@ -32,7 +32,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts.Primitives
                 {
                     // In Wrap mode there is no limit to stop at, so both directions stay available
                     // whatever the current value is.
-                    case Primitives.SpinBehavior.Wrap:
+                    case Editors.SpinBehavior.Wrap:
                         return true;
                     default:
                         // A null display value still allows a spin, because the first spin only
@@ -59,7 +59,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts.Primitives
 
                 switch (this.SpinBehavior)
                 {
-                    case Primitives.SpinBehavior.Wrap:
+                    case Editors.SpinBehavior.Wrap:
                         return true;
                     default:
                         return (this.DisplayValue == null) || (this.EffectivePartMaximum != GetPartValue(this.DisplayValue.Value));

@@ -30,7 +30,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts.Primitives
                 switch (this.SpinBehavior)
                 {
                     // Wrap has no end to stop at, so decrementing is always offered.
-                    case Primitives.SpinBehavior.Wrap:
+                    case Editors.SpinBehavior.Wrap:
                         return true;
                     default:
                         // A null display value counts as spinnable, because the first spin fills
@@ -56,7 +56,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts.Primitives
 
                 switch (this.SpinBehavior)
                 {
-                    case Primitives.SpinBehavior.Wrap:
+                    case Editors.SpinBehavior.Wrap:
                         return true;
                     default:
                         return (this.DisplayValue == null) || (this.EffectivePartMaximum != GetPartValue(this.DisplayValue.Value));

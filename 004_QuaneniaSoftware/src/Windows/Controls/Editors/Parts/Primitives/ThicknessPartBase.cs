@@ -30,7 +30,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts.Primitives
                 switch (this.SpinBehavior)
                 {
                     // Wrap never stops at a limit, so decrementing stays enabled.
-                    case Primitives.SpinBehavior.Wrap:
+                    case Editors.SpinBehavior.Wrap:
                         return true;
                     default:
                         // A null display value allows a spin that loads the effective value.
@@ -55,7 +55,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts.Primitives
 
                 switch (this.SpinBehavior)
                 {
-                    case Primitives.SpinBehavior.Wrap:
+                    case Editors.SpinBehavior.Wrap:
                         return true;
                     default:
                         return (this.DisplayValue == null) || (this.EffectivePartMaximum != GetPartValue(this.DisplayValue.Value));

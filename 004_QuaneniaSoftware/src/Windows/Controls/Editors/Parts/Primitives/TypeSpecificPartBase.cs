@@ -221,7 +221,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts.Primitives {
 		public override bool HasPendingChanges {
 			// Pending means either the text has not reached DisplayValue or DisplayValue has not
 			// reached Value.
-			get { return (m_displayValueBindingWorker.IsSourceOutOfSync()) || (m_valueBindingWorker.IsSourceOutOfSync()); }
+			get { return (m_displayValueBindingWorker.IsSourceOutOfSync) || (m_valueBindingWorker.IsSourceOutOfSync); }
 		}
 
 		/// <summary>
