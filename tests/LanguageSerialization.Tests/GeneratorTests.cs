@@ -9,6 +9,7 @@ using Microsoft.VisualBasic;
 using QuaneniaSoftware.Text.LanguageGeneration;
 using QuaneniaSoftware.Text.LanguageSerialization;
 using Xunit;
+using HighlightingStyle = QuaneniaSoftware.Text.LanguageSerialization.HighlightingStyle;
 using CS = Microsoft.CodeAnalysis.CSharp;
 using VB = Microsoft.CodeAnalysis.VisualBasic;
 
@@ -35,6 +36,8 @@ namespace LanguageSerialization.Tests {
 		[MemberData(nameof(Languages))]
 		public void GeneratorsEmitTheProjectsDeclarations(string language) {
 			var project = SerializationTests.CreateProject();
+			// As the new-lexer wizard makes them: no dark style.
+			project.ClassificationTypes.Add(new ClassificationType { Key = "Operator", DefaultStyle = new HighlightingStyle() });
 			var provider = Provider(language);
 
 			var stateIds = Generate(provider, project, LanguageGenerator.CreateLexicalStateIdClassDeclaration(project));
@@ -53,6 +56,7 @@ namespace LanguageSerialization.Tests {
 
 			var classificationTypes = Generate(provider, project, LanguageGenerator.CreateClassificationTypeProviderClassDeclaration(project));
 			Assert.Contains("Keyword", classificationTypes);
+			Assert.Contains("Operator", classificationTypes);
 			Assert.Contains("Color.FromArgb(255, 0, 128, 0)", classificationTypes);
 			Assert.Contains("AmbientHighlightingStyleRegistry.Instance", classificationTypes);
 

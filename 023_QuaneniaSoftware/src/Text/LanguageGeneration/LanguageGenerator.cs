@@ -719,7 +719,7 @@ namespace QuaneniaSoftware.Text.LanguageGeneration {
         var darkStyle = classificationType.DarkStyle;
         // Dark colors are written only for the side that is set. The palette calls are guarded by
         // a null check in the generated code, so a registry without a palette skips them.
-        if ((darkStyle.Foreground != null) || (darkStyle.Background != null)) {
+        if ((darkStyle != null) && ((darkStyle.Foreground != null) || (darkStyle.Background != null))) {
           var colorPaletteVariable = ExpressionFactory.VariableReference(StringTable.Q2n(20218));
           statements.Add(StatementFactory.VariableDeclaration(importingContext.GetTypeReference(typeof(QuaneniaSoftware.Windows.Controls.SyntaxEditor.Highlighting.IHighlightingStyleColorPalette)), colorPaletteVariable.VariableName, ExpressionFactory.PropertyReference(fieldHighlightingStyleRegistry, StringTable.Q2n(20254))));
           var ifStatement = new CodeConditionStatement(ExpressionFactory.IsNotNull(colorPaletteVariable), Array.Empty<CodeStatement>());
