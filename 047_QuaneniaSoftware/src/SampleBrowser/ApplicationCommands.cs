@@ -2,6 +2,7 @@ namespace QuaneniaSoftware.SampleBrowser {
 	using System;
 	using System.Windows;
 	using System.Windows.Input;
+	using QuaneniaSoftware.Windows.Input;
 
 	/// <summary>
 	/// Provides commands for an application-wide navigation <see cref="ICommand"/>.
@@ -16,6 +17,11 @@ namespace QuaneniaSoftware.SampleBrowser {
 		private static DelegateCommand<object> navigateToProductItemPage;
 		private static DelegateCommand<object> navigateToUri;
 		private static DelegateCommand<object> openSamplesList;
+
+		/// <summary>
+		/// Gets a command that launches the sample that its handler determines.
+		/// </summary>
+		public static readonly RoutedCommand LaunchSample = new RoutedCommand("LaunchSample", typeof(ApplicationCommands));
 
 		/// <summary>
 		/// Handles the <see cref="NavigateToLauncherPage"/> command execution.
@@ -93,7 +99,7 @@ namespace QuaneniaSoftware.SampleBrowser {
 		private static INavigationService GetNavigationService() {
 			// Returns null unless the root visual is a RootPage whose Child implements
 			// INavigationService. When it returns null, every command here silently does nothing.
-			RootPage rootPage = Application.Current.RootVisual as RootPage;
+			RootPage rootPage = Application.Current.MainWindow as RootPage;
 			if (rootPage != null)
 				return rootPage.Child as INavigationService;
 			return null;

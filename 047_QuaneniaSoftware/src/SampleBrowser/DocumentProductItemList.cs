@@ -71,7 +71,7 @@ namespace QuaneniaSoftware.SampleBrowser {
 		/// <param name="itemInfo">The item info.</param>
 		/// <param name="isSingleColumn">Whether the link is being rendered in a single column.</param>
 		private void InsertSampleLink(Panel panel, ProductItemInfo itemInfo, bool isSingleColumn) {
-			HyperlinkButton hyperlinkButton = new HyperlinkButton();
+			Button hyperlinkButton = new Button();
 			hyperlinkButton.Foreground = new SolidColorBrush(Colors.Blue);
 			hyperlinkButton.Command = ApplicationCommands.NavigateToProductItemPage;
 			hyperlinkButton.CommandParameter = itemInfo;

@@ -9,6 +9,13 @@ namespace QuaneniaSoftware.Compatibility {
 	public static class DependencyPropertyEx {
 
 		/// <summary>
+		/// Registers a dependency property.
+		/// </summary>
+		public static DependencyProperty Register(string name, Type propertyType, Type ownerType, PropertyMetadata typeMetadata) {
+			return DependencyProperty.Register(name, propertyType, ownerType, typeMetadata);
+		}
+
+		/// <summary>
 		/// Registers a read-only dependency property.
 		/// </summary>
 		public static DependencyPropertyKey RegisterReadOnly(string name, Type propertyType, Type ownerType, PropertyMetadata typeMetadata) {

@@ -28,7 +28,7 @@ namespace QuaneniaSoftware.SampleBrowser.Utilities.ThemeBrowser
 #endif
 			BindThemes();
 
-			CommandManager.RegisterClassCommandBinding(typeof(MainControl), new CommandBinding(ApplicationCommands.Copy, OnCopyExecuted, OnCopyCanExecute));
+			CommandManager.RegisterClassCommandBinding(typeof(MainControl), new CommandBinding(System.Windows.Input.ApplicationCommands.Copy, OnCopyExecuted, OnCopyCanExecute));
 		}
 
 		private void AddResources(List<ResourceData> results, Dictionary<ResourceKey, string> resourceKeyProperties, ResourceDictionary resources) {

@@ -1,0 +1,61 @@
+// Stand-in for the shared theme library, which this repository lacks: only the members its callers use; it keeps theme names, it applies no theme resources.
+namespace QuaneniaSoftware.Windows.Themes {
+	using System;
+	using System.Collections.Generic;
+	using System.Windows;
+
+	/// <summary>
+	/// Manages the application theme and the themes set on element trees.
+	/// </summary>
+	public static class ThemeManager {
+
+		private static Dictionary<string, ThemeCatalog> themeCatalogs = new Dictionary<string, ThemeCatalog>();
+
+		/// <summary>
+		/// Identifies the inherited <c>Theme</c> attached property, which overrides the <see cref="CurrentTheme"/> in an element tree.
+		/// </summary>
+		public static readonly DependencyProperty ThemeProperty = DependencyProperty.RegisterAttached("Theme", typeof(string), typeof(ThemeManager),
+			new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.Inherits));
+
+		/// <summary>
+		/// Re-applies the theme of an element tree, such as after its catalog was registered again.
+		/// </summary>
+		public static void ApplyTheme(DependencyObject obj) {
+			if (obj == null)
+				throw new ArgumentNullException("obj");
+			obj.InvalidateProperty(ThemeProperty);
+		}
+
+		/// <summary>
+		/// Gets or sets the name of the application theme.
+		/// </summary>
+		public static string CurrentTheme { get; set; }
+
+		/// <summary>
+		/// Returns the name of the theme of an element: the one set on it or an ancestor, else the <see cref="CurrentTheme"/>.
+		/// </summary>
+		public static string GetTheme(DependencyObject obj) {
+			if (obj == null)
+				throw new ArgumentNullException("obj");
+			return ((string)obj.GetValue(ThemeProperty)) ?? CurrentTheme;
+		}
+
+		/// <summary>
+		/// Registers a theme catalog under a theme name, replacing any catalog registered under it before.
+		/// </summary>
+		public static void RegisterThemeCatalog(string themeName, ThemeCatalog catalog) {
+			if (themeName == null)
+				throw new ArgumentNullException("themeName");
+			themeCatalogs[themeName] = catalog;
+		}
+
+		/// <summary>
+		/// Sets the name of the theme of an element tree.
+		/// </summary>
+		public static void SetTheme(DependencyObject obj, string value) {
+			if (obj == null)
+				throw new ArgumentNullException("obj");
+			obj.SetValue(ThemeProperty, value);
+		}
+	}
+}
