@@ -11,7 +11,6 @@ using QuaneniaSoftware.SyntaxEditor;
 using QuaneniaSoftware.SyntaxEditor.Addons.DotNet.Dom;
 using QuaneniaSoftware.SyntaxEditor.Addons.CSharp;
 using QuaneniaSoftware.SyntaxEditor.Addons.VB;
-using QuaneniaSoftware.SyntaxEditor.Addons.Xml.Dom;
 using QuaneniaSoftware.SyntaxEditor.Addons.Xml;
 
 #endregion
@@ -225,7 +224,7 @@ namespace QuaneniaSoftware.Windows.ProductSamples.SyntaxEditorSamples.Demo.DotNe
 			// 
 			// imageList
 			// 
-			this.imageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList.ImageStream")));
+			this.imageList.Images.AddStrip(((System.Drawing.Image)(resources.GetObject("imageList.ImageStrip"))));
 			this.imageList.TransparentColor = System.Drawing.Color.Transparent;
 			this.imageList.Images.SetKeyName(0, "");
 			this.imageList.Images.SetKeyName(1, "");

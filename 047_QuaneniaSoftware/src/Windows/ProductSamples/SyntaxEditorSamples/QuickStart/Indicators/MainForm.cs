@@ -255,7 +255,7 @@ namespace QuaneniaSoftware.Windows.ProductSamples.SyntaxEditorSamples.QuickStart
             // 
             // imageList
             // 
-            this.imageList.ImageStream = ((ImageListStreamer)(resources.GetObject("imageList.ImageStream")));
+            this.imageList.Images.AddStrip(((System.Drawing.Image)(resources.GetObject("imageList.ImageStrip"))));
             this.imageList.TransparentColor = Color.Transparent;
             this.imageList.Images.SetKeyName(0, "");
             this.imageList.Images.SetKeyName(1, "");
