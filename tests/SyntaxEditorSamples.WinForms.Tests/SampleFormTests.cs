@@ -1,0 +1,82 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Resources;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using QuaneniaSoftware.Windows.SampleBrowser;
+using Xunit;
+
+namespace SyntaxEditorSamples.WinForms.Tests {
+
+	public class SampleFormTests {
+
+		private static readonly Assembly LauncherAssembly = typeof(LauncherForm).Assembly;
+
+		static SampleFormTests() {
+			// Program's paths go three folders up from the running assembly, which here is the test's bin folder:
+			// point them at the repository's sample folders instead.
+			string windows = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(SampleFormTests).Assembly.Location), "..", "..", "..", "..", "..", "047_QuaneniaSoftware", "src", "Windows")) + Path.DirectorySeparatorChar;
+			string languages = Path.Combine(windows, "ProductSamples", "SyntaxEditorSamples", "Languages") + Path.DirectorySeparatorChar;
+			Type program = LauncherAssembly.GetType("QuaneniaSoftware.Windows.SampleBrowser.Program");
+			program.GetField("ProjectPath").SetValue(null, windows);
+			program.GetField("DynamicLexersPath").SetValue(null, languages + "Lexers" + Path.DirectorySeparatorChar);
+			program.GetField("XmlSchemasPath").SetValue(null, languages + "XmlSchemas" + Path.DirectorySeparatorChar);
+			program.GetField("CodeSnippetsPath").SetValue(null, languages + "Snippets" + Path.DirectorySeparatorChar);
+		}
+
+		private static string[] SamplePaths() {
+			string productData = new ResourceManager("QuaneniaSoftware.Windows.Properties.Resources", LauncherAssembly).GetString("ProductData");
+			return XDocument.Parse(productData).Descendants("Sample").Select(s => (string)s.Attribute("Path")).ToArray();
+		}
+
+		/// <summary>
+		/// Creates the form the way LauncherForm.LaunchSample does.
+		/// </summary>
+		private static Form CreateSample(string path) {
+			return (Form)Activator.CreateInstance(LauncherAssembly.FullName, "QuaneniaSoftware.Windows" + path.Replace("/", ".") + "MainForm").Unwrap();
+		}
+
+		[Fact]
+		public void ProductDataListsEachSampleFormOnce() {
+			string[] paths = SamplePaths();
+			string[] formTypes = LauncherAssembly.GetTypes()
+				.Where(t => t.Name == "MainForm" && typeof(Form).IsAssignableFrom(t) && t.Namespace.Contains(".SyntaxEditorSamples."))
+				.Select(t => t.FullName).OrderBy(n => n).ToArray();
+			Assert.Equal(12, formTypes.Length);
+			Assert.Equal(formTypes, paths.Select(p => "QuaneniaSoftware.Windows" + p.Replace("/", ".") + "MainForm").OrderBy(n => n));
+		}
+
+		[Theory]
+		[InlineData("/ProductSamples/SyntaxEditorSamples/Demo/SdiEditor/")]
+		[InlineData("/ProductSamples/SyntaxEditorSamples/Demo/DotNetReflection/")]
+		[InlineData("/ProductSamples/SyntaxEditorSamples/Demo/XmlReflection/")]
+		[InlineData("/ProductSamples/SyntaxEditorSamples/QuickStart/DragDrop/")]
+		[InlineData("/ProductSamples/SyntaxEditorSamples/QuickStart/EditorViewButtons/")]
+		[InlineData("/ProductSamples/SyntaxEditorSamples/QuickStart/FindReplaceObjectModel/")]
+		[InlineData("/ProductSamples/SyntaxEditorSamples/QuickStart/HighlightingStyles/")]
+		[InlineData("/ProductSamples/SyntaxEditorSamples/QuickStart/Indicators/")]
+		[InlineData("/ProductSamples/SyntaxEditorSamples/QuickStart/LineHighlights/")]
+		[InlineData("/ProductSamples/SyntaxEditorSamples/QuickStart/TextDiff/")]
+		[InlineData("/ProductSamples/SyntaxEditorSamples/QuickStart/TextStatistics/")]
+		[InlineData("/ProductSamples/SyntaxEditorSamples/QuickStart/UserMargin/")]
+		public void SampleFormLoads(string path) {
+			using (Form form = CreateSample(path)) {
+				form.Show();
+				Application.DoEvents();
+				Assert.True(form.Visible);
+				QuaneniaSoftware.SyntaxEditor.SyntaxEditor[] editors = AllControls(form).OfType<QuaneniaSoftware.SyntaxEditor.SyntaxEditor>().ToArray();
+				Assert.NotEmpty(editors);
+				// Each editor shows its document's text in the text box inside it
+				foreach (QuaneniaSoftware.SyntaxEditor.SyntaxEditor editor in editors)
+					Assert.Equal(editor.Document.Text, editor.Controls.OfType<TextBox>().Single().Text.Replace("\r\n", "\n"));
+				form.Close();
+			}
+		}
+
+		private static Control[] AllControls(Control parent) {
+			return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(AllControls(c))).ToArray();
+		}
+	}
+}
