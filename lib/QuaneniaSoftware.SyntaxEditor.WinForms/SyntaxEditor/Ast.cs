@@ -80,7 +80,7 @@ namespace QuaneniaSoftware.SyntaxEditor {
 		public virtual int ImageIndex { get { return -1; } }
 		public virtual int NavigationOffset { get { return StartOffset; } }
 
-		public bool Contains(int offset) { return HasStartOffset && (offset >= StartOffset) && (offset <= EndOffset); }
+		public bool Contains(int offset) { return HasStartOffset && (offset >= StartOffset) && (offset < EndOffset); }
 
 		public IAstNode GetChildNode(byte contextID) {
 			foreach (AstNodeBase child in childNodes) {
