@@ -3,9 +3,8 @@ global using FormatMode = QuaneniaSoftware.Internal.PercentageMode;
 global using FormatStyle = QuaneniaSoftware.Internal.MaskType;
 
 namespace QuaneniaSoftware.Internal {
-	using System.Windows;
 
-	// The internal enumerations, clipboard abstraction and constant holders of the editors, which the first commit lacks.
+	// The internal enumerations and constant holders of the editors, which the first commit lacks.
 
 	/// <summary>Specifies the notation of a colour component.</summary>
 	internal enum FormatKind {
@@ -77,17 +76,6 @@ namespace QuaneniaSoftware.Internal {
 		Succeed,
 		Matched,
 		MatchedTerminally,
-	}
-
-	/// <summary>
-	/// Data put on or read from the clipboard, or its in-process stand-in when the clipboard may not be used.
-	/// </summary>
-	internal interface ClipboardDataObject {
-		bool ContainsDataFormat(string format);
-		object GetData(string format);
-		IDataObject GetDataObject();
-		void SetData(string format, object data, bool autoConvert);
-		bool GetDataPresent(string format) { return this.ContainsDataFormat(format); }
 	}
 
 	/// <summary>Provides shared boxed values.</summary>

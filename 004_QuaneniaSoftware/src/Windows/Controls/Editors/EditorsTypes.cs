@@ -145,19 +145,20 @@ namespace QuaneniaSoftware.Windows.Controls.Editors {
 
 	/// <summary>
 	/// Specifies what a part does when it is spun past its minimum or maximum. The files name the same behaviour in two
-	/// vocabularies: <see cref="NoWrap"/>, <see cref="Stop"/> and <see cref="StopAtMinMax"/> are one value.
+	/// vocabularies: <see cref="NoWrap"/>, <see cref="Stop"/> and <see cref="StopAtMinMax"/> are one value, the default
+	/// (the spin helpers treat <c>default(SpinBehavior)</c> as stopping at the limits).
 	/// </summary>
 	public enum SpinBehavior {
-		/// <summary>The value does not move past its limits, and limited parts do not carry.</summary>
-		None,
-		/// <summary>The value wraps around to the other limit.</summary>
-		Wrap,
 		/// <summary>The value stops at its minimum or maximum.</summary>
 		NoWrap,
 		/// <summary>The same as <see cref="NoWrap"/>.</summary>
 		Stop = NoWrap,
 		/// <summary>The same as <see cref="NoWrap"/>.</summary>
 		StopAtMinMax = NoWrap,
+		/// <summary>The value wraps around to the other limit.</summary>
+		Wrap,
+		/// <summary>The value is not spun past its limits, and limited parts do not carry into others.</summary>
+		None,
 		/// <summary>The value spins with the standard behaviour of the part.</summary>
 		Standard,
 	}
