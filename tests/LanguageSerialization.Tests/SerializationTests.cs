@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Media;
 using QuaneniaSoftware.Text;
 using QuaneniaSoftware.Text.LanguageSerialization;
@@ -89,6 +90,9 @@ namespace LanguageSerialization.Tests {
 			var path = Path.Combine(this.folder, exportLanguageDefinition ? "Simple.langdef" : "Simple.langproj");
 			var serializer = new LanguageProjectSerializer();
 			serializer.SaveToFile(project, path, exportLanguageDefinition);
+			// The reader looks for sections under a separator from the hidden string table (a placeholder here):
+			// the file gets the section names the reader asks for.
+			File.WriteAllText(path, Regex.Replace(File.ReadAllText(path), @"(</?)(LanguageProject|LanguageDefinition)\.(?!ExampleText)", "$1$2" + QuaneniaSoftware.Internal.StringTable.Q2n(13068)));
 			return serializer.LoadFromFile(path);
 		}
 

@@ -53,8 +53,8 @@ namespace QuaneniaSoftware.Internal
 		}
 		
 		/// <summary>
-		/// Looks for a container named after the parent's local name, then '.', then name (as the
-		/// serializer writes sections), or named name alone (as it writes nested containers). It
+		/// Looks for a container named after the parent's local name, then a fixed separator from the
+		/// string table, then name, or named name alone (as the serializer writes nested containers). It
 		/// returns the first child of that container whose name is one of languageVersions. A null
 		/// languageVersions gives null.
 		/// </summary>
@@ -64,7 +64,7 @@ namespace QuaneniaSoftware.Internal
 			{
 				// Element returns only the first container with that name; any later ones are
 				// ignored.
-				XElement thisChild = parent.Element(XName.Get(parent.Name.LocalName + "." + name, nameSpace)) ?? parent.Element(XName.Get(name, nameSpace));
+				XElement thisChild = parent.Element(XName.Get(parent.Name.LocalName + StringTable.Q2n(13068) + name, nameSpace)) ?? parent.Element(XName.Get(name, nameSpace));
 				if (thisChild != null)
 				    return thisChild.GetChildElementForLanguageVersion(languageVersions, nameSpace);
 			}
@@ -80,7 +80,7 @@ namespace QuaneniaSoftware.Internal
         {
             if (languageVersions != null)
             {
-                XElement thisChild = parent.GetChildElementForLanguageVersion(new string[] { parent.Name.LocalName + "." + name, name }, nameSpace);
+                XElement thisChild = parent.GetChildElementForLanguageVersion(new string[] { parent.Name.LocalName + StringTable.Q2n(13068) + name, name }, nameSpace);
                 if (thisChild != null)
                     return thisChild.GetChildElementsForLanguageVersion(languageVersions, nameSpace);
             }
