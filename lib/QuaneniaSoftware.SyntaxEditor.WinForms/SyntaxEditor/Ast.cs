@@ -74,7 +74,6 @@ namespace QuaneniaSoftware.SyntaxEditor {
 		public int StartOffset { get { return textRange.StartOffset; } set { textRange = new TextRange(value, Math.Max(value, textRange.EndOffset)); } }
 		public int EndOffset { get { return textRange.EndOffset; } set { textRange = new TextRange(textRange.IsDeleted ? value : textRange.StartOffset, value); } }
 		public bool HasStartOffset { get { return textRange.StartOffset >= 0; } }
-		public bool HasEndOffset { get { return textRange.EndOffset >= 0; } }
 
 		public virtual string DisplayText { get { return GetType().Name; } }
 		public virtual int ImageIndex { get { return -1; } }
@@ -219,7 +218,6 @@ namespace QuaneniaSoftware.SyntaxEditor {
 		public string Filename { get; }
 		public ITextBufferReader TextBufferReader { get; }
 		public ISemanticParseData SemanticParseData { get; set; }
-		public string ParseHashKey { get { return GetParseHashKey(Document, Target); } }
 
 		public static string GetParseHashKey(Document document, ISemanticParseDataTarget target) {
 			return document.Guid + "|" + (target != null ? target.GetHashCode() : 0);

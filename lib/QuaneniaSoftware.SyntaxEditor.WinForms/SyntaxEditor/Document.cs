@@ -122,7 +122,6 @@ namespace QuaneniaSoftware.SyntaxEditor {
 			Reparse();
 		}
 
-		public void InsertText(int offset, string newText) { ReplaceText(new TextRange(offset), newText, "Insert Text"); }
 		public void DeleteText(TextRange range) { ReplaceText(range, string.Empty, "Delete Text"); }
 
 		internal void SetTextCore(string value) {
@@ -267,7 +266,6 @@ namespace QuaneniaSoftware.SyntaxEditor {
 			this.properties = properties;
 		}
 
-		public Document Document { get { return document; } }
 		public int Index { get; }
 		public int StartOffset { get; }
 		public int EndOffset { get; }
@@ -442,10 +440,6 @@ namespace QuaneniaSoftware.SyntaxEditor {
 				inWord = true;
 			}
 			if (!lineHasText) emptyLines++;
-			LineCount = lines;
-			CharacterCount = text.Length;
-			WhitespaceCharacterCount = whitespace;
-			WordCount = words;
 			items.Add(new KeyValuePair<string, int>("Lines", lines));
 			items.Add(new KeyValuePair<string, int>("Empty lines", emptyLines));
 			items.Add(new KeyValuePair<string, int>("Non-empty lines", lines - emptyLines));
@@ -456,11 +450,6 @@ namespace QuaneniaSoftware.SyntaxEditor {
 			items.Add(new KeyValuePair<string, int>("Digits", digits));
 			items.Add(new KeyValuePair<string, int>("Words", words));
 		}
-
-		public int LineCount { get; }
-		public int CharacterCount { get; }
-		public int WhitespaceCharacterCount { get; }
-		public int WordCount { get; }
 
 		public void AddStatisticsToListView(System.Windows.Forms.ListView listView) {
 			foreach (KeyValuePair<string, int> item in items)

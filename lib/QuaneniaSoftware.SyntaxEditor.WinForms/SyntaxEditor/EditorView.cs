@@ -302,8 +302,6 @@ namespace QuaneniaSoftware.SyntaxEditor {
 			editor.OnSelectionChanged();
 		}
 
-		public void SelectAll() { SelectRange(new TextRange(0, editor.Document.Length)); }
-
 		public void MovePageUp() { MoveLines(-editor.SelectedView.VisibleDisplayLineCount); }
 		public void MovePageDown() { MoveLines(editor.SelectedView.VisibleDisplayLineCount); }
 

@@ -19,7 +19,6 @@ namespace QuaneniaSoftware.SyntaxEditor {
 		public bool MatchCase { get; set; }
 		public bool MatchWholeWord { get; set; }
 		public bool SearchUp { get; set; }
-		public bool SearchInSelection { get; set; }
 
 		internal Regex CreateRegex() {
 			string pattern;

@@ -66,7 +66,6 @@ namespace QuaneniaSoftware.SyntaxEditor {
 
 		public ImageList ImageList { get; set; }
 		public bool Visible { get; private set; }
-		public TextRange TargetTextRange { get; private set; }
 		public string AllowedCharacters { get; set; }
 		public int Count { get { return items.Count; } }
 		public IntelliPromptMemberListItem this[int index] { get { return items[index]; } }
@@ -89,7 +88,6 @@ namespace QuaneniaSoftware.SyntaxEditor {
 		public void Show() { Show(editor.Caret.Offset, 0); }
 		public void Show(int offset, int length) {
 			items.Sort((a, b) => string.Compare(a.Text, b.Text, StringComparison.OrdinalIgnoreCase));
-			TargetTextRange = new TextRange(offset, offset + length);
 			Visible = true;
 			string typed = editor.Document.GetSubstring(offset, length);
 			SelectedItem = items.Find(i => i.Text.StartsWith(typed, StringComparison.OrdinalIgnoreCase)) ?? (items.Count > 0 ? items[0] : null);
@@ -104,13 +102,6 @@ namespace QuaneniaSoftware.SyntaxEditor {
 				editor.Caret.Offset = offset + matches[0].Text.Length;
 			}
 			else Show(offset, length);
-		}
-
-		/// <summary>Closes the list, raising IntelliPromptMemberListClosing.</summary>
-		public void Abort() {
-			if (!Visible) return;
-			if (!editor.OnIntelliPromptMemberListClosing(true)) return;
-			Visible = false;
 		}
 
 		/// <summary>Adds the members of a type that match the flags.</summary>
@@ -309,16 +300,6 @@ namespace QuaneniaSoftware.SyntaxEditor {
 		}
 		public string Name { get; }
 		public string Path { get; }
-
-		/// <summary>Reads the snippets of every .snippet file in the folder.</summary>
-		public CodeSnippet[] GetCodeSnippets() {
-			List<CodeSnippet> snippets = new List<CodeSnippet>();
-			if (Directory.Exists(Path)) {
-				foreach (string file in Directory.GetFiles(Path, "*.snippet"))
-					snippets.AddRange(CodeSnippet.LoadFromXml(file));
-			}
-			return snippets.ToArray();
-		}
 
 		public override string ToString() { return Name; }
 	}

@@ -363,12 +363,6 @@ namespace QuaneniaSoftware.SyntaxEditor {
 			document.Language.OnSyntaxEditorIntelliPromptParameterInfoParameterIndexChanged(this, EventArgs.Empty);
 		}
 
-		internal bool OnIntelliPromptMemberListClosing(bool cancel) {
-			CancelEventArgs args = new CancelEventArgs(cancel);
-			if (IntelliPromptMemberListClosing != null) IntelliPromptMemberListClosing(this, args);
-			return args.Cancel;
-		}
-
 		internal void OnCodeSnippetActivating(CodeSnippetEventArgs e) {
 			if (CodeSnippetActivating != null) CodeSnippetActivating(this, e);
 		}

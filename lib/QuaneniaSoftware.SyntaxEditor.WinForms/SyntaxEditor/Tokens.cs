@@ -24,7 +24,6 @@ namespace QuaneniaSoftware.SyntaxEditor {
 		public int Length { get { return Math.Abs(endOffset - startOffset); } }
 		public int AbsoluteLength { get { return Length; } }
 		public bool IsDeleted { get { return startOffset < 0; } }
-		public bool IsZeroLength { get { return startOffset == endOffset; } }
 		public bool Contains(int offset) { return (offset >= FirstOffset) && (offset < LastOffset); }
 		public bool OverlapsWith(TextRange range) { return (FirstOffset < range.LastOffset) && (range.FirstOffset < LastOffset); }
 		public override string ToString() { return string.Format("{0}-{1}", startOffset, endOffset); }
@@ -172,10 +171,7 @@ namespace QuaneniaSoftware.SyntaxEditor {
 		private readonly TokenCollection tokens;
 		internal TokenStream(TokenCollection tokens, int position) { this.tokens = tokens; Position = Math.Max(0, position); }
 		public int Position { get; set; }
-		public bool IsAtEnd { get { return Position >= tokens.Count; } }
-		public IToken Read() { return Position < tokens.Count ? tokens[Position++] : null; }
 		public IToken ReadReverse() { return Position > 0 ? tokens[--Position] : null; }
-		public IToken Peek() { return Position < tokens.Count ? tokens[Position] : null; }
 	}
 
 	/// <summary>Moves through the text and tokens of a document by offset.</summary>
@@ -195,7 +191,6 @@ namespace QuaneniaSoftware.SyntaxEditor {
 		public IToken Token { get { return document.Tokens.GetTokenAtOffset(offset); } }
 		public string TokenText { get { return Token != null ? document.GetTokenText(Token) : string.Empty; } }
 		public bool IsAtTokenStart { get { return (Token == null) || (Token.StartOffset == offset); } }
-		public bool IsAtDocumentEnd { get { return offset >= document.Length; } }
 
 		public void GoToCurrentTokenStart() {
 			if (Token != null) offset = Token.StartOffset;
@@ -206,12 +201,6 @@ namespace QuaneniaSoftware.SyntaxEditor {
 			offset = document.Tokens[index - 1].StartOffset;
 			return true;
 		}
-		public bool GoToNextToken() {
-			int index = document.Tokens.IndexOf(offset);
-			if ((index < 0) || (index + 1 >= document.Tokens.Count)) return false;
-			offset = document.Tokens[index + 1].StartOffset;
-			return true;
-		}
 		/// <summary>Returns the token before the current offset and moves to its start.</summary>
 		public IToken ReadTokenReverse() {
 			int index = document.Tokens.IndexOf(offset);
@@ -219,11 +208,6 @@ namespace QuaneniaSoftware.SyntaxEditor {
 			if (index < 0) return null;
 			IToken token = document.Tokens[index];
 			offset = token.StartOffset;
-			return token;
-		}
-		public IToken ReadToken() {
-			IToken token = Token;
-			if (token != null) offset = Math.Max(offset + 1, token.EndOffset);
 			return token;
 		}
 
