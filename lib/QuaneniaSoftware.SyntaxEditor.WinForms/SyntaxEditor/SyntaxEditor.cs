@@ -21,6 +21,7 @@ namespace QuaneniaSoftware.SyntaxEditor {
 	public class SyntaxEditor : Control {
 		private static ImageList reflectionImageList;
 		private readonly TextBox textBox;
+		private readonly ToolTip toolTip = new ToolTip();
 		private Document document;
 		private bool updatingTextBox;
 		private bool overwriteMode;
@@ -43,6 +44,9 @@ namespace QuaneniaSoftware.SyntaxEditor {
 			textBox.MouseUp += (s, e) => OnSelectionChanged();
 			textBox.MouseDown += textBox_MouseDown;
 			textBox.MouseHover += textBox_MouseHover;
+			textBox.KeyDown += textBox_KeyDown;
+			textBox.DragOver += (s, e) => e.Effect = (OnPasteDragDrop(PasteDragDropSource.DragOver, e) != null) ? DragDropEffects.Copy : DragDropEffects.None;
+			textBox.DragDrop += textBox_DragDrop;
 			Controls.Add(textBox);
 			SelectedView = new EditorView(this);
 			Caret = new Caret(this);
@@ -149,6 +153,11 @@ namespace QuaneniaSoftware.SyntaxEditor {
 			set { base.Font = value; textBox.Font = value; }
 		}
 
+		public override bool AllowDrop {
+			get { return base.AllowDrop; }
+			set { base.AllowDrop = value; textBox.AllowDrop = value; }
+		}
+
 		public bool AcceptsTab { get { return textBox.AcceptsTab; } set { textBox.AcceptsTab = value; } }
 		public bool AllowDrag { get; set; } = true;
 		public bool BracketHighlightingVisible { get; set; }
@@ -207,6 +216,11 @@ namespace QuaneniaSoftware.SyntaxEditor {
 		}
 
 		internal TextBox TextBox { get { return textBox; } }
+
+		protected override void Dispose(bool disposing) {
+			if (disposing) toolTip.Dispose();
+			base.Dispose(disposing);
+		}
 
 		public void SuspendPainting() { SuspendLayout(); }
 		public void ResumePainting() { ResumeLayout(); Invalidate(true); }
@@ -317,11 +331,38 @@ namespace QuaneniaSoftware.SyntaxEditor {
 			if (ViewMouseDown != null) ViewMouseDown(this, new EditorViewMouseEventArgs(SelectedView, e, HitTest(e.Location)));
 		}
 
+		/// <summary>Raises ViewMouseHover (and the language's hook) and shows the tip text they set, without markup.</summary>
 		private void textBox_MouseHover(object sender, EventArgs e) {
 			Point location = textBox.PointToClient(MousePosition);
 			EditorViewMouseEventArgs args = new EditorViewMouseEventArgs(SelectedView, new MouseEventArgs(MouseButtons.None, 0, location.X, location.Y, 0), HitTest(location));
 			if (ViewMouseHover != null) ViewMouseHover(this, args);
 			document.Language.OnSyntaxEditorViewMouseHover(this, args);
+			if (args.ToolTipText != null)
+				toolTip.Show(System.Text.RegularExpressions.Regex.Replace(args.ToolTipText.Replace("<br/>", "\n"), "<[^>]*>", string.Empty), textBox, location.X, location.Y + Font.Height + 4, 5000);
+		}
+
+		/// <summary>Pastes through PasteFromClipboard so PasteDragDrop handlers see the text.</summary>
+		private void textBox_KeyDown(object sender, KeyEventArgs e) {
+			if ((e.KeyData == (Keys.Control | Keys.V)) || (e.KeyData == (Keys.Shift | Keys.Insert))) {
+				e.SuppressKeyPress = true;
+				SelectedView.PasteFromClipboard();
+			}
+		}
+
+		/// <summary>Inserts the text the PasteDragDrop handlers leave at the drop point.</summary>
+		private void textBox_DragDrop(object sender, DragEventArgs e) {
+			string text = OnPasteDragDrop(PasteDragDropSource.DragDrop, e);
+			if (text == null) return;
+			int offset = HitTest(textBox.PointToClient(new Point(e.X, e.Y))).Offset;
+			document.ReplaceText(new TextRange(offset), text, "Drag and Drop");
+			SelectedView.Selection.SelectRange(offset, text.Replace("\r\n", "\n").Length);
+		}
+
+		private string OnPasteDragDrop(PasteDragDropSource source, DragEventArgs e) {
+			string text = e.Data.GetDataPresent(DataFormats.Text) ? (string)e.Data.GetData(DataFormats.Text) : null;
+			PasteDragDropEventArgs args = new PasteDragDropEventArgs(source, e.Data, text, e);
+			if (PasteDragDrop != null) PasteDragDrop(this, args);
+			return args.Text;
 		}
 
 		/// <summary>Finds the text offset under a point of the text box.</summary>
