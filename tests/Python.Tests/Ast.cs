@@ -68,6 +68,16 @@ namespace Python.Tests
 			return unit;
 		}
 
+		/// <summary>Adds a statement after the others, numbered and linked the same way.</summary>
+		public static void Append(CompilationUnit unit, Statement statement)
+		{
+			unit.Statements.Add(statement);
+			statement.Parent = unit;
+			int offset = unit.EndOffset.Value;
+			Number(statement, ref offset);
+			unit.EndOffset = offset;
+		}
+
 		private static void Number(IAstNode node, ref int offset)
 		{
 			node.StartOffset = offset++;

@@ -87,15 +87,14 @@ namespace QuaneniaSoftware.Internal {
 		}
 
 		/// <summary>
-		/// Once a direct result exists, this goes through Dictionary.Add, which throws on a
-		/// repeated name, so callers check ContainsKey first. That check does not see the direct
-		/// result's name, so the same name can also be stored in results.
+		/// The first result also becomes the direct result. Every result goes through
+		/// Dictionary.Add, which throws on a repeated name, so callers check ContainsKey first.
 		/// </summary>
 		private void AddResult(string name, IResolverResult result) {
 			if (this.directResult == null) {
 				this.directResult = result;
 			}
-			else this.results.Add(name, result);
+			this.results.Add(name, result);
 		}
 
 		/// <summary>
