@@ -116,19 +116,20 @@ namespace QuaneniaSoftware.SyntaxEditor {
 			string oldText = text.Substring(start, end - start);
 			if (oldText == newText) return;
 			UndoRedo.Record(undoName, text);
-			SetTextCore(text.Substring(0, start) + newText + text.Substring(end));
+			ChangeText(text.Substring(0, start) + newText + text.Substring(end), new TextRange(start, start + newText.Length), oldText, newText);
+		}
+
+		/// <summary>Sets the text after an edit, undo or redo, and raises ModifiedChanged and TextChanged.</summary>
+		internal void ChangeText(string value, TextRange changedRange, string deletedText, string insertedText) {
+			text = value;
+			tokensValid = false;
+			UpdateLines();
 			Modified = true;
-			if (TextChanged != null) TextChanged(this, new DocumentModificationEventArgs(new TextRange(start, start + newText.Length), oldText, newText));
+			if (TextChanged != null) TextChanged(this, new DocumentModificationEventArgs(changedRange, deletedText, insertedText));
 			Reparse();
 		}
 
 		public void DeleteText(TextRange range) { ReplaceText(range, string.Empty, "Delete Text"); }
-
-		internal void SetTextCore(string value) {
-			text = value;
-			tokensValid = false;
-			UpdateLines();
-		}
 
 		private static string Normalize(string value) {
 			return (value ?? string.Empty).Replace("\r\n", "\n").Replace('\r', '\n');
@@ -340,8 +341,7 @@ namespace QuaneniaSoftware.SyntaxEditor {
 			string name = from.GetName(from.Count - 1);
 			to.Push(name, document.Text);
 			string text = from.Pop();
-			document.SetTextCore(text);
-			document.Modified = true;
+			document.ChangeText(text, new TextRange(0, text.Length), document.Text, text);
 			document.RaiseUndoRedoStateChanged((couldUndo != CanUndo) || (couldRedo != CanRedo));
 			return true;
 		}

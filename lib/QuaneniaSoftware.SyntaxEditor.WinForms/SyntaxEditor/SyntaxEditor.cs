@@ -304,7 +304,7 @@ namespace QuaneniaSoftware.SyntaxEditor {
 			updatingTextBox = true;
 			try {
 				int caret = ToDocumentOffset(textBox.SelectionStart);
-				document.Text = textBox.Text;
+				document.ReplaceText(new TextRange(0, document.Length), textBox.Text, "Typing");
 				Caret.Offset = caret;
 			}
 			finally {
@@ -434,7 +434,6 @@ namespace QuaneniaSoftware.SyntaxEditor {
 			if (DocumentSyntaxLanguageLoaded != null) DocumentSyntaxLanguageLoaded(this, e);
 		}
 		private void document_UndoRedoStateChanged(object sender, UndoRedoStateChangedEventArgs e) {
-			if (!updatingTextBox) UpdateTextBox();
 			if (DocumentUndoRedoStateChanged != null) DocumentUndoRedoStateChanged(this, e);
 		}
 		private void document_SemanticParseDataChanged(object sender, EventArgs e) {
