@@ -468,9 +468,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			this.ChangeStateInPlace(window, DockingWindowState.AutoHide, side);
 		}
 
-		internal void FloatWindow(ToolWindow window, Point? location, Size? size) {
-			window.FloatingLocation = location ?? window.FloatingLocation;
-			window.FloatingSize = size ?? window.FloatingSize;
+		internal void FloatWindow(ToolWindow window) {
 			this.ChangeStateInPlace(window, DockingWindowState.Floating, Direction.Right);
 		}
 

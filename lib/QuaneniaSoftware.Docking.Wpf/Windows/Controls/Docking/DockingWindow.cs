@@ -119,7 +119,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		internal object Item { get; set; }
 
 		/// <summary>Gets whether the window has been destroyed.</summary>
-		public bool IsDestroyed { get; private set; }
+		internal bool IsDestroyed { get; private set; }
 
 		/// <summary>Gets whether a tab or a parent container hosts the window as a document.</summary>
 		internal virtual bool IsDocumentLike => false;

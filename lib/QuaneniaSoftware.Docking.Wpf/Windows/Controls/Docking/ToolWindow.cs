@@ -12,17 +12,6 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 
 		public ToolWindow() {}
 
-		/// <summary>Creates a tool window and registers it with the dock site; it opens when it is opened, docked or activated.</summary>
-		public ToolWindow(DockSite dockSite, string name, string title, System.Windows.Media.ImageSource imageSource, object content) {
-			if (!string.IsNullOrEmpty(name))
-				this.Name = name;
-			this.Title = title;
-			this.ImageSource = imageSource;
-			this.Content = content;
-			if (dockSite != null)
-				dockSite.Register(this);
-		}
-
 		public bool? CanAutoHide { get => (bool?)GetValue(CanAutoHideProperty); set => SetValue(CanAutoHideProperty, value); }
 		public bool? CanBecomeDocument { get => (bool?)GetValue(CanBecomeDocumentProperty); set => SetValue(CanBecomeDocumentProperty, value); }
 
@@ -43,7 +32,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		}
 
 		/// <summary>Puts the window in auto-hide mode on the side of its dock site given by the direction.</summary>
-		public void AutoHide(Direction side) {
+		private void AutoHide(Direction side) {
 			if (this.DockSite != null)
 				this.DockSite.AutoHideWindow(this, side);
 		}
@@ -66,40 +55,29 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 				site.DockWindow(this, target ?? site, direction);
 		}
 
-		/// <summary>Floats the window.</summary>
-		public void Float() {
-			this.Float(FloatSizingBehavior.Default);
-		}
-
-		/// <summary>Floats the window with the sizing behavior.</summary>
+		/// <summary>Floats the window with the sizing behavior (the stand-in keeps it in its place in the layout and only changes its state).</summary>
 		public void Float(FloatSizingBehavior sizingBehavior) {
 			if (this.DockSite != null)
-				this.DockSite.FloatWindow(this, null, null);
+				this.DockSite.FloatWindow(this);
 		}
 
 		/// <summary>Floats the window with the size.</summary>
 		public void Float(Size size) {
 			if (this.DockSite != null)
-				this.DockSite.FloatWindow(this, null, size);
+				this.DockSite.FloatWindow(this);
 		}
 
 		/// <summary>Floats the window at the position with the sizing behavior.</summary>
 		public void Float(Point location, FloatSizingBehavior sizingBehavior) {
 			if (this.DockSite != null)
-				this.DockSite.FloatWindow(this, location, null);
+				this.DockSite.FloatWindow(this);
 		}
 
 		/// <summary>Floats the window at the position with the size.</summary>
 		public void Float(Point location, Size size) {
 			if (this.DockSite != null)
-				this.DockSite.FloatWindow(this, location, size);
+				this.DockSite.FloatWindow(this);
 		}
-
-		/// <summary>Gets the position at which the window last floated.</summary>
-		public Point? FloatingLocation { get; internal set; }
-
-		/// <summary>Gets the size with which the window last floated.</summary>
-		public Size? FloatingSize { get; internal set; }
 
 		private static Direction ToDirection(System.Windows.Controls.Dock side) {
 			switch (side) {

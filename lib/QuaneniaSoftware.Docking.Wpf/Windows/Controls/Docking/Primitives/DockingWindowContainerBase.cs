@@ -32,7 +32,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Primitives {
 	public abstract class DockingWindowContainerBase : DockingLayoutItemsControl {
 
 		/// <summary>Gets the docking windows in the container.</summary>
-		public DockingWindow[] Windows => this.Items.OfType<DockingWindow>().ToArray();
+		internal DockingWindow[] Windows => this.Items.OfType<DockingWindow>().ToArray();
 	}
 
 	/// <summary>
