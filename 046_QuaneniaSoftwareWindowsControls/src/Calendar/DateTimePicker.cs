@@ -82,8 +82,8 @@ namespace QuaneniaSoftware.Windows.Controls.Calendar {
             // OnMinimumPropertyChanged re-coerces Maximum instead. Coercion keeps the base value,
             // so a Maximum raised by a high Minimum returns to its set value once Minimum drops
             // again.
-            DateTimePicker.MaximumProperty = DependencyProperty.Register("Maximum", typeof(DateTime), typeof(DateTimePicker), new FrameworkPropertyMetadata(DateTimeHelper.MaxValue, new PropertyChangedCallback(DateTimePicker.OnMaximumPropertyChanged), new CoerceValueCallback(DateTimePicker.CoerceMaximumValue)));
-            DateTimePicker.MinimumProperty = DependencyProperty.Register("Minimum", typeof(DateTime), typeof(DateTimePicker), new FrameworkPropertyMetadata(DateTimeHelper.MinValue, new PropertyChangedCallback(DateTimePicker.OnMinimumPropertyChanged)));
+            DateTimePicker.MaximumProperty = DependencyProperty.Register("Maximum", typeof(DateTime), typeof(DateTimePicker), new FrameworkPropertyMetadata(DateTimeHelper.MaxSupportedDateTime, new PropertyChangedCallback(DateTimePicker.OnMaximumPropertyChanged), new CoerceValueCallback(DateTimePicker.CoerceMaximumValue)));
+            DateTimePicker.MinimumProperty = DependencyProperty.Register("Minimum", typeof(DateTime), typeof(DateTimePicker), new FrameworkPropertyMetadata(DateTimeHelper.MinSupportedDateTime, new PropertyChangedCallback(DateTimePicker.OnMinimumPropertyChanged)));
             DateTimePicker.MonthCalendarStyleProperty = DependencyProperty.Register("MonthCalendarStyle", typeof(Style), typeof(DateTimePicker), new FrameworkPropertyMetadata(null));
             DateTimePicker.NextMonthButtonStyleProperty = MonthCalendar.NextMonthButtonStyleProperty.AddOwner(typeof(DateTimePicker));
             DateTimePicker.PreviousMonthButtonStyleProperty = MonthCalendar.PreviousMonthButtonStyleProperty.AddOwner(typeof(DateTimePicker));
@@ -692,7 +692,7 @@ namespace QuaneniaSoftware.Windows.Controls.Calendar {
             if (this.MonthCalendar != null) {
                 Nullable<DateTime> selectedDate = this.MonthCalendar.SelectedDate;
                 if (selectedDate.HasValue) {
-                    this.MonthCalendar.SetKeyboardFocus();
+                    this.MonthCalendar.FocusSelectedDate();
                 }
             }
             return null;

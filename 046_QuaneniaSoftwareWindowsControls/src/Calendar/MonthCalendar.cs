@@ -109,11 +109,11 @@ namespace QuaneniaSoftware.Windows.Controls.Calendar {
 
 		/// <summary>Identifies the <see cref="MaxDate"/> dependency property.</summary>
 		public static readonly DependencyProperty MaxDateProperty =
-			DependencyProperty.Register("MaxDate", typeof(DateTime), typeof(MonthCalendar), new FrameworkPropertyMetadata(DateTimeHelper.MaxDateTime, new PropertyChangedCallback(MonthCalendar.MaxDatePropertyChanged), new CoerceValueCallback(MonthCalendar.CoerceMaxDate)));
+			DependencyProperty.Register("MaxDate", typeof(DateTime), typeof(MonthCalendar), new FrameworkPropertyMetadata(DateTimeHelper.MaxSupportedDateTime, new PropertyChangedCallback(MonthCalendar.MaxDatePropertyChanged), new CoerceValueCallback(MonthCalendar.CoerceMaxDate)));
 
 		/// <summary>Identifies the <see cref="MinDate"/> dependency property.</summary>
 		public static readonly DependencyProperty MinDateProperty =
-			DependencyProperty.Register("MinDate", typeof(DateTime), typeof(MonthCalendar), new FrameworkPropertyMetadata(DateTimeHelper.MinDateTime, new PropertyChangedCallback(MonthCalendar.MinDatePropertyChanged), new CoerceValueCallback(MonthCalendar.CoerceMinDate)));
+			DependencyProperty.Register("MinDate", typeof(DateTime), typeof(MonthCalendar), new FrameworkPropertyMetadata(DateTimeHelper.MinSupportedDateTime, new PropertyChangedCallback(MonthCalendar.MinDatePropertyChanged), new CoerceValueCallback(MonthCalendar.CoerceMinDate)));
 
 		/// <summary>Identifies the <see cref="NextMonthButtonStyle"/> dependency property.</summary>
 		public static readonly DependencyProperty NextMonthButtonStyleProperty =
@@ -610,7 +610,7 @@ namespace QuaneniaSoftware.Windows.Controls.Calendar {
 				// AddMonths keeps the day where possible and otherwise uses the month's last day,
 				// so the 31st plus one month lands on the 30th, 29th or 28th. The result is capped
 				// at MaxDate.
-				monthCalendar.DateTime = QuaneniaSoftware.Windows.DateTimeHelper.Min(monthCalendar.MaxDate, monthCalendar.DateTime.AddMonths(1));
+				monthCalendar.DateTime = DateTimeHelper.Min(monthCalendar.MaxDate, monthCalendar.DateTime.AddMonths(1));
 			}
 		}
 		#endregion
@@ -642,7 +642,7 @@ namespace QuaneniaSoftware.Windows.Controls.Calendar {
 			MonthCalendar monthCalendar = sender as MonthCalendar;
 			if (monthCalendar != null) {
 				e.Handled = true;
-				monthCalendar.DateTime = QuaneniaSoftware.Windows.DateTimeHelper.Min(monthCalendar.MaxDate, monthCalendar.DateTime.AddYears(1));
+				monthCalendar.DateTime = DateTimeHelper.Min(monthCalendar.MaxDate, monthCalendar.DateTime.AddYears(1));
 			}
 		}
 		#endregion
@@ -674,7 +674,7 @@ namespace QuaneniaSoftware.Windows.Controls.Calendar {
 			MonthCalendar monthCalendar = sender as MonthCalendar;
 			if (monthCalendar != null) {
 				e.Handled = true;
-				monthCalendar.DateTime = QuaneniaSoftware.Windows.DateTimeHelper.Max(monthCalendar.MinDate, monthCalendar.DateTime.AddMonths(-1));
+				monthCalendar.DateTime = DateTimeHelper.Max(monthCalendar.MinDate, monthCalendar.DateTime.AddMonths(-1));
 			}
 		}
 		#endregion
@@ -705,7 +705,7 @@ namespace QuaneniaSoftware.Windows.Controls.Calendar {
 			MonthCalendar monthCalendar = sender as MonthCalendar;
 			if (monthCalendar != null) {
 				e.Handled = true;
-				monthCalendar.DateTime = QuaneniaSoftware.Windows.DateTimeHelper.Max(monthCalendar.MinDate, monthCalendar.DateTime.AddYears(-1));
+				monthCalendar.DateTime = DateTimeHelper.Max(monthCalendar.MinDate, monthCalendar.DateTime.AddYears(-1));
 			}
 		}
 		#endregion

@@ -80,7 +80,7 @@ namespace QuaneniaSoftware.Windows.Controls.Calendar {
 			// otherwise only the ListBox event fires.
 			var monthCalendar = this.TemplatedParent as MonthCalendar;
 			if (monthCalendar != null)
-				monthCalendar.OnSelectionChanged(e);
+				monthCalendar.LocalSelectionChanged(e);
 		}
 
 	}
