@@ -293,7 +293,7 @@ namespace QuaneniaSoftware.SyntaxEditor {
 			do {
 				token = manager.GetNextToken();
 				tokens.Add(token);
-			} while (!token.IsDocumentEnd && (token.Length > 0 || !manager.TextBufferReader.IsAtEnd));
+			} while (!token.IsDocumentEnd && !manager.TextBufferReader.IsAtEnd);
 			if (!token.IsDocumentEnd) tokens.Add(CreateDocumentEndToken(text.Length, DefaultLexicalState));
 			return tokens;
 		}
@@ -324,7 +324,8 @@ namespace QuaneniaSoftware.SyntaxEditor {
 			if (reader.IsAtEnd)
 				return language.CreateDocumentEndToken(start, state);
 			ITokenLexicalParseData data = null;
-			if (language.LexicalParser.GetNextTokenLexicalParseData(reader, state, ref data) != MatchType.ExactMatch) {
+			// A match must consume text; otherwise one character becomes a default token.
+			if ((language.LexicalParser.GetNextTokenLexicalParseData(reader, state, ref data) != MatchType.ExactMatch) || (reader.Offset == start)) {
 				reader.Offset = start;
 				data = language.LexicalParser.GetLexicalStateDefaultTokenLexicalParseData(reader, state);
 			}
