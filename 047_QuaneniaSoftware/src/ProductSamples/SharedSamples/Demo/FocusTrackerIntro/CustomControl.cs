@@ -69,7 +69,7 @@ namespace QuaneniaSoftware.ProductSamples.SharedSamples.Demo.FocusTrackerIntro {
             // Add list item
             System.Windows.Controls.TextBlock item = new System.Windows.Controls.TextBlock();
             // GetFocusedElement can return null, which concatenates as empty text.
-            item.Text = (System.DateTime.Now + (": Lost focus within to: " + System.Windows.Input.FocusManager.GetFocusedElement()));
+            item.Text = (System.DateTime.Now + (": Lost focus within to: " + System.Windows.Input.Keyboard.FocusedElement));
             this.listBox.Items.Add(item);
             this.listBox.ScrollIntoView(item);
             
@@ -145,7 +145,7 @@ namespace QuaneniaSoftware.ProductSamples.SharedSamples.Demo.FocusTrackerIntro {
             
             // Green means the control itself has focus; yellow means a descendant or the popup has
             // it.
-            if (System.Windows.Input.FocusManager.GetFocusedElement() == this) {
+            if (System.Windows.Input.Keyboard.FocusedElement == this) {
                 this.border.Background = new SolidColorBrush(System.Windows.Media.Color.FromArgb(255, 0, 255, 0));
                 this.stateTextBlock.Text = "Focused within (directly)";
             } else {
@@ -178,6 +178,7 @@ namespace QuaneniaSoftware.ProductSamples.SharedSamples.Demo.FocusTrackerIntro {
             this.stateTextBlock = ((System.Windows.Controls.TextBlock)(this.FindName("stateTextBlock")));
             this.togglePopupButton = ((System.Windows.Controls.Button)(this.FindName("togglePopupButton")));
             this.listBox = ((System.Windows.Controls.ListBox)(this.FindName("listBox")));
+            this.togglePopupButton.Click += this.OnTogglePopupButtonClick;
         }
     }
 }
