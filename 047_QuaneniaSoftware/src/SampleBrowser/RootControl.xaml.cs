@@ -20,7 +20,7 @@ namespace QuaneniaSoftware.SampleBrowser {
 		/// Identifies the <see cref="IsSamplesListOpen"/> dependency property.
 		/// </summary>
 		public static readonly DependencyProperty IsSamplesListOpenProperty = DependencyProperty.Register("IsSamplesListOpen", typeof(bool), typeof(RootControl),
-			new FrameworkPropertyMetadata(false));
+			new FrameworkPropertyMetadata(false, OnIsSamplesListOpenPropertyValueChanged));
 
 		/// <summary>
 		/// Initializes a new instance of the <see cref="RootControl"/> class.
@@ -93,6 +93,15 @@ namespace QuaneniaSoftware.SampleBrowser {
 		/// <param name="uri">The URI.</param>
 		public void NavigateToUri(string uri) {
 			Process.Start(new ProcessStartInfo(uri) { UseShellExecute = true });
+		}
+
+		/// <summary>
+		/// Slides the samples list in or out when the <see cref="IsSamplesListOpen"/> property value changes.
+		/// </summary>
+		private static void OnIsSamplesListOpenPropertyValueChanged(DependencyObject obj, DependencyPropertyChangedEventArgs e) {
+			RootControl control = (RootControl)obj;
+			bool isOpen = (bool)e.NewValue;
+			control.samplesTreeView.CreateSlideStoryboard(isOpen ? Visibility.Visible : Visibility.Collapsed, (isOpen ? 0 : -control.samplesTreeView.Width), 0).Begin();
 		}
 
 		/// <summary>
