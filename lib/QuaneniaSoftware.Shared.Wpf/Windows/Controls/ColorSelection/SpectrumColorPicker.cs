@@ -15,10 +15,6 @@ namespace QuaneniaSoftware.Windows.Controls.ColorSelection {
 		public static readonly DependencyProperty SelectedColorProperty = DependencyProperty.Register("SelectedColor", typeof(Color), typeof(SpectrumColorPicker),
 			new FrameworkPropertyMetadata(Colors.White, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault));
 
-		static SpectrumColorPicker() {
-			DefaultStyleKeyProperty.OverrideMetadata(typeof(SpectrumColorPicker), new FrameworkPropertyMetadata(typeof(SpectrumColorPicker)));
-		}
-
 		public Color InitialColor {
 			get { return (Color)this.GetValue(InitialColorProperty); }
 			set { this.SetValue(InitialColorProperty, value); }
