@@ -6,6 +6,7 @@ using QuaneniaSoftware.Text.Languages.Python.Reflection;
 using QuaneniaSoftware.Windows.Controls.SyntaxEditor.IntelliPrompt;
 using QuaneniaSoftware.Windows.Controls.SyntaxEditor.IntelliPrompt.Implementation;
 using QuaneniaSoftware.Windows.Controls.SyntaxEditor.Highlighting;
+using QuaneniaSoftware.Windows.Media;
 
 namespace QuaneniaSoftware.Internal {
 	/// <summary>

@@ -4,6 +4,7 @@ using System.Text;
 using QuaneniaSoftware.Text.Languages.Python.Resolution;
 using QuaneniaSoftware.Windows.Controls.SyntaxEditor.Highlighting;
 using QuaneniaSoftware.Windows.Controls.SyntaxEditor.IntelliPrompt.Implementation;
+using QuaneniaSoftware.Windows.Media;
 
 namespace QuaneniaSoftware.Internal {
 

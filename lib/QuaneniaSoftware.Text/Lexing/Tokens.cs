@@ -53,7 +53,7 @@ namespace QuaneniaSoftware.Text.Lexing {
 	}
 
 	/// <summary>A lexer that a token reader asks for one token at a time.</summary>
-	public interface IMergableLexer {
+	public interface IMergableLexer : ILexer {
 		ILexicalState DefaultLexicalState { get; }
 		string Key { get; }
 		ILexicalStateIdProvider LexicalStateIdProvider { get; }

@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
-using QuaneniaSoftware.Shared;
 using QuaneniaSoftware.Text;
 using QuaneniaSoftware.Text.Languages.Python;
 using QuaneniaSoftware.Text.Languages.Python.Ast.Implementation;

@@ -85,19 +85,19 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 			var token = reader.Token;
 			if (token == null) return;
 			// Tokens in lexical states other than the main language state open no session.
-			if (token.LexicalStateId != PythonLexicalStates.Language) return;
+			if (token.LexicalStateId != PythonLexicalStateId.Default) return;
 
 			int tokenId = token.Id;
 			// For identifiers, operators and closing brackets, a session opens only when the
 			// reader sits at the token start. Every other token id falls through and requests a
 			// session.
 			switch (tokenId) {
-				case PythonTokenType.Identifier:
-				case PythonTokenType.KeywordOperator:
-				case (int)PythonProxyTokenType.AugmentedAssignmentOperator:
-				case PythonTokenType.RightBrace:
-				case PythonTokenType.RightBracket:
-				case PythonTokenType.RightParenthesis:
+				case PythonTokenId.Identifier:
+				case PythonTokenId.KeywordAnd: case PythonTokenId.KeywordIn: case PythonTokenId.KeywordIs: case PythonTokenId.KeywordNot: case PythonTokenId.KeywordOr:
+				case >= PythonTokenId.OperatorAdditionAssignment and <= PythonTokenId.OperatorRightShiftAssignment:
+				case PythonTokenId.CloseCurlyBrace:
+				case PythonTokenId.CloseSquareBrace:
+				case PythonTokenId.CloseParenthesis:
 					// Check if we're at the start of the token
 					if (!reader.IsAtTokenStart) return;
 					break;

@@ -3,6 +3,12 @@ using QuaneniaSoftware.Text.Implementation;
 using QuaneniaSoftware.Text.Languages.Python.Ast.Implementation;
 using QuaneniaSoftware.Text.Languages.Python.Reflection;
 using QuaneniaSoftware.Text.Parsing;
+using QuaneniaSoftware.Text.Languages.Python.Reflection.Implementation;
+using QuaneniaSoftware.Text.Lexing;
+using QuaneniaSoftware.Text.Tagging;
+using QuaneniaSoftware.Windows.Controls.SyntaxEditor;
+using QuaneniaSoftware.Windows.Controls.SyntaxEditor.IntelliPrompt;
+using QuaneniaSoftware.Windows.Controls.SyntaxEditor.Outlining;
 
 #pragma warning disable 1591
 
@@ -13,6 +19,28 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 	// </summary>
 	[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1001:TypesThatOwnDisposableFieldsShouldBeDisposable")]
 	public class PythonSyntaxLanguage : SyntaxLanguage, ICodeDocumentLifecycleEventSink, ICodeDocumentPropertyChangeEventSink {
+
+		/// <summary>
+		/// Initializes a new instance of the <see cref="PythonSyntaxLanguage"/> class and registers
+		/// the language's services: lexer, parser, token tagging, example text, completion,
+		/// parameter info, quick info, outlining, indenting, navigation symbols, the document
+		/// event sinks and a project.
+		/// </summary>
+		public PythonSyntaxLanguage() : base("Python") {
+			this.RegisterService<ILexer>(new PythonLexer());
+			this.RegisterService<IParser>(new PythonParser());
+			this.RegisterService<ICodeDocumentTaggerProvider>(new PythonTokenTaggerProvider(new PythonClassificationTypeProvider()));
+			this.RegisterService<IExampleTextProvider>(new PythonExampleTextProvider());
+			this.RegisterService<ICompletionProvider>(new PythonCompletionProvider());
+			this.RegisterService<IParameterInfoProvider>(new PythonParameterInfoProvider());
+			this.RegisterService<IQuickInfoProvider>(new PythonQuickInfoProvider());
+			this.RegisterService<IOutliner>(new PythonOutliner());
+			this.RegisterService<IIndentProvider>(new PythonIndentProvider());
+			this.RegisterService<INavigableSymbolProvider>(new PythonNavigableSymbolProvider());
+			this.RegisterService<ICodeDocumentLifecycleEventSink>(this);
+			this.RegisterService<ICodeDocumentPropertyChangeEventSink>(this);
+			this.RegisterProject(new Project());
+		}
 
 		/// <summary>
 		/// These explicit interface members only forward to protected virtual hooks, so subclasses
