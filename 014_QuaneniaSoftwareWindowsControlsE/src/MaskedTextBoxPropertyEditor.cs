@@ -29,14 +29,14 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Interop.PropertyGrid.Propert
 		/// Initializes a new instance of the <see cref="MaskedTextBoxPropertyEditor"/> class.
 		/// </summary>
 		/// <param name="propertyName">Name of the property.</param>
-		public MaskedTextBoxPropertyEditor(string propertyName) : base(propertyName) {
+		public MaskedTextBoxPropertyEditor(string propertyName) : base(propertyName, null) {
 		}
 		
 		/// <summary>
 		/// Initializes a new instance of the <see cref="MaskedTextBoxPropertyEditor"/> class.
 		/// </summary>
 		/// <param name="propertyType">Type of the property.</param>
-		public MaskedTextBoxPropertyEditor(Type propertyType) : base(propertyType) {
+		public MaskedTextBoxPropertyEditor(Type propertyType) : base(propertyType, null) {
 		}
 		
 		/// <summary>
@@ -44,7 +44,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Interop.PropertyGrid.Propert
 		/// </summary>
 		/// <param name="propertyName">Name of the property.</param>
 		/// <param name="propertyType">Type of the property.</param>
-		public MaskedTextBoxPropertyEditor(string propertyName, Type propertyType) : base(propertyName, propertyType) {
+		public MaskedTextBoxPropertyEditor(string propertyName, Type propertyType) : base(propertyName, propertyType, null) {
 		}
 		#endregion
 		

@@ -27,6 +27,13 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Interop.PropertyGrid.Propert
         /// <summary>
         /// Initializes a new instance of the <see cref="TypeSpecificEditBoxPropertyEditorBase{TEditBox, TValue}"/> class.
         /// </summary>
+        protected TypeSpecificEditBoxPropertyEditorBase() :
+            base(typeof(TValue))
+            { }
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="TypeSpecificEditBoxPropertyEditorBase{TEditBox, TValue}"/> class.
+        /// </summary>
         /// <param name="propertyType">The type of property being edited by the property editor.</param>
         protected TypeSpecificEditBoxPropertyEditorBase(System.Type propertyType) :
             base(propertyType)
