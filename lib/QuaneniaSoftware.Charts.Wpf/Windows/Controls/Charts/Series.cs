@@ -1,0 +1,41 @@
+// Stand-in for the charts library, which this repository lacks: only the members its callers use; no rendering.
+namespace QuaneniaSoftware.Windows.Controls.Charts {
+	using System.Windows;
+	using QuaneniaSoftware.Windows.Controls.Charts.Primitives;
+
+	/// <summary>Represents a series drawn as a filled area.</summary>
+	public class AreaSeries : LineSeriesBase { }
+
+	/// <summary>Represents a series drawn as bars.</summary>
+	public class BarSeries : BarSeriesBase { }
+
+	/// <summary>Represents a series drawn as a line.</summary>
+	public class LineSeries : LineSeriesBase { }
+
+	/// <summary>Represents a series drawn as markers only.</summary>
+	public class ScatterSeries : XYSeriesBase { }
+
+	/// <summary>
+	/// Represents the series of a <see cref="PieChart"/>: each item is a slice.
+	/// </summary>
+	public class PieSeries : SeriesBase {
+
+		/// <summary>Identifies the <see cref="ValuePath"/> dependency property.</summary>
+		public static readonly DependencyProperty ValuePathProperty = DependencyProperty.Register("ValuePath", typeof(string), typeof(PieSeries), new PropertyMetadata(null));
+
+		/// <summary>Identifies the <see cref="TitlePath"/> dependency property.</summary>
+		public static readonly DependencyProperty TitlePathProperty = DependencyProperty.Register("TitlePath", typeof(string), typeof(PieSeries), new PropertyMetadata(null));
+
+		/// <summary>Gets or sets the path of an item's value.</summary>
+		public string ValuePath {
+			get { return (string)this.GetValue(ValuePathProperty); }
+			set { this.SetValue(ValuePathProperty, value); }
+		}
+
+		/// <summary>Gets or sets the path of an item's title.</summary>
+		public string TitlePath {
+			get { return (string)this.GetValue(TitlePathProperty); }
+			set { this.SetValue(TitlePathProperty, value); }
+		}
+	}
+}
