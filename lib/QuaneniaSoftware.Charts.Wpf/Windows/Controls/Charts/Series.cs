@@ -20,22 +20,22 @@ namespace QuaneniaSoftware.Windows.Controls.Charts {
 	/// </summary>
 	public class PieSeries : SeriesBase {
 
-		/// <summary>Identifies the <see cref="ValuePath"/> dependency property.</summary>
-		public static readonly DependencyProperty ValuePathProperty = DependencyProperty.Register("ValuePath", typeof(string), typeof(PieSeries), new PropertyMetadata(null));
+		/// <summary>Identifies the <see cref="SliceValuePath"/> dependency property.</summary>
+		public static readonly DependencyProperty SliceValuePathProperty = DependencyProperty.Register("SliceValuePath", typeof(string), typeof(PieSeries), new PropertyMetadata(null));
 
-		/// <summary>Identifies the <see cref="TitlePath"/> dependency property.</summary>
-		public static readonly DependencyProperty TitlePathProperty = DependencyProperty.Register("TitlePath", typeof(string), typeof(PieSeries), new PropertyMetadata(null));
+		/// <summary>Identifies the <see cref="SliceTitlePath"/> dependency property.</summary>
+		public static readonly DependencyProperty SliceTitlePathProperty = DependencyProperty.Register("SliceTitlePath", typeof(string), typeof(PieSeries), new PropertyMetadata(null));
 
 		/// <summary>Gets or sets the path of an item's value.</summary>
-		public string ValuePath {
-			get { return (string)this.GetValue(ValuePathProperty); }
-			set { this.SetValue(ValuePathProperty, value); }
+		public string SliceValuePath {
+			get { return (string)this.GetValue(SliceValuePathProperty); }
+			set { this.SetValue(SliceValuePathProperty, value); }
 		}
 
 		/// <summary>Gets or sets the path of an item's title.</summary>
-		public string TitlePath {
-			get { return (string)this.GetValue(TitlePathProperty); }
-			set { this.SetValue(TitlePathProperty, value); }
+		public string SliceTitlePath {
+			get { return (string)this.GetValue(SliceTitlePathProperty); }
+			set { this.SetValue(SliceTitlePathProperty, value); }
 		}
 	}
 }
