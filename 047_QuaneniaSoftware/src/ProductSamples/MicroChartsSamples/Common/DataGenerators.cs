@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Globalization;
+using QuaneniaSoftware.Windows.ComponentModel;
 
 namespace QuaneniaSoftware.ProductSamples.MicroChartsSamples.Common {
 
@@ -172,32 +173,63 @@ namespace QuaneniaSoftware.ProductSamples.MicroChartsSamples.Common {
 	/// Read-only after construction.
 	/// </summary>
 	public class SalesData {
-		private decimal amount;
+		private double amount;
 		private DateTime date;
+		private int index;
+		private string title;
+		private readonly System.Collections.Generic.List<SalesData> childData = new System.Collections.Generic.List<SalesData>();
 		
 		/// <summary>
 		/// Initializes a new instance of the SalesData class.
 		/// </summary>
 		/// <param name="date">A DateTime value.</param>
-		/// <param name="amount">A decimal value.</param>
-		public SalesData(DateTime date, decimal amount) {
+		/// <param name="amount">A double value.</param>
+		public SalesData(DateTime date, double amount) {
 			this.date = date;
 			this.amount = amount;
 		}
 
 		/// <summary>
+		/// Initializes a new instance of the SalesData class for a titled amount, such as a pie slice.
+		/// </summary>
+		public SalesData(double amount, string title) : this(default(DateTime), amount, 0, title) { }
+
+		/// <summary>
+		/// Initializes a new instance of the SalesData class for the index-th item of a titled series.
+		/// </summary>
+		public SalesData(DateTime date, double amount, int index, string title) : this(date, amount) {
+			this.index = index;
+			this.title = title;
+		}
+
+		/// <summary>
 		/// Gets the amount.
 		/// </summary>
-		public decimal Amount { get { return amount; } }
+		public double Amount { get { return amount; } }
+
+		/// <summary>
+		/// Gets the child data, such as the slices of a nested pie.
+		/// </summary>
+		public System.Collections.Generic.List<SalesData> ChildData { get { return childData; } }
 
 		/// <summary>
 		/// Gets the date.
 		/// </summary>
 		public DateTime Date { get { return date; } }
+
+		/// <summary>
+		/// Gets the index of the item in its series.
+		/// </summary>
+		public int Index { get { return index; } }
+
+		/// <summary>
+		/// Gets the title.
+		/// </summary>
+		public string Title { get { return title; } }
 	}
 
 	/// <summary>
-	/// Produces the same monthly random walk as IntegerDataGenerator, using decimal amounts.
+	/// Produces the same monthly random walk as IntegerDataGenerator, using double amounts.
 	/// </summary>
 	public class SalesDataGenerator : DataGeneratorBase<SalesDataOptions, SalesData> {
 
@@ -217,12 +249,12 @@ namespace QuaneniaSoftware.ProductSamples.MicroChartsSamples.Common {
 
 				// With the defaults, 0.5 * 8 gives a trend of 4, so each step changes the amount
 				// by a value in [-4, 4).
-				decimal trendDelta = Convert.ToDecimal(Options.TrendPercentage) * Options.StepRange;
+				double trendDelta = Options.TrendPercentage * Options.StepRange;
 				for (int i = 1; i < Options.Count; i++) {
-					decimal delta = (Convert.ToDecimal(this.Random.NextDouble()) * Options.StepRange);
+					double delta = (this.Random.NextDouble() * Options.StepRange);
 					// Unlike the integer version, amounts are not rounded and keep their full
-					// decimal fraction.
-					decimal amount = result[i - 1].Amount + delta - trendDelta;
+					// fraction.
+					double amount = result[i - 1].Amount + delta - trendDelta;
 					// The clamp applies only to generated steps. A negative StartAmount is kept as
 					// it is.
 					if (!this.AllowNegativeNumbers)
@@ -238,12 +270,12 @@ namespace QuaneniaSoftware.ProductSamples.MicroChartsSamples.Common {
 
 	/// <summary>
 	/// The defaults give twelve amounts starting at 10. The TypeConverter attributes let XAML
-	/// attribute strings set the decimal properties.
+	/// attribute strings set the amount properties.
 	/// </summary>
 	public class SalesDataOptions {
 		private int count = 12;
-		private decimal startAmount = 10;
-		private decimal stepRange = 8;
+		private double startAmount = 10;
+		private double stepRange = 8;
 		private double trendPercentage = 0.5;
 		private string description;
 
@@ -257,14 +289,14 @@ namespace QuaneniaSoftware.ProductSamples.MicroChartsSamples.Common {
 		/// <summary>
 		/// Gets or sets the start amount.
 		/// </summary>
-		[TypeConverter(typeof(ConvertibleTypeConverter<decimal>))]
-		public decimal StartAmount { get { return startAmount; } set { startAmount = value; } }
+		[TypeConverter(typeof(ConvertibleTypeConverter<double>))]
+		public double StartAmount { get { return startAmount; } set { startAmount = value; } }
 		
 		/// <summary>
 		/// Gets or sets the step range.
 		/// </summary>
-		[TypeConverter(typeof(ConvertibleTypeConverter<decimal>))]
-		public decimal StepRange { get { return stepRange; } set { stepRange = value; } }
+		[TypeConverter(typeof(ConvertibleTypeConverter<double>))]
+		public double StepRange { get { return stepRange; } set { stepRange = value; } }
 		
 		/// <summary>
 		/// Gets or sets the percentage of the step which influences trending.
