@@ -38,6 +38,15 @@ namespace Python.Tests
 				Lex("x = [1,\n        0x1F]\n"));
 		}
 
+		[Fact]
+		public void OpenBlocksAreClosedAtTheEnd()
+		{
+			Assert.Equal(new[] {
+				T.KeywordIf, T.Identifier, T.Colon, T.LineTerminator, T.Indent, T.KeywordIf, T.Identifier, T.Colon, T.LineTerminator,
+				T.Indent, T.KeywordPass, T.LineTerminator, T.Dedent, T.Dedent },
+				Lex("if a:\n  if b:\n    pass\n"));
+		}
+
 		[Theory]
 		[InlineData("0b1_0", T.LiteralBinaryInteger)]
 		[InlineData("0o17", T.LiteralOctalInteger)]

@@ -44,6 +44,7 @@ namespace QuaneniaSoftware.Text.Lexing.Implementation {
 		private TextPosition position;
 		private IToken token;
 		private IToken lookAheadToken;
+		private bool readingToken;
 
 		public MergableTokenReader(ITextBufferReader reader, IMergableLexer rootLexer) {
 			if (reader == null)
@@ -54,12 +55,23 @@ namespace QuaneniaSoftware.Text.Lexing.Implementation {
 			this.rootLexer = rootLexer;
 		}
 
-		public bool IsAtEnd { get { return reader.IsAtEnd; } }
+		/// <summary>
+		/// Whether the look-ahead token is the end of the document. While a token is being read it is
+		/// false, so a derived reader still sees the end token in <see cref="GetNextToken"/>.
+		/// </summary>
+		public bool IsAtEnd { get { return !readingToken && (LookAheadToken.Id == -1); } }
 
 		public IToken LookAheadToken {
 			get {
-				if (lookAheadToken == null)
-					lookAheadToken = GetNextToken();
+				if (lookAheadToken == null) {
+					readingToken = true;
+					try {
+						lookAheadToken = GetNextToken();
+					}
+					finally {
+						readingToken = false;
+					}
+				}
 				return lookAheadToken;
 			}
 		}
