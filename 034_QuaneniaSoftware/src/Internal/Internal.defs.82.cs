@@ -25,7 +25,7 @@ namespace QuaneniaSoftware.Internal
 		protected override void OnPaint(PaintEventArgs e)
 		{
 			base.OnPaint(e);
-			UITypeEditor editor = this.editorControl.UITypeEditor();
+			UITypeEditor editor = this.editorControl.UITypeEditor;
 			// Without a type editor only the base panel background is painted.
 			if (editor != null)
 			{

@@ -33,10 +33,10 @@ namespace QuaneniaSoftware.Internal
 			// Reset first so a close from an earlier drop-down cannot end this one immediately.
 			this.dropDownClosed = false;
 			// Without a custom draw host the control is never shown and the call returns at once.
-			if (this.owner.CustomDrawHost() != null)
+			if (this.owner.CustomDrawHost != null)
 			{
-				this.owner.CustomDrawHost().Focus();
-				this.owner.CustomDrawHost().Child = control;
+				this.owner.CustomDrawHost.Focus();
+				this.owner.CustomDrawHost.Child = control;
 				// Acts as a modal loop: the caller blocks here, pumping messages, until
 				// CloseDropDown sets the flag.
 				while (!this.dropDownClosed)
@@ -44,7 +44,7 @@ namespace QuaneniaSoftware.Internal
 					WF.Application.DoEvents();
 				}
 				// Detach the editor control so the host does not keep it after closing.
-				this.owner.CustomDrawHost().Child = null;
+				this.owner.CustomDrawHost.Child = null;
 				this.owner.IsDropDownOpen = false;
 			}
 		}

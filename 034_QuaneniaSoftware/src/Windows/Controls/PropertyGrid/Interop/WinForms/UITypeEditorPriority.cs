@@ -11,6 +11,11 @@ public enum UITypeEditorPriority
 	Highest,
 
 	/// <summary>
+	/// The name the template selector uses for <see cref="Highest"/>: the type editor is tried before any property editor.
+	/// </summary>
+	BeforePropertyEditor = Highest,
+
+	/// <summary>
 	/// Indicates that the type editor is used before any property editor collection editors.
 	/// </summary>
 	BeforePropertyEditorCollections,
