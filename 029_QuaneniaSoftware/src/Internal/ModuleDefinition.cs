@@ -58,9 +58,10 @@ namespace QuaneniaSoftware.Internal
         {
         }
 
+        /// <summary>The modules whose <c>__all__</c> this module's <c>__all__</c> takes in, or null.</summary>
         public IEnumerable<string> ExternalPublicNameReferences
         {
-            get { return externalPublicNameReferences ?? new string[0]; }
+            get { return externalPublicNameReferences; }
         }
 
         public DateTime? FileLastModifiedDateTime { get; set; }
