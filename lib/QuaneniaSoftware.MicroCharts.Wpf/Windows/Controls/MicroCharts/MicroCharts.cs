@@ -1,5 +1,6 @@
 // Stand-in for the micro charts library, which this repository lacks: only the members its callers use; no rendering.
 namespace QuaneniaSoftware.Windows.Controls.MicroCharts {
+	using System.Collections;
 	using System.Windows.Controls;
 	using System.Windows.Markup;
 	using QuaneniaSoftware.Windows;
@@ -7,14 +8,28 @@ namespace QuaneniaSoftware.Windows.Controls.MicroCharts {
 
 	/// <summary>Represents a micro chart that shows XY series.</summary>
 	[ContentProperty("Series")]
-	public class MicroXYChart : MicroChartBase {
+	public class MicroXYChart : MicroChartBase, ILogicalParent {
 
-		private readonly DeferrableObservableCollection<MicroXYSeriesBase> series = new DeferrableObservableCollection<MicroXYSeriesBase>();
+		private readonly LogicalChildrenCollection<MicroXYSeriesBase> series;
 
-		/// <summary>Gets the series.</summary>
-		public DeferrableObservableCollection<MicroXYSeriesBase> Series {
+		/// <summary>Initializes a new instance of the <see cref="MicroXYChart"/> class.</summary>
+		public MicroXYChart() {
+			this.series = new LogicalChildrenCollection<MicroXYSeriesBase>(this);
+		}
+
+		/// <summary>Gets the series; they are the chart's logical children, so they inherit its data context.</summary>
+		public LogicalChildrenCollection<MicroXYSeriesBase> Series {
 			get { return this.series; }
 		}
+
+		/// <summary>Gets the series.</summary>
+		protected override IEnumerator LogicalChildren {
+			get { return this.series.GetEnumerator(); }
+		}
+
+		void ILogicalParent.AddLogicalChild(object child) { this.AddLogicalChild(child); }
+
+		void ILogicalParent.RemoveLogicalChild(object child) { this.RemoveLogicalChild(child); }
 	}
 
 	/// <summary>Represents a micro series drawn as a filled area.</summary>
