@@ -1,0 +1,146 @@
+// Stand-in for the grids library, which this repository lacks: only the members its callers use.
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media;
+using QuaneniaSoftware.Windows.Controls.Grids.PropertyData;
+using QuaneniaSoftware.Windows.Controls.Grids.PropertyEditors;
+
+namespace QuaneniaSoftware.Windows.Controls.Grids {
+
+	/// <summary>
+	/// Lists the properties of its data object, as its data factory (by default the type descriptor) reports them.
+	/// </summary>
+	public class PropertyGrid : TreeListView {
+		private readonly ObservableCollection<PropertyEditor> propertyEditors = new ObservableCollection<PropertyEditor>();
+
+		/// <summary>Identifies the <see cref="DataObject"/> dependency property.</summary>
+		public static readonly DependencyProperty DataObjectProperty = DependencyProperty.Register(nameof(DataObject), typeof(object), typeof(PropertyGrid),
+			new FrameworkPropertyMetadata(null, OnDataChanged));
+		/// <summary>Identifies the <see cref="DataFactory"/> dependency property.</summary>
+		public static readonly DependencyProperty DataFactoryProperty = DependencyProperty.Register(nameof(DataFactory), typeof(IDataFactory), typeof(PropertyGrid),
+			new FrameworkPropertyMetadata(null, OnDataChanged));
+		/// <summary>Identifies the <see cref="AreCategoriesVisible"/> dependency property.</summary>
+		public static readonly DependencyProperty AreCategoriesVisibleProperty = DependencyProperty.Register(nameof(AreCategoriesVisible), typeof(bool), typeof(PropertyGrid),
+			new FrameworkPropertyMetadata(true, OnDataChanged));
+		/// <summary>Identifies the <see cref="ItemAdapter"/> dependency property.</summary>
+		public static new readonly DependencyProperty ItemAdapterProperty = DependencyProperty.Register(nameof(ItemAdapter), typeof(PropertyGridItemAdapter), typeof(PropertyGrid));
+		/// <summary>Identifies the <see cref="ValueTemplateSelector"/> dependency property.</summary>
+		public static readonly DependencyProperty ValueTemplateSelectorProperty = DependencyProperty.Register(nameof(ValueTemplateSelector), typeof(DataTemplateSelector), typeof(PropertyGrid));
+
+		/// <summary>Occurs after a property value is changed through the grid.</summary>
+		public event EventHandler<PropertyModelValueChangeEventArgs> PropertyValueChanged;
+
+		/// <summary>Initializes a new instance with a name column and a value column.</summary>
+		public PropertyGrid() {
+			this.Columns.Add(new TreeListViewColumn() { Header = "Name" });
+			this.Columns.Add(new TreeListViewColumn() { Header = "Value" });
+		}
+
+		/// <summary>Gets or sets the object whose properties are shown.</summary>
+		public object DataObject {
+			get { return this.GetValue(DataObjectProperty); }
+			set { this.SetValue(DataObjectProperty, value); }
+		}
+
+		/// <summary>Gets or sets the factory that builds the data models; the type descriptor when null.</summary>
+		public IDataFactory DataFactory {
+			get { return (IDataFactory)this.GetValue(DataFactoryProperty); }
+			set { this.SetValue(DataFactoryProperty, value); }
+		}
+
+		/// <summary>Gets or sets whether properties are grouped into categories.</summary>
+		public bool AreCategoriesVisible {
+			get { return (bool)this.GetValue(AreCategoriesVisibleProperty); }
+			set { this.SetValue(AreCategoriesVisibleProperty, value); }
+		}
+
+		/// <summary>Gets or sets the adapter used for clipboard operations on property values.</summary>
+		public new PropertyGridItemAdapter ItemAdapter {
+			get { return (PropertyGridItemAdapter)this.GetValue(ItemAdapterProperty); }
+			set { this.SetValue(ItemAdapterProperty, value); }
+		}
+
+		/// <summary>Gets or sets the selector of value templates.</summary>
+		public DataTemplateSelector ValueTemplateSelector {
+			get { return (DataTemplateSelector)this.GetValue(ValueTemplateSelectorProperty); }
+			set { this.SetValue(ValueTemplateSelectorProperty, value); }
+		}
+
+		/// <summary>Gets the property editors.</summary>
+		public ObservableCollection<PropertyEditor> PropertyEditors {
+			get { return propertyEditors; }
+		}
+
+		/// <summary>Rebuilds the listed data models.</summary>
+		public void RequestRefresh() {
+			this.RefreshItems();
+		}
+
+		/// <inheritdoc/>
+		protected override void RefreshItems() {
+			IDataFactory factory = this.DataFactory ?? new TypeDescriptorFactory();
+			IList<IDataModel> models = factory.GetDataModels(new DataFactoryRequest(this.DataObject, this.AreCategoriesVisible));
+			if (models != null) {
+				foreach (var model in models.OfType<PropertyModel>().Concat(models.OfType<ICategoryModel>().SelectMany(c => c.Children).OfType<PropertyModel>()))
+					model.ValueChanged += this.OnPropertyModelValueChanged;
+			}
+			this.ItemsSource = models;
+		}
+
+		private void OnPropertyModelValueChanged(object sender, EventArgs e) {
+			if (this.PropertyValueChanged != null)
+				this.PropertyValueChanged(this, new PropertyModelValueChangeEventArgs((IPropertyModel)sender));
+		}
+
+		private static void OnDataChanged(DependencyObject d, DependencyPropertyChangedEventArgs e) {
+			((PropertyGrid)d).RefreshItems();
+		}
+	}
+
+	/// <summary>An item container of a <see cref="PropertyGrid"/>.</summary>
+	public class PropertyGridItem : TreeListViewItem {}
+
+	/// <summary>Copies property values to and from the clipboard for a <see cref="PropertyGrid"/>.</summary>
+	public class PropertyGridItemAdapter {
+		/// <summary>Puts the property value as text on the data object.</summary>
+		public virtual bool InitializeDataObjectWithPropertyValue(PropertyGrid sourceControl, IDataObject dataObject, IPropertyModel propertyModel) {
+			if (dataObject == null || propertyModel == null || propertyModel.Value == null)
+				return false;
+			dataObject.SetData(DataFormats.UnicodeText, propertyModel.Value.ToString());
+			return true;
+		}
+
+		/// <summary>Sets the property value from the text on the data object.</summary>
+		public virtual bool SetPropertyValueFromDataObject(PropertyGrid sourceControl, IDataObject dataObject, IPropertyModel propertyModel) {
+			if (dataObject == null || propertyModel == null || propertyModel.IsReadOnly || !dataObject.GetDataPresent(DataFormats.UnicodeText))
+				return false;
+			var text = (string)dataObject.GetData(DataFormats.UnicodeText);
+			var converter = System.ComponentModel.TypeDescriptor.GetConverter(propertyModel.ValueType);
+			if (!converter.CanConvertFrom(typeof(string)))
+				return false;
+			propertyModel.Value = converter.ConvertFromInvariantString(text);
+			return true;
+		}
+	}
+
+	/// <summary>Selects a property's value template from the property editors of the owning grid.</summary>
+	public class PropertyGridValueTemplateSelector : DataTemplateSelector {
+		/// <inheritdoc/>
+		public override DataTemplate SelectTemplate(object item, DependencyObject container) {
+			var propertyModel = item as IPropertyModel;
+			DependencyObject element = container;
+			while (element != null && !(element is PropertyGrid))
+				element = (element is Visual ? VisualTreeHelper.GetParent(element) : LogicalTreeHelper.GetParent(element));
+			var grid = element as PropertyGrid;
+			if (propertyModel == null || grid == null)
+				return null;
+			var editor = grid.PropertyEditors.FirstOrDefault(pe => pe.PropertyName == propertyModel.Name)
+				?? grid.PropertyEditors.FirstOrDefault(pe => pe.PropertyName == null && pe.PropertyType == propertyModel.ValueType);
+			return (editor != null ? editor.ValueTemplate : null);
+		}
+	}
+}
