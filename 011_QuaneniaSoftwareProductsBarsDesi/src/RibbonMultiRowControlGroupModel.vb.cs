@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
-using QuaneniaSoftware.Windows.Controls.Ribbon;
-using QuaneniaSoftware.Windows.Controls.Ribbon.Primitives;
 using QuaneniaSoftware.Products.Windows.Design.Models;
 using Microsoft.Windows.Design;
 using Microsoft.Windows.Design.Metadata;
