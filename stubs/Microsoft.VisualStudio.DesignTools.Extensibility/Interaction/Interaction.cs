@@ -108,9 +108,6 @@ namespace Microsoft.VisualStudio.DesignTools.Extensibility.Interaction {
 
 	/// <summary>A position and its value.</summary>
 	public struct RelativeValue {
-		public RelativePosition Position { get; set; }
-
-		public double Value { get; set; }
 	}
 
 	/// <summary>A list of relative values.</summary>

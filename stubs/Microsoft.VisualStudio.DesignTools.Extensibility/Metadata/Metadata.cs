@@ -19,8 +19,6 @@ namespace Microsoft.VisualStudio.DesignTools.Extensibility.Metadata {
 
 		public override int GetHashCode() => StringComparer.Ordinal.GetHashCode(this.Name);
 
-		public override string ToString() => this.Name;
-
 		public static bool operator ==(TypeIdentifier left, TypeIdentifier right) => (left is null) ? (right is null) : left.Equals(right);
 
 		public static bool operator !=(TypeIdentifier left, TypeIdentifier right) => !(left == right);

@@ -32,8 +32,6 @@ namespace Microsoft.VisualStudio.DesignTools.Extensibility.Model {
 		public object GetCurrentValue() => currentValue;
 
 		public bool IsItemOfType(TypeIdentifier type) => this.ItemType == type;
-
-		public override string ToString() => (currentValue != null) ? currentValue.ToString() : this.ItemType.Name;
 	}
 
 	/// <summary>The properties of an item, created on first use and kept in that order.</summary>
