@@ -1,6 +1,5 @@
 using QuaneniaSoftware.Products.Windows.Design.Models;
 using QuaneniaSoftware.Products.Windows.Design.PropertyEditing;
-using QuaneniaSoftware.Windows.Markup;
 using QuaneniaSoftware.Windows.Media.Animation;
 using System;
 using System.Diagnostics.CodeAnalysis;

@@ -18,7 +18,11 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 	/// <summary>
 	/// A layout element that splits its children, one after another in its orientation.
 	/// </summary>
+	[System.Windows.Markup.ContentProperty(nameof(Children))]
 	public class SplitContainer : DockingLayoutItemsControl {
+
+		/// <summary>Gets the child layout elements (the designer edits them under this name).</summary>
+		public System.Collections.IList Children => this.Items;
 
 		public static readonly DependencyProperty OrientationProperty = DependencyProperty.Register(nameof(Orientation), typeof(Orientation), typeof(SplitContainer), new FrameworkPropertyMetadata(Orientation.Horizontal));
 

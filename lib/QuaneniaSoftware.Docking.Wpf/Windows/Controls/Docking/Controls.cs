@@ -10,7 +10,17 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 	public class AdvancedTabItem : TabItem {}
 
 	/// <summary>The host of a dock site's layout or of a floating window's layout.</summary>
-	public class DockHost : Control {}
+	public class DockHost : Control {
+
+		private readonly DockSite dockSite;
+
+		internal DockHost(DockSite dockSite) {
+			this.dockSite = dockSite;
+		}
+
+		/// <summary>Gets the workspace of the layout that the host shows.</summary>
+		public Workspace Workspace => this.dockSite?.Workspace;
+	}
 
 	/// <summary>A window-like control that shows a docking layout.</summary>
 	public class WindowControl : ContentControl {}

@@ -71,6 +71,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			this.ToolWindows = new ReadOnlyObservableCollection<ToolWindow>(this.toolWindows);
 			this.Documents = new DockingWindowCollection(this.documents);
 			this.Switcher = new StandardSwitcher();
+			this.PrimaryDockHost = new DockHost(this);
 		}
 
 		#endregion
@@ -127,6 +128,9 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 
 		/// <summary>Gets the MDI host in the workspace, if any.</summary>
 		public MdiHostBase MdiHost => this.Workspace?.Content as MdiHostBase;
+
+		/// <summary>Gets the host of the site's own layout.</summary>
+		public DockHost PrimaryDockHost { get; private set; }
 
 		/// <summary>Gets or sets the switcher that selects documents from the keyboard.</summary>
 		public SwitcherBase Switcher { get; set; }
