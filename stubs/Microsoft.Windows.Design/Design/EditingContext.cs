@@ -119,6 +119,21 @@ namespace Microsoft.Windows.Design {
 		}
 	}
 
+	/// <summary>Says the feature needs a context item of the given type.</summary>
+	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
+	public sealed class RequiresContextItemAttribute : Attribute {
+		public RequiresContextItemAttribute(Type contextItemType) {
+			if (contextItemType == null) throw new ArgumentNullException("contextItemType");
+			this.ContextItemType = contextItemType;
+		}
+
+		public Type ContextItemType { get; private set; }
+
+		public override object TypeId {
+			get { return this.ContextItemType; }
+		}
+	}
+
 	/// <summary>Tells whether a type shows in the toolbox.</summary>
 	[AttributeUsage(AttributeTargets.Class, AllowMultiple = false, Inherited = true)]
 	public sealed class ToolboxBrowsableAttribute : Attribute {

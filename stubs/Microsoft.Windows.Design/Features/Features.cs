@@ -35,21 +35,6 @@ namespace Microsoft.Windows.Design.Features {
 		public Type FeatureConnectorType { get; private set; }
 	}
 
-	/// <summary>Says the feature needs a context item of the given type.</summary>
-	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
-	public sealed class RequiresContextItemAttribute : Attribute {
-		public RequiresContextItemAttribute(Type contextItemType) {
-			if (contextItemType == null) throw new ArgumentNullException("contextItemType");
-			this.ContextItemType = contextItemType;
-		}
-
-		public Type ContextItemType { get; private set; }
-
-		public override object TypeId {
-			get { return this.ContextItemType; }
-		}
-	}
-
 	/// <summary>Creates feature connectors and providers for an editing context.</summary>
 	public class FeatureManager {
 		public FeatureManager(EditingContext context) {
