@@ -8,12 +8,10 @@ using QuaneniaSoftware.Windows;
 using QuaneniaSoftware.Windows.Data;
 using QuaneniaSoftware.Products;
 using QuaneniaSoftware.Products.Charts;
-using QuaneniaSoftware.Products.Charts.Astronomical;
 using QuaneniaSoftware.Windows.Controls.Charts;
 using QuaneniaSoftware.Windows.Media;
 using QuaneniaSoftware.Windows.Media.Animation;
 using QuaneniaSoftware.Windows.Themes;
-using QuaneniaSoftware.Windows.Media.Imaging;
 using QuaneniaSoftware.ProductSamples.Charts.Common;
 
 
@@ -88,6 +86,8 @@ namespace QuaneniaSoftware.ProductSamples.ChartsSamples.ChartTypes.Area {
 			Application.LoadComponent(this, new Uri("/SampleBrowser;component/ProductSamples/ChartsSamples/ChartTypes/Area/MainControl.xaml", UriKind.Relative));
 			this.series = (AreaSeries)this.FindName("series");
 			this.optionsComboBox = (System.Windows.Controls.ComboBox)this.FindName("optionsComboBox");
+			this.optionsComboBox.SelectionChanged += this.OnSelectedGeneratorOptionChanged;
+			((System.Windows.Controls.Button)this.FindName("regenerateDataButton")).Click += this.OnRegenerateDataButtonClick;
 		}
     }
 }

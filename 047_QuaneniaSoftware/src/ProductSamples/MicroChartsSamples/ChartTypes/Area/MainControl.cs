@@ -1,7 +1,6 @@
 using QuaneniaSoftware.ProductSamples.MicroChartsSamples.Common;
 using QuaneniaSoftware.SampleBrowser;
 using QuaneniaSoftware.Windows.Controls;
-using QuaneniaSoftware.Windows.Controls.Charting;
 using QuaneniaSoftware.Windows.Controls.MicroCharts;
 using QuaneniaSoftware.Windows.Data;
 using System;
@@ -13,16 +12,6 @@ using System.Windows.Controls;
 
 namespace QuaneniaSoftware.ProductSamples.MicroChartsSamples.ChartTypes.Area {
 	public partial class MainControl : ProductItemControl {
-		#pragma warning disable 0169 // Field is never used
-		/// <summary>
-		/// These fields are filled by InitializeComponent from the named XAML elements.
-		/// </summary>
-		internal  ProductItemControl microChartsTypeAreaUC;
-		internal MicroXYChart chart;
-		internal MicroAreaSeries series;
-		internal ComboBox scaleComboBox;
-		internal ComboBox optionsComboBox;
-		#pragma warning restore 0169
 		
 		private static EnumValueProvider microXYSeriesLineKindProvider = new EnumValueProvider(typeof(MicroXYSeriesLineKind));
 		

@@ -1,20 +1,11 @@
 using QuaneniaSoftware.ProductSamples.MicroChartsSamples.Common;
 using QuaneniaSoftware.SampleBrowser;
-using QuaneniaSoftware.Windows.Controls.Charting;
 using System.Windows;
 using System.Windows.Controls;
 
 namespace QuaneniaSoftware.ProductSamples.MicroChartsSamples.ChartTypes.Bar {
 
 	public partial class MainControl : ProductItemControl {
-		#pragma warning disable 0169 // Field is never used
-		internal  ProductItemControl microChartsTypeBarUC;
-		internal Windows.Controls.MicroCharts.MicroXYChart chart;
-		internal Windows.Controls.MicroCharts.MicroBarSeries series;
-		internal ComboBox barSpacingComboBox;
-		internal ComboBox scaleComboBox;
-		internal ComboBox optionsComboBox;
-		#pragma warning restore 0169
 
 		/// <summary>
 		/// Initializes a new instance of the Control class.

@@ -127,6 +127,7 @@ namespace QuaneniaSoftware.ProductSamples.ChartsSamples.QuickStart.XY.AxisTicks
             this.yAxisMinorTicksVisible = ((CheckBox)(this.FindName("yAxisMinorTicksVisible")));
             this.xAxisLabelsVisible = ((CheckBox)(this.FindName("xAxisLabelsVisible")));
             this.yAxisLabelsVisible = ((CheckBox)(this.FindName("yAxisLabelsVisible")));
+            ((Button)this.FindName("regenerateDataButton")).Click += this.OnRegenerateDataButtonClick;
         }
         #endregion
     }

@@ -156,6 +156,9 @@ namespace QuaneniaSoftware.ProductSamples.ChartsSamples.QuickStart.XY.BarStyles 
             this.barFillComboBox = ((System.Windows.Controls.ComboBox)(this.FindName("barFillComboBox")));
             this.barStrokeComboBox = ((System.Windows.Controls.ComboBox)(this.FindName("barStrokeComboBox")));
             this.barStrokeThicknessSlider = ((System.Windows.Controls.Slider)(this.FindName("barStrokeThicknessSlider")));
+            this.barFillComboBox.SelectionChanged += this.OnFillComboBoxChanged;
+            this.barStrokeComboBox.SelectionChanged += this.OnStrokeComboBoxChanged;
+            this.barStrokeThicknessSlider.ValueChanged += this.OnStrokeThicknessSliderChanged;
         }
     }
 }
