@@ -1,6 +1,7 @@
 namespace QuaneniaSoftware.Products.Ribbon.Design
 {
 	using QuaneniaSoftware.Windows.Controls.Ribbon.Controls;
+	using Microsoft.Windows.Design;
 	using Microsoft.Windows.Design.Model;
 	using System;
 

@@ -1,6 +1,5 @@
 namespace QuaneniaSoftware.Products.Ribbon.Design {
 
-	using QuaneniaSoftware.Products.Ribbon.Design.Properties;
 	using QuaneniaSoftware.Products.Windows.Design;
 	using Microsoft.Windows.Design.Metadata;
 	using Microsoft.Windows.Design.Model;

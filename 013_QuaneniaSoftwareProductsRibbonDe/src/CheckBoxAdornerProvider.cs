@@ -1,7 +1,6 @@
 namespace QuaneniaSoftware.Products.Ribbon.Design {
 
 	using System.Windows.Controls.Primitives;
-	using QuaneniaSoftware.Products.Ribbon.Design.Properties;
 	using QuaneniaSoftware.Products.Windows.Design;
 	using Microsoft.Windows.Design.Metadata;
 	using Microsoft.Windows.Design.Model;

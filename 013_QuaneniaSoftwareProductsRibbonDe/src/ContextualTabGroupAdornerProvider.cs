@@ -6,7 +6,6 @@ namespace QuaneniaSoftware.Products.Ribbon.Design {
 	using Microsoft.Windows.Design.Model;
 	using Microsoft.Windows.Design.Metadata;
 	using QuaneniaSoftware.Products.Windows.Design;
-	using QuaneniaSoftware.Products.Ribbon.Design.Properties;
 	using QuaneniaSoftware.Windows.Controls.Ribbon.Controls;
 
 	internal class ContextualTabGroupAdornerProvider : PrimarySelectionAdornerProviderBase {

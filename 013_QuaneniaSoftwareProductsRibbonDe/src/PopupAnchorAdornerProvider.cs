@@ -14,7 +14,6 @@ namespace QuaneniaSoftware.Products.Ribbon.Design {
 	using Microsoft.Windows.Design.Metadata;
 	using Microsoft.Windows.Design.Policies;
 	using QuaneniaSoftware.Products.Windows.Design;
-	using QuaneniaSoftware.Products.Ribbon.Design.Properties;
 	using QuaneniaSoftware.Windows.Media;
 	using QuaneniaSoftware.Windows.Controls;
 	using QuaneniaSoftware.Windows.Controls.Ribbon.Controls;

@@ -4,7 +4,6 @@ namespace QuaneniaSoftware.Products.Ribbon.Design {
 	using Microsoft.Windows.Design.Model;
 	using Microsoft.Windows.Design.Metadata;
 	using QuaneniaSoftware.Products.Windows.Design;
-	using QuaneniaSoftware.Products.Ribbon.Design.Properties;
 
 	/// <summary>
 	/// Radio buttons use the shared button task pane and drag like other ribbon controls.

@@ -5,7 +5,6 @@ namespace QuaneniaSoftware.Products.Ribbon.Design {
 	using Microsoft.Windows.Design.Model;
 	using Microsoft.Windows.Design.Metadata;
 	using QuaneniaSoftware.Products.Windows.Design;
-	using QuaneniaSoftware.Products.Ribbon.Design.Properties;
 
 	internal class RibbonAdornerProvider : PrimarySelectionAdornerProviderBase {
 

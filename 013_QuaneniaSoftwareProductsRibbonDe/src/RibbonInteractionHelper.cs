@@ -118,7 +118,7 @@ namespace QuaneniaSoftware.Products.Ribbon.Design
 		/// <param name="newControlItem">The new control.</param>
 		/// <param name="index">The insert index.  Specify a value of -1 for append.</param>
 		/// <param name="select">Whether to select the new control after inserting.</param>
-		internal static void InsertNewControl(EditingContext context, ModelItem parentItem, string propertyName, ModelItem newControlItem, int index, bool select)
+		internal static void InsertNewControl(EditingContext context, ModelItem parentItem, string propertyName, ModelItem newControlItem, int index = -1, bool select = false)
 		{
 			if (parentItem.Properties[propertyName].IsCollection) {
 				// An index equal to Count is a valid insert at the end. Negative or larger values

@@ -5,7 +5,6 @@ namespace QuaneniaSoftware.Products.Ribbon.Design {
 	using Microsoft.Windows.Design.Model;
 	using Microsoft.Windows.Design.Metadata;
 	using QuaneniaSoftware.Products.Windows.Design;
-	using QuaneniaSoftware.Products.Ribbon.Design.Properties;
 
 	/// <summary>
 	/// RowPanel drags as a group child but has its own task pane.
