@@ -26,6 +26,24 @@ namespace QuaneniaSoftware.Windows.Controls.Charts {
 		/// <summary>Identifies the <see cref="SliceTitlePath"/> dependency property.</summary>
 		public static readonly DependencyProperty SliceTitlePathProperty = DependencyProperty.Register("SliceTitlePath", typeof(string), typeof(PieSeries), new PropertyMetadata(null));
 
+		/// <summary>Identifies the <see cref="OtherThreshold"/> dependency property.</summary>
+		public static readonly DependencyProperty OtherThresholdProperty = DependencyProperty.Register("OtherThreshold", typeof(double), typeof(PieSeries), new PropertyMetadata(0d));
+
+		/// <summary>Identifies the <see cref="SliceStyleSelector"/> dependency property.</summary>
+		public static readonly DependencyProperty SliceStyleSelectorProperty = DependencyProperty.Register("SliceStyleSelector", typeof(PieSliceStyleSelector), typeof(PieSeries), new PropertyMetadata(null));
+
+		/// <summary>Gets or sets the share of the total below which slices are gathered into one "Other" slice.</summary>
+		public double OtherThreshold {
+			get { return (double)this.GetValue(OtherThresholdProperty); }
+			set { this.SetValue(OtherThresholdProperty, value); }
+		}
+
+		/// <summary>Gets or sets the selector of the slices' styles.</summary>
+		public PieSliceStyleSelector SliceStyleSelector {
+			get { return (PieSliceStyleSelector)this.GetValue(SliceStyleSelectorProperty); }
+			set { this.SetValue(SliceStyleSelectorProperty, value); }
+		}
+
 		/// <summary>Gets or sets the path of an item's value.</summary>
 		public string SliceValuePath {
 			get { return (string)this.GetValue(SliceValuePathProperty); }
