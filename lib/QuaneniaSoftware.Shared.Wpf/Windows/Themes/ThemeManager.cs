@@ -18,6 +18,26 @@ namespace QuaneniaSoftware.Windows.Themes {
 			new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.Inherits));
 
 		/// <summary>
+		/// Identifies the <c>DesignModeTheme</c> attached property: the name of the theme for a control in design mode.
+		/// </summary>
+		public static readonly DependencyProperty DesignModeThemeProperty = DependencyProperty.RegisterAttached("DesignModeTheme", typeof(string), typeof(ThemeManager),
+			new FrameworkPropertyMetadata(null));
+
+		/// <summary>Returns the design-mode theme name of an element.</summary>
+		public static string GetDesignModeTheme(DependencyObject obj) {
+			if (obj == null)
+				throw new ArgumentNullException("obj");
+			return (string)obj.GetValue(DesignModeThemeProperty);
+		}
+
+		/// <summary>Sets the design-mode theme name of an element.</summary>
+		public static void SetDesignModeTheme(DependencyObject obj, string value) {
+			if (obj == null)
+				throw new ArgumentNullException("obj");
+			obj.SetValue(DesignModeThemeProperty, value);
+		}
+
+		/// <summary>
 		/// Re-applies the theme of an element tree, such as after its catalog was registered again.
 		/// </summary>
 		public static void ApplyTheme(DependencyObject obj) {

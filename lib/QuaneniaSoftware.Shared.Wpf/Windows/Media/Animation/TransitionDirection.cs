@@ -7,5 +7,7 @@ namespace QuaneniaSoftware.Windows.Media.Animation {
 	public enum TransitionDirection {
 		Forward,
 		Backward,
+		Default,
+		ToLeft,
 	}
 }

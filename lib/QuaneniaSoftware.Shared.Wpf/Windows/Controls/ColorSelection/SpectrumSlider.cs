@@ -1,0 +1,29 @@
+// Stand-in for the shared controls library, which this repository lacks: only the members its callers use; no rendering or layout.
+namespace QuaneniaSoftware.Windows.Controls.ColorSelection {
+	using System;
+	using System.Windows;
+	using System.Windows.Controls;
+	using System.Windows.Controls.Primitives;
+	using System.Windows.Documents;
+	using System.Windows.Input;
+	using System.Windows.Media;
+	using System.Windows.Media.Animation;
+	using System.Windows.Shapes;
+	using QuaneniaSoftware.Windows.Controls;
+	using QuaneniaSoftware.Windows.Media.Animation;
+
+	/// <summary>
+	/// Stand-in for the <c>SpectrumSlider</c> control, with the dependency properties its designer metadata names.
+	/// </summary>
+	public class SpectrumSlider : Slider {
+
+		/// <summary>Identifies the <see cref="SelectedColor"/> dependency property.</summary>
+		public static readonly DependencyProperty SelectedColorProperty = DependencyProperty.Register("SelectedColor", typeof(Color), typeof(SpectrumSlider), new PropertyMetadata(System.Windows.Media.Colors.Red));
+
+		/// <summary>The Color that is selected in the slider.</summary>
+		public Color SelectedColor {
+			get { return (Color)this.GetValue(SelectedColorProperty); }
+			set { this.SetValue(SelectedColorProperty, value); }
+		}
+	}
+}
