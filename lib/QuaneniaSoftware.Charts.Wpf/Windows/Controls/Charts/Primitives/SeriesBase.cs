@@ -23,9 +23,6 @@ namespace QuaneniaSoftware.Windows.Controls.Charts.Primitives {
 		/// <summary>Identifies the <see cref="LabelVisibility"/> dependency property.</summary>
 		public static readonly DependencyProperty LabelVisibilityProperty = DependencyProperty.Register("LabelVisibility", typeof(LabelVisibility), typeof(SeriesBase), new PropertyMetadata(LabelVisibility.None));
 
-		/// <summary>Identifies the <see cref="Title"/> dependency property.</summary>
-		public static readonly DependencyProperty TitleProperty = DependencyProperty.Register("Title", typeof(object), typeof(SeriesBase), new PropertyMetadata(null));
-
 		/// <summary>
 		/// Gets or sets the collection the series' data points come from; XAML may give the values as text ("1;5;2;8").
 		/// </summary>
@@ -50,12 +47,6 @@ namespace QuaneniaSoftware.Windows.Controls.Charts.Primitives {
 		public LabelVisibility LabelVisibility {
 			get { return (LabelVisibility)this.GetValue(LabelVisibilityProperty); }
 			set { this.SetValue(LabelVisibilityProperty, value); }
-		}
-
-		/// <summary>Gets or sets the title shown in the legend.</summary>
-		public object Title {
-			get { return this.GetValue(TitleProperty); }
-			set { this.SetValue(TitleProperty, value); }
 		}
 
 		private static void OnItemsSourcePropertyChanged(DependencyObject obj, DependencyPropertyChangedEventArgs e) {

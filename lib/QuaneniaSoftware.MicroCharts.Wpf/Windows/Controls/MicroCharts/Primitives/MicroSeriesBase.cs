@@ -11,17 +11,7 @@ namespace QuaneniaSoftware.Windows.Controls.MicroCharts.Primitives {
 	/// <summary>
 	/// The base of the micro charts.
 	/// </summary>
-	public abstract class MicroChartBase : Control {
-
-		/// <summary>Identifies the <see cref="SeriesStyleSelector"/> dependency property.</summary>
-		public static readonly DependencyProperty SeriesStyleSelectorProperty = DependencyProperty.Register("SeriesStyleSelector", typeof(MicroSeriesStyleSelector), typeof(MicroChartBase), new PropertyMetadata(null));
-
-		/// <summary>Gets or sets the selector of the series' styles.</summary>
-		public MicroSeriesStyleSelector SeriesStyleSelector {
-			get { return (MicroSeriesStyleSelector)this.GetValue(SeriesStyleSelectorProperty); }
-			set { this.SetValue(SeriesStyleSelectorProperty, value); }
-		}
-	}
+	public abstract class MicroChartBase : Control { }
 
 	/// <summary>
 	/// The base of all micro series: it holds the items of its <see cref="ItemsSource"/>.
