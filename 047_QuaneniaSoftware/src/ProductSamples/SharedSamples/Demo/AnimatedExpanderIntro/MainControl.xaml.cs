@@ -7,5 +7,12 @@ namespace QuaneniaSoftware.ProductSamples.SharedSamples.Demo.AnimatedExpanderInt
 	/// Main control for the sample.
 	/// </summary>
 	public partial class MainControl : UserControl {
+
+		/// <summary>
+		/// Initializes a new instance of the <see cref="MainControl"/> class.
+		/// </summary>
+		public MainControl() {
+			this.InitializeComponent();
+		}
 	}
 }

@@ -84,6 +84,7 @@ namespace QuaneniaSoftware.ProductSamples.SharedSamples.Demo.PopupButtonFeatures
             this.popupButtonContentRuntime = ((QuaneniaSoftware.Windows.Controls.PopupButton)(this.FindName("popupButtonContentRuntime")));
             this.popupButtonMenuXAML = ((QuaneniaSoftware.Windows.Controls.PopupButton)(this.FindName("popupButtonMenuXAML")));
             this.popupButtonMenuRuntime = ((QuaneniaSoftware.Windows.Controls.PopupButton)(this.FindName("popupButtonMenuRuntime")));
+            this.AddHandler(System.Windows.Controls.Primitives.ButtonBase.ClickEvent, new System.Windows.RoutedEventHandler(this.OnPopupButtonClick));
         }
     }
 }
