@@ -32,13 +32,7 @@ namespace Microsoft.Windows.Design.Metadata {
 			this.callbacks = callbacks;
 		}
 
-		public IEnumerable<Type> AttributedTypes {
-			get { return callbacks.Keys; }
-		}
 
-		public bool ContainsAttributes(Type type) {
-			return callbacks.ContainsKey(type);
-		}
 
 		public IEnumerable<object> GetCustomAttributes(Type type) {
 			return this.Build(type).GetAttributes(null);
@@ -88,13 +82,6 @@ namespace Microsoft.Windows.Design.Metadata {
 			this.AddCallback(ownerType, builder => builder.AddCustomAttributes(memberName, attributes));
 		}
 
-		public void AddTable(AttributeTable table) {
-			if (table == null) throw new ArgumentNullException("table");
-			foreach (Type type in table.AttributedTypes) {
-				Type owner = type;
-				this.AddCallback(owner, builder => builder.CopyFrom(table, owner));
-			}
-		}
 
 		public AttributeTable CreateTable() {
 			var copy = callbacks.ToDictionary(p => p.Key, p => new List<AttributeCallback>(p.Value));
@@ -127,14 +114,16 @@ namespace Microsoft.Windows.Design.Metadata {
 			list.AddRange(attributes);
 		}
 
+		public void AddCustomAttributes(System.Windows.DependencyProperty dp, params Attribute[] attributes) {
+			if (dp == null) throw new ArgumentNullException("dp");
+			this.AddCustomAttributes(dp.Name, attributes);
+		}
+
 		internal IEnumerable<object> GetAttributes(string memberName) {
 			if (memberName == null) return typeAttributes.AsReadOnly();
 			List<object> list;
 			return memberAttributes.TryGetValue(memberName, out list) ? list.AsReadOnly() : Enumerable.Empty<object>();
 		}
 
-		internal void CopyFrom(AttributeTable table, Type type) {
-			typeAttributes.AddRange(table.GetCustomAttributes(type));
-		}
 	}
 }
