@@ -17,6 +17,12 @@ namespace QuaneniaSoftware.Windows.Controls {
 		public static readonly DependencyProperty IsEditableProperty = DependencyProperty.Register("IsEditable", typeof(bool), typeof(ValueEditBox<T>),
 			new FrameworkPropertyMetadata(true));
 
+		private static readonly DependencyPropertyKey IsSelectionBoxHighlightedPropertyKey = DependencyProperty.RegisterReadOnly("IsSelectionBoxHighlighted", typeof(bool), typeof(ValueEditBox<T>),
+			new FrameworkPropertyMetadata(false));
+
+		/// <summary>Identifies the read-only IsSelectionBoxHighlighted property: the box has the keyboard focus and its drop-down is closed.</summary>
+		public static readonly DependencyProperty IsSelectionBoxHighlightedProperty = IsSelectionBoxHighlightedPropertyKey.DependencyProperty;
+
 		public static readonly DependencyProperty IsReadOnlyProperty = DependencyProperty.Register("IsReadOnly", typeof(bool), typeof(ValueEditBox<T>),
 			new FrameworkPropertyMetadata(false));
 
@@ -63,6 +69,10 @@ namespace QuaneniaSoftware.Windows.Controls {
 		public bool IsReadOnly {
 			get { return (bool)this.GetValue(IsReadOnlyProperty); }
 			set { this.SetValue(IsReadOnlyProperty, value); }
+		}
+
+		public bool IsSelectionBoxHighlighted {
+			get { return (bool)this.GetValue(IsSelectionBoxHighlightedProperty); }
 		}
 
 		public T Value {
@@ -113,8 +123,14 @@ namespace QuaneniaSoftware.Windows.Controls {
 			return ((ValueEditBox<T>)d).CoerceValuePropertyValue((T)value);
 		}
 
+		protected override void OnIsKeyboardFocusWithinChanged(DependencyPropertyChangedEventArgs e) {
+			base.OnIsKeyboardFocusWithinChanged(e);
+			this.SetValue(IsSelectionBoxHighlightedPropertyKey, this.IsKeyboardFocusWithin && !this.IsDropDownOpen);
+		}
+
 		private static void OnIsDropDownOpenPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e) {
 			ValueEditBox<T> box = (ValueEditBox<T>)d;
+			box.SetValue(IsSelectionBoxHighlightedPropertyKey, box.IsKeyboardFocusWithin && !(bool)e.NewValue);
 			if ((bool)e.NewValue)
 				box.OnDropDownOpened(new RoutedEventArgs(DropDownOpenedEvent, box));
 			else

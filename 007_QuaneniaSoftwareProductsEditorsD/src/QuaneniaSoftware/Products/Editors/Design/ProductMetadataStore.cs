@@ -148,8 +148,8 @@ namespace QuaneniaSoftware.Products.Editors.Design {
 			RangeBaseModel.PlatformType = typeof(RangeBase);
 			RepeatButtonModel.PlatformType = typeof(RepeatButton);
 			SelectorModel.PlatformType = typeof(Selector);
-			TextBoxModel.PlatformType = typeof(TextBox);
-			TextBoxBaseModel.PlatformType = typeof(TextBoxBase);
+			TextBoxModel.PlatformType = typeof(System.Windows.Controls.TextBox);
+			TextBoxBaseModel.PlatformType = typeof(System.Windows.Controls.Primitives.TextBoxBase);
 			// Thickness is a structure, not an element, so these mappings cover value types as
 			// well as controls.
 			ThicknessModel.PlatformType = typeof(Thickness);
