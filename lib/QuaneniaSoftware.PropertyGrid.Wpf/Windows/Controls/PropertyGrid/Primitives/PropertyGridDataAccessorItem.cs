@@ -2,6 +2,7 @@
 namespace QuaneniaSoftware.Windows.Controls.PropertyGrid.Primitives {
 	using System;
 	using System.Collections.Generic;
+	using System.ComponentModel;
 	using System.Windows;
 	using System.Windows.Controls;
 	using System.Windows.Input;
@@ -13,6 +14,33 @@ namespace QuaneniaSoftware.Windows.Controls.PropertyGrid.Primitives {
 	/// It runs the <see cref="PropertyGrid.TextInputFocusDelegates"/> and <see cref="PropertyGrid.EscapeKeyDownDelegates"/> registered for its value elements.
 	/// </summary>
 	public class PropertyGridDataAccessorItem : ItemsControl, IPropertyDataAccessor {
+
+		private bool areSortDescriptionsInherited = true;
+
+		public DataAccessorType DataAccessorType {
+			get { return (this.DataContext is CategoryDataAccessor ? DataAccessorType.Category : DataAccessorType.Property); }
+		}
+
+		public string DisplayName {
+			get { return PropertyGrid.GetDisplayName(this.DataContext); }
+		}
+
+		public bool AreSortDescriptionsInherited {
+			get { return this.areSortDescriptionsInherited; }
+			set { this.areSortDescriptionsInherited = value; }
+		}
+
+		public SortDescriptionCollection SortDescriptions {
+			get { return this.Items.SortDescriptions; }
+		}
+
+		protected override DependencyObject GetContainerForItemOverride() {
+			return new PropertyGridDataAccessorItem();
+		}
+
+		protected override bool IsItemItsOwnContainerOverride(object item) {
+			return (item is PropertyGridDataAccessorItem);
+		}
 
 		/// <summary>Gets or sets the value of the accessor in the data context.</summary>
 		public object Value {
