@@ -6,5 +6,6 @@ namespace QuaneniaSoftware.Windows.Controls {
 	/// </summary>
 	public enum RoundMode {
 		Down,
+		Nearest,
 	}
 }
