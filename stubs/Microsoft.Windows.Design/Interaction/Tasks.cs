@@ -133,8 +133,6 @@ namespace Microsoft.Windows.Design.Interaction {
 			get { return toolCommandBindings; }
 		}
 
-		public string Description { get; set; }
-
 		public void Complete() {
 			if (this.Completed != null) this.Completed(this, EventArgs.Empty);
 		}
@@ -181,9 +179,6 @@ namespace Microsoft.Windows.Design.Interaction {
 
 		public Point CurrentPosition { get; private set; }
 		public Point StartPosition { get; private set; }
-		public Vector PositionDelta {
-			get { return this.CurrentPosition - this.StartPosition; }
-		}
 	}
 
 	/// <summary>A designer tool (selection, creation).</summary>
@@ -195,7 +190,6 @@ namespace Microsoft.Windows.Design.Interaction {
 	}
 
 	public class CreationTool : Tool {
-		public Type CreationType { get; set; }
 	}
 
 	/// <summary>A feature provider the host asks for one kind of service (AdapterType).</summary>
@@ -243,6 +237,14 @@ namespace Microsoft.Windows.Design.Interaction {
 		}
 	}
 
+	/// <summary>The sides of an item's placement.</summary>
+	public static class RelativePositions {
+		public static readonly RelativePosition LeftSide = new RelativePosition("LeftSide");
+		public static readonly RelativePosition TopSide = new RelativePosition("TopSide");
+		public static readonly RelativePosition RightSide = new RelativePosition("RightSide");
+		public static readonly RelativePosition BottomSide = new RelativePosition("BottomSide");
+	}
+
 	/// <summary>A value along a relative position.</summary>
 	public struct RelativeValue {
 		public RelativeValue(RelativePosition position, double value) : this() {
@@ -269,11 +271,5 @@ namespace Microsoft.Windows.Design.Interaction {
 		public abstract Rect GetPlacementBoundary(ModelItem item, PlacementIntent intent, params RelativeValue[] positions);
 		public abstract void SetPlacements(ModelItem item, PlacementIntent intent, params RelativeValue[] positions);
 		public abstract void SetPlacements(ModelItem item, PlacementIntent intent, RelativeValueCollection placement);
-
-		public virtual void BeginPlacement(ModelItem item) {
-		}
-
-		public virtual void EndPlacement() {
-		}
 	}
 }
