@@ -9,9 +9,10 @@ using QuaneniaSoftware.Windows.Controls.SyntaxEditor.IntelliPrompt;
 namespace QuaneniaSoftware.Windows.Controls.SyntaxEditor {
 
 	/// <summary>The code editor control: its active view and its IntelliPrompt sessions.</summary>
-	public class SyntaxEditor : Control {
+	public partial class SyntaxEditor : Control {
 		public SyntaxEditor() {
 			this.IntelliPrompt = new IntelliPromptManager();
+			this.Document = new QuaneniaSoftware.Text.Implementation.EditorDocument();
 		}
 
 		/// <summary>The view that has the focus.</summary>
