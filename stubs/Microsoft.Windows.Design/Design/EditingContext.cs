@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace Microsoft.Windows.Design {
 
 	/// <summary>The designer's shared state: its context items and services.</summary>
-	public class EditingContext : IDisposable {
+	public class EditingContext {
 		private ContextItemManager items;
 		private ServiceManager services;
 
@@ -17,10 +17,6 @@ namespace Microsoft.Windows.Design {
 			get { return services ?? (services = new ServiceManager()); }
 		}
 
-		public void Dispose() {
-			foreach (object service in this.Services.All)
-				if (service is IDisposable disposable) disposable.Dispose();
-		}
 	}
 
 	/// <summary>A value kept in the editing context; one instance per ItemType.</summary>
@@ -47,9 +43,6 @@ namespace Microsoft.Windows.Design {
 			this.context = context;
 		}
 
-		public bool Contains<T>() where T : ContextItem {
-			return values.ContainsKey(typeof(T));
-		}
 
 		public T GetValue<T>() where T : ContextItem, new() {
 			ContextItem value;
@@ -93,23 +86,13 @@ namespace Microsoft.Windows.Design {
 	public class ServiceManager {
 		private readonly Dictionary<Type, object> services = new Dictionary<Type, object>();
 
-		internal IEnumerable<object> All {
-			get { return services.Values; }
-		}
 
-		public bool Contains<TServiceType>() {
-			return services.ContainsKey(typeof(TServiceType));
-		}
 
 		public TServiceType GetService<TServiceType>() {
 			object service;
 			return services.TryGetValue(typeof(TServiceType), out service) ? (TServiceType)service : default(TServiceType);
 		}
 
-		public object GetService(Type serviceType) {
-			object service;
-			return services.TryGetValue(serviceType, out service) ? service : null;
-		}
 
 		public void Publish<TServiceType>(TServiceType serviceInstance) {
 			if (serviceInstance == null) throw new ArgumentNullException("serviceInstance");

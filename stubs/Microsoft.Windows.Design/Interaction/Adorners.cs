@@ -77,19 +77,7 @@ namespace Microsoft.Windows.Design.Interaction {
 			this.value = value;
 		}
 
-		public static readonly AdornerOrder Background = new AdornerOrder(100);
 		public static readonly AdornerOrder Content = new AdornerOrder(200);
-		public static readonly AdornerOrder Foreground = new AdornerOrder(300);
-
-		public static AdornerOrder CreateAbove(AdornerOrder reference) {
-			if (reference == null) throw new ArgumentNullException("reference");
-			return new AdornerOrder(reference.value + 1);
-		}
-
-		public static AdornerOrder CreateBelow(AdornerOrder reference) {
-			if (reference == null) throw new ArgumentNullException("reference");
-			return new AdornerOrder(reference.value - 1);
-		}
 	}
 
 	internal enum AdornerPlacementKind {

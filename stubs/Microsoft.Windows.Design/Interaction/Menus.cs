@@ -73,8 +73,6 @@ namespace Microsoft.Windows.Design.Interaction {
 			set { visible = value; this.OnPropertyChanged("Visible"); }
 		}
 
-		public Uri ImageUri { get; set; }
-
 		public ICommand Command {
 			get { return command ?? (command = new MenuActionCommand(this)); }
 		}

@@ -59,15 +59,5 @@ namespace Microsoft.Windows.Design.Interaction {
 			context.Items.SetValue(selection);
 			return selection;
 		}
-
-		public static void Subscribe(EditingContext context, SubscribeContextCallback<Selection> handler) {
-			if (context == null) throw new ArgumentNullException("context");
-			context.Items.Subscribe(handler);
-		}
-
-		public static void Unsubscribe(EditingContext context, SubscribeContextCallback<Selection> handler) {
-			if (context == null) throw new ArgumentNullException("context");
-			context.Items.Unsubscribe(handler);
-		}
 	}
 }

@@ -6,9 +6,6 @@ namespace Microsoft.Windows.Design.Metadata {
 
 	/// <summary>Names a type by XML namespace and name, without loading it.</summary>
 	public struct TypeIdentifier : IEquatable<TypeIdentifier> {
-		public TypeIdentifier(string fullyQualifiedName) : this(null, fullyQualifiedName) {
-		}
-
 		public TypeIdentifier(string xmlNamespace, string name) : this() {
 			if (name == null) throw new ArgumentNullException("name");
 			this.XmlNamespace = xmlNamespace;
@@ -18,10 +15,6 @@ namespace Microsoft.Windows.Design.Metadata {
 		public string Name { get; private set; }
 
 		public string XmlNamespace { get; private set; }
-
-		public bool IsEmpty {
-			get { return this.Name == null; }
-		}
 
 		public bool Equals(TypeIdentifier other) {
 			return string.Equals(this.Name, other.Name, StringComparison.Ordinal) && string.Equals(this.XmlNamespace, other.XmlNamespace, StringComparison.Ordinal);
@@ -69,10 +62,6 @@ namespace Microsoft.Windows.Design.Metadata {
 
 		public string Name { get; private set; }
 
-		public bool IsEmpty {
-			get { return this.Name == null; }
-		}
-
 		public bool Equals(PropertyIdentifier other) {
 			return this.DeclaringType == other.DeclaringType && this.DeclaringTypeIdentifier == other.DeclaringTypeIdentifier
 				&& string.Equals(this.Name, other.Name, StringComparison.Ordinal);
@@ -103,10 +92,6 @@ namespace Microsoft.Windows.Design.Metadata {
 	public class PropertyIdentifierCollection : Collection<PropertyIdentifier> {
 		public void Add(Type declaringType, string propertyName) {
 			this.Add(new PropertyIdentifier(declaringType, propertyName));
-		}
-
-		public void Add(TypeIdentifier declaringTypeIdentifier, string propertyName) {
-			this.Add(new PropertyIdentifier(declaringTypeIdentifier, propertyName));
 		}
 	}
 }

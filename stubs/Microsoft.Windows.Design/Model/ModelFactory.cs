@@ -31,10 +31,6 @@ namespace Microsoft.Windows.Design.Model {
 			return GetModelService(context).CreateItem(typeIdentifier, options, arguments);
 		}
 
-		public static ModelItem CreateStaticMemberItem(EditingContext context, Type type, string memberName) {
-			return GetModelService(context).CreateStaticMemberItem(type, memberName);
-		}
-
 		public static Type ResolveType(EditingContext context, TypeIdentifier typeIdentifier) {
 			return GetModelService(context).ResolveType(typeIdentifier);
 		}

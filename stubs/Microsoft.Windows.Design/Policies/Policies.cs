@@ -41,10 +41,6 @@ namespace Microsoft.Windows.Design.Policies {
 
 		public EditingContext Context { get; private set; }
 
-		public virtual bool IsSurrogate {
-			get { return false; }
-		}
-
 		public abstract IEnumerable<ModelItem> PolicyItems { get; }
 
 		/// <summary>Called by the host when the policy starts working in a context.</summary>
@@ -83,10 +79,6 @@ namespace Microsoft.Windows.Design.Policies {
 		protected virtual IEnumerable<ModelItem> GetPolicyItems(Selection selection) {
 			if (selection == null) throw new ArgumentNullException("selection");
 			return selection.SelectedObjects;
-		}
-
-		protected virtual bool IsInPolicy(Selection selection, ModelItem item, ModelItem policyItem) {
-			return item == policyItem;
 		}
 
 		protected override void OnActivated() {

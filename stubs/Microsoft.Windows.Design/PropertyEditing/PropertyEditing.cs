@@ -39,15 +39,6 @@ namespace Microsoft.Windows.Design.PropertyEditing {
 			if (type == null) throw new ArgumentNullException("type");
 			return Activator.CreateInstance(type);
 		}
-
-		public virtual string GetDisplayName(Type type) {
-			if (type == null) throw new ArgumentNullException("type");
-			return type.Name;
-		}
-
-		public virtual object GetImage(Type type, Size desiredSize) {
-			return null;
-		}
 	}
 
 	/// <summary>Marks a property as the one to edit in place of the content.</summary>
@@ -68,6 +59,5 @@ namespace Microsoft.Windows.Design.PropertyEditing {
 	/// <summary>The value a property editor edits.</summary>
 	public abstract class PropertyValue {
 		public abstract object Value { get; set; }
-		public abstract string StringValue { get; set; }
 	}
 }

@@ -12,7 +12,6 @@ namespace Microsoft.Windows.Design.Services {
 
 		public abstract ModelItem CreateItem(Type itemType, CreateOptions options, params object[] arguments);
 		public abstract ModelItem CreateItem(TypeIdentifier typeIdentifier, CreateOptions options, params object[] arguments);
-		public abstract ModelItem CreateStaticMemberItem(Type type, string memberName);
 		public abstract Type ResolveType(TypeIdentifier typeIdentifier);
 
 		/// <summary>Returns the items under startingItem (itself included) whose type matches.</summary>
@@ -43,9 +42,6 @@ namespace Microsoft.Windows.Design.Services {
 
 	/// <summary>Lets a DesignModeValueProvider's value be read again.</summary>
 	public abstract class ValueTranslationService {
-		public abstract IEnumerable<PropertyIdentifier> GetProperties(Type itemType);
-		public abstract bool HasValueTranslation(Type itemType, PropertyIdentifier identifier);
 		public abstract void InvalidateProperty(ModelItem item, PropertyIdentifier identifier);
-		public abstract object TranslatePropertyValue(Type itemType, ModelItem item, PropertyIdentifier identifier, object value);
 	}
 }
