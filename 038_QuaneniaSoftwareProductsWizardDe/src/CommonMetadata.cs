@@ -10,6 +10,7 @@ using Microsoft.Windows.Design.Metadata;
 using Microsoft.Windows.Design.PropertyEditing;
 
 namespace QuaneniaSoftware.Products.Wizard.Design {
+	using Windows = global::QuaneniaSoftware.Windows;
 	/// <summary>Provides common <see cref="AttributeTable"/> metadata for controls in the assembly.</summary>
 	public sealed class CommonMetadata {
 
