@@ -3,13 +3,6 @@ namespace QuaneniaSoftware.Windows.Controls {
 	using System;
 	using System.Windows;
 	using System.Windows.Controls;
-	using System.Windows.Controls.Primitives;
-	using System.Windows.Documents;
-	using System.Windows.Input;
-	using System.Windows.Media;
-	using System.Windows.Media.Animation;
-	using System.Windows.Shapes;
-	using QuaneniaSoftware.Windows.Media.Animation;
 
 	/// <summary>
 	/// Stand-in for the <c>ReflectionContentControl</c> control, with the dependency properties its designer metadata names.

@@ -2,14 +2,6 @@
 namespace QuaneniaSoftware.Windows.Media.Animation {
 	using System;
 	using System.Windows;
-	using System.Windows.Controls;
-	using System.Windows.Controls.Primitives;
-	using System.Windows.Documents;
-	using System.Windows.Input;
-	using System.Windows.Media;
-	using System.Windows.Media.Animation;
-	using System.Windows.Shapes;
-	using QuaneniaSoftware.Windows.Controls;
 
 	/// <summary>
 	/// Stand-in for the <c>SlideTransition</c> control, with the dependency properties its designer metadata names.
