@@ -2,7 +2,6 @@
 #endif
 using System.Windows;
 using System.Windows.Controls;
-using QuaneniaSoftware.Presentation;
 
 namespace QuaneniaSoftware.ProductSamples.RibbonSamples.Common {
 	/// <summary>

@@ -1,5 +1,4 @@
 using QuaneniaSoftware.Text;
-using QuaneniaSoftware.Text.Languages.XmlDoc;
 using QuaneniaSoftware.Windows;
 using QuaneniaSoftware.Windows.Themes;
 using QuaneniaSoftware.Windows.Controls;
