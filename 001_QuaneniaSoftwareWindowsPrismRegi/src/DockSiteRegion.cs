@@ -5,8 +5,8 @@ using System.Globalization;
 using System.Linq;
 using System.Windows;
 using QuaneniaSoftware.Products.Docking.Interop.Prism;
-using Microsoft.Practices.Prism.Regions;
-using Microsoft.Practices.ServiceLocation;
+using Prism.Regions;
+using CommonServiceLocator;
 
 namespace QuaneniaSoftware.Windows.Prism.Regions {
 	/// <summary>
@@ -232,8 +232,8 @@ namespace QuaneniaSoftware.Windows.Prism.Regions {
 			var dependencyObject = view as DependencyObject;
 			// The attached region manager is cleared only when it is this region's own manager. A
 			// view added with a scoped manager keeps that scope after removal.
-			if (dependencyObject != null && Microsoft.Practices.Prism.Regions.RegionManager.GetRegionManager(dependencyObject) == this.RegionManager)
-				dependencyObject.ClearValue(Microsoft.Practices.Prism.Regions.RegionManager.RegionManagerProperty);
+			if (dependencyObject != null && global::Prism.Regions.RegionManager.GetRegionManager(dependencyObject) == this.RegionManager)
+				dependencyObject.ClearValue(global::Prism.Regions.RegionManager.RegionManagerProperty);
 		}
 
 		/// <summary>
@@ -295,7 +295,7 @@ namespace QuaneniaSoftware.Windows.Prism.Regions {
 			// already finds the view's region manager.
 			var dependencyObject = view as DependencyObject;
 			if (dependencyObject != null)
-				Microsoft.Practices.Prism.Regions.RegionManager.SetRegionManager(dependencyObject, scopedRegionManager);
+				global::Prism.Regions.RegionManager.SetRegionManager(dependencyObject, scopedRegionManager);
 
 			try {
 				// While this is set, Remove only queues items. It is cleared in finally so that a

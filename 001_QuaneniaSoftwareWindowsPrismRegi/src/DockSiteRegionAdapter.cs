@@ -5,8 +5,8 @@ using System.Windows.Data;
 using QuaneniaSoftware.Products.Docking.Interop.Prism;
 using QuaneniaSoftware.Windows.Controls.Docking;
 using QuaneniaSoftware.Windows.Prism.Regions.Behaviors;
-using Microsoft.Practices.Prism.Regions;
-using Microsoft.Practices.ServiceLocation;
+using Prism.Regions;
+using CommonServiceLocator;
 
 namespace QuaneniaSoftware.Windows.Prism.Regions {
   /// <summary>

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.Linq;
-using Microsoft.Practices.Prism.Regions;
+using Prism.Regions;
 
 namespace QuaneniaSoftware.Windows.Prism.Regions {
 

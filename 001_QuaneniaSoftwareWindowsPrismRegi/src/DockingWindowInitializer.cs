@@ -2,7 +2,7 @@ using System;
 using System.Windows.Media;
 using QuaneniaSoftware.Products.Docking.Interop.Prism;
 using QuaneniaSoftware.Windows.Controls.Docking;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 namespace QuaneniaSoftware.Windows.Prism.Regions {
   /// <summary>
