@@ -6,7 +6,7 @@ using System.Windows.Media;
 namespace QuaneniaSoftware.Windows.Media {
 
 	/// <summary>A colour that can be read from and turned into other colour forms.</summary>
-	public struct UIColor {
+	public partial struct UIColor {
 		private readonly Color color;
 
 		private UIColor(Color color) {
