@@ -24,6 +24,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		private readonly ObservableCollection<ToolWindow> toolWindows = new ObservableCollection<ToolWindow>();
 		private readonly ObservableCollection<DockingWindow> documents = new ObservableCollection<DockingWindow>();
 		private readonly List<DockingWindow> itemContainers = new List<DockingWindow>();
+		private readonly List<DockingWindow> pendingOpenContainers = new List<DockingWindow>();
 
 		#region Dependency properties and routed events
 
@@ -213,9 +214,14 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 				this.itemContainers.Add(container);
 				this.Register(container);
 				this.PrepareContainerForItemOverride(container, item, kind);
-				// A container whose IsOpen comes from a style or binding has already been opened or kept closed
-				if (DependencyPropertyHelper.GetValueSource(container, DockingWindow.IsOpenProperty).BaseValueSource == BaseValueSource.Default)
-					container.Open();
+				// A container whose IsOpen comes from a style or binding has already been opened or kept closed;
+				// before the site's own layout is read, opening waits for it
+				if (DependencyPropertyHelper.GetValueSource(container, DockingWindow.IsOpenProperty).BaseValueSource == BaseValueSource.Default) {
+					if (this.IsInitialized)
+						container.Open();
+					else
+						this.pendingOpenContainers.Add(container);
+				}
 			}
 		}
 
@@ -263,6 +269,12 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			base.OnInitialized(e);
 			if (this.Child != null)
 				this.RegisterTree(this.Child);
+			var pending = this.pendingOpenContainers.ToArray();
+			this.pendingOpenContainers.Clear();
+			foreach (var container in pending) {
+				if (container.DockSite == this)
+					container.Open();
+			}
 		}
 
 		/// <summary>Finds the dock site that an element belongs to.</summary>

@@ -20,6 +20,7 @@ using QuaneniaSoftware.Windows.Controls.Editors;
 using QuaneniaSoftware.Windows.Controls.SyntaxEditor;
 using QuaneniaSoftware.Windows.Themes;
 using Microsoft.Win32;
+using TextBox = System.Windows.Controls.TextBox;
 
 namespace QuaneniaSoftware.ProductSamples.DockingSamples.Demo.Features {
 	/// <summary>
