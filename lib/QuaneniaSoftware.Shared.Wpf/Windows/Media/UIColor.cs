@@ -44,5 +44,16 @@ namespace QuaneniaSoftware.Windows.Media {
 		}
 
 		public Color ToColor() => this.color;
+
+		/// <summary>Gets the alpha channel of the colour.</summary>
+		public byte A => this.color.A;
+
+		/// <summary>Returns the web colour text, <c>#RRGGBB</c>, or <c>#AARRGGBB</c> when <paramref name="includeAlpha"/> is set.</summary>
+		public string ToWebColor(bool includeAlpha) {
+			return "#" + (includeAlpha ? this.color.A.ToString("X2") : string.Empty) + this.color.R.ToString("X2") + this.color.G.ToString("X2") + this.color.B.ToString("X2");
+		}
+
+		/// <summary>Returns the web colour text, with the alpha channel only when the colour is not opaque.</summary>
+		public string ToWebColor() => this.ToWebColor(this.color.A < 255);
 	}
 }
