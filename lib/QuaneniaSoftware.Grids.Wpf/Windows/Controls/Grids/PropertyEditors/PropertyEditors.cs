@@ -20,4 +20,7 @@ namespace QuaneniaSoftware.Windows.Controls.Grids.PropertyEditors {
 		/// <summary>Gets or sets the command the button runs.</summary>
 		public ICommand ButtonCommand { get; set; }
 	}
+
+	/// <summary>Modifies the property editors of a property grid from XAML.</summary>
+	public class PropertyGridPropertyEditorsModifier : DependencyObject {}
 }
