@@ -290,6 +290,24 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon {
 		/// <summary>Initializes a new instance.</summary>
 		public Ribbon() {
 			this.Loaded += (sender, e) => this.IsHostedInRibbonWindow = (Window.GetWindow(this) is RibbonWindow);
+			tabs.CollectionChanged += this.OnLogicalChildrenChanged;
+			contextualTabGroups.CollectionChanged += this.OnLogicalChildrenChanged;
+		}
+
+		/// <inheritdoc/>
+		protected override IEnumerator LogicalChildren {
+			get { return tabs.Cast<object>().Concat(contextualTabGroups).GetEnumerator(); }
+		}
+
+		private void OnLogicalChildrenChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs e) {
+			if (e.OldItems != null) {
+				foreach (object item in e.OldItems)
+					this.RemoveLogicalChild(item);
+			}
+			if (e.NewItems != null) {
+				foreach (object item in e.NewItems)
+					this.AddLogicalChild(item);
+			}
 		}
 
 		/// <summary>Gets the tabs.</summary>

@@ -153,8 +153,14 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
 			add { this.AddHandler(ClickEvent, value); }
 			remove { this.RemoveHandler(ClickEvent, value); }
 		}
-		/// <summary>Selects the tab and raises the <see cref="Click"/> event.</summary>
+		/// <summary>Selects the tab (in its ribbon too) and raises the <see cref="Click"/> event.</summary>
 		public void RaiseClickEvent(ExecuteRoutedEventArgs e) {
+			var ribbon = QuaneniaSoftware.Windows.Controls.Ribbon.Ribbon.GetAncestorRibbon(this);
+			if (ribbon != null) {
+				if (ribbon.SelectedTab != null)
+					ribbon.SelectedTab.IsSelected = false;
+				ribbon.SelectedTab = this;
+			}
 			this.IsSelected = true;
 			e.RoutedEvent = ClickEvent;
 			this.RaiseEvent(e);
