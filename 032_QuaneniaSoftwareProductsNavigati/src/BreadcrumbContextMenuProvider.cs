@@ -13,7 +13,6 @@ using Microsoft.Windows.Controls;
 using Microsoft.Windows.Design.PropertyEditing;
 using Microsoft.Windows.Design.Services;
 using Microsoft.Windows.Design.Features;
-using QuaneniaSoftware.Windows.Design;
 using QuaneniaSoftware.Products.Windows.Design;
 using QuaneniaSoftware.Windows.Controls.Navigation;
 using QuaneniaSoftware.Windows.Controls;

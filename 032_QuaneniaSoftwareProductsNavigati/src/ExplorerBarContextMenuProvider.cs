@@ -12,7 +12,6 @@ using Microsoft.Windows.Design.Policies;
 using Microsoft.Windows.Design.PropertyEditing;
 using Microsoft.Windows.Design.Services;
 using Microsoft.Windows.Controls;
-using QuaneniaSoftware.Windows.Design;
 using QuaneniaSoftware.Products.Windows.Design;
 using QuaneniaSoftware.Windows.Controls.Navigation;
 using QuaneniaSoftware.Windows.Controls;

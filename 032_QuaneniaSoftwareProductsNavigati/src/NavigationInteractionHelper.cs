@@ -7,7 +7,6 @@ using Microsoft.Windows.Design.Model;
 using Microsoft.Windows.Design.Interaction;
 using QuaneniaSoftware.Windows.Controls;
 using QuaneniaSoftware.Windows.Controls.Navigation;
-using QuaneniaSoftware.Windows.Design;
 using QuaneniaSoftware.Products.Windows.Design;
 namespace QuaneniaSoftware.Products.Navigation.Design {
 	/// <summary>

@@ -9,7 +9,6 @@ using Microsoft.Windows.Design.Interaction;
 using Microsoft.Windows.Controls;
 using Microsoft.Windows.Design.PropertyEditing;
 using Microsoft.Windows.Design.Services;
-using QuaneniaSoftware.Windows.Design;
 using QuaneniaSoftware.Windows.Controls.Navigation;
 using QuaneniaSoftware.Windows.Controls;
 namespace QuaneniaSoftware.Products.Navigation.Design {

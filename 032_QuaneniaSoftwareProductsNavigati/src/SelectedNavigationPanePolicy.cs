@@ -6,7 +6,6 @@ using Microsoft.Windows.Design.Policies;
 using Microsoft.Windows.Design.Model;
 using Microsoft.Windows.Design.Interaction;
 using Microsoft.Windows.Design.Metadata;
-using QuaneniaSoftware.Windows.Design;
 using QuaneniaSoftware.Windows.Controls.Navigation;
 namespace QuaneniaSoftware.Products.Navigation.Design {
 	/// <summary>

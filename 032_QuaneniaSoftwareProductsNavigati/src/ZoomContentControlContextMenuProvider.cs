@@ -2,7 +2,6 @@ using System.Windows.Controls;
 using Microsoft.Windows.Design;
 using Microsoft.Windows.Design.Model;
 using Microsoft.Windows.Design.Interaction;
-using QuaneniaSoftware.Windows.Design;
 using QuaneniaSoftware.Products.Windows.Design;
 using QuaneniaSoftware.Windows.Controls.Navigation;
 namespace QuaneniaSoftware.Products.Navigation.Design {

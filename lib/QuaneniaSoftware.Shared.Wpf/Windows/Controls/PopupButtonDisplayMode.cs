@@ -6,5 +6,7 @@ namespace QuaneniaSoftware.Windows.Controls {
 	/// </summary>
 	public enum PopupButtonDisplayMode {
 		IndicatorOnly,
+		ContentAndPopup,
+		Application,
 	}
 }
