@@ -3,6 +3,7 @@ namespace QuaneniaSoftware.Windows.Themes {
 	using System;
 	using System.Collections.Generic;
 	using System.Windows;
+	using QuaneniaSoftware.Windows.Themes.Generation;
 
 	/// <summary>
 	/// Manages the application theme and the themes set on element trees.
@@ -10,6 +11,39 @@ namespace QuaneniaSoftware.Windows.Themes {
 	public static class ThemeManager {
 
 		private static Dictionary<string, ThemeCatalog> themeCatalogs = new Dictionary<string, ThemeCatalog>();
+		private static Dictionary<string, ThemeDefinition> themeDefinitions = new Dictionary<string, ThemeDefinition>();
+		private static string currentTheme;
+
+		/// <summary>
+		/// Occurs when the <see cref="CurrentTheme"/> changes, or when the definition of the current theme is registered again.
+		/// </summary>
+		public static event EventHandler CurrentThemeChanged;
+
+		/// <summary>
+		/// Gets or sets whether native window themes (shadows and corners) may be used where the system supports them.
+		/// </summary>
+		public static bool AreNativeThemesEnabled { get; set; }
+
+		/// <summary>
+		/// Returns the theme definition registered under a theme name, or <c>null</c>.
+		/// </summary>
+		public static ThemeDefinition GetThemeDefinition(string themeName) {
+			ThemeDefinition definition = null;
+			if (themeName != null)
+				themeDefinitions.TryGetValue(themeName, out definition);
+			return definition;
+		}
+
+		/// <summary>
+		/// Registers a theme definition under its name, replacing any registered under it before.
+		/// </summary>
+		public static void RegisterThemeDefinition(ThemeDefinition definition) {
+			if (definition == null)
+				throw new ArgumentNullException("definition");
+			themeDefinitions[definition.Name] = definition;
+			if (definition.Name == currentTheme)
+				CurrentThemeChanged?.Invoke(null, EventArgs.Empty);
+		}
 
 		/// <summary>
 		/// Identifies the inherited <c>Theme</c> attached property, which overrides the <see cref="CurrentTheme"/> in an element tree.
@@ -49,7 +83,15 @@ namespace QuaneniaSoftware.Windows.Themes {
 		/// <summary>
 		/// Gets or sets the name of the application theme.
 		/// </summary>
-		public static string CurrentTheme { get; set; }
+		public static string CurrentTheme {
+			get => currentTheme;
+			set {
+				if (currentTheme != value) {
+					currentTheme = value;
+					CurrentThemeChanged?.Invoke(null, EventArgs.Empty);
+				}
+			}
+		}
 
 		/// <summary>
 		/// Returns the name of the theme of an element: the one set on it or an ancestor, else the <see cref="CurrentTheme"/>.
