@@ -13,6 +13,10 @@ namespace QuaneniaSoftware.Text {
 
 		public int Line { get; }
 		public int Character { get; }
+		/// <summary>The one-based character, as shown to users.</summary>
+		public int DisplayCharacter { get { return Character + 1; } }
+		/// <summary>The one-based line, as shown to users.</summary>
+		public int DisplayLine { get { return Line + 1; } }
 
 		public bool Equals(TextPosition other) { return (Line == other.Line) && (Character == other.Character); }
 		public override bool Equals(object obj) { return (obj is TextPosition) && Equals((TextPosition)obj); }

@@ -18,6 +18,13 @@ namespace QuaneniaSoftware.Text.Implementation {
 		public CharacterCasing AutoCharacterCasing { get; set; }
 		public bool AutoConvertTabsToSpaces { get; set; }
 		public bool IsReadOnly { get; set; }
+		public QuaneniaSoftware.Windows.Controls.SyntaxEditor.IndicatorManager IndicatorManager { get; } = new QuaneniaSoftware.Windows.Controls.SyntaxEditor.IndicatorManager();
 		public WhitespaceTrimModes WhitespaceTrimModes { get; set; }
+
+		/// <summary>Replaces the text with the file's text and takes the file's name.</summary>
+		public void LoadFile(string path) {
+			this.SetText(System.IO.File.ReadAllText(path));
+			this.FileName = path;
+		}
 	}
 }

@@ -1,4 +1,4 @@
-// Stand-in for the WPF syntax editor control, which this repository lacks: the options its designer (018) binds, kept as values; no rendering.
+// Stand-in for the WPF syntax editor control, which this repository lacks: the options its designer (018) binds, kept as values, and the view selection event; no rendering.
 using System;
 using System.Windows;
 using System.Windows.Media;
@@ -43,6 +43,13 @@ namespace QuaneniaSoftware.Windows.Controls.SyntaxEditor {
 	}
 
 	public partial class SyntaxEditor {
+
+		/// <summary>Occurs when the selection of a view changes.</summary>
+		public event EventHandler<EditorViewSelectionEventArgs> ViewSelectionChanged;
+
+		internal void OnViewSelectionChanged(IEditorView view) {
+			this.ViewSelectionChanged?.Invoke(this, new EditorViewSelectionEventArgs(view));
+		}
 
 		/// <summary>Identifies the <see cref="AreLineModificationMarksVisible"/> dependency property.</summary>
 		public static readonly DependencyProperty AreLineModificationMarksVisibleProperty = DependencyProperty.Register(nameof(AreLineModificationMarksVisible), typeof(bool), typeof(SyntaxEditor), new PropertyMetadata(false));

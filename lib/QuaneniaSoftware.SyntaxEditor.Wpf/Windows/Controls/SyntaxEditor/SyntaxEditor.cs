@@ -1,5 +1,6 @@
 // Stand-in for the WPF syntax editor control and its views, which this repository lacks: only the members the language add-ons use; no rendering.
 using System;
+using System.Collections.Generic;
 using System.Windows.Controls;
 using System.Windows.Media;
 using QuaneniaSoftware.Text;
@@ -13,6 +14,7 @@ namespace QuaneniaSoftware.Windows.Controls.SyntaxEditor {
 		public SyntaxEditor() {
 			this.IntelliPrompt = new IntelliPromptManager();
 			this.Document = new QuaneniaSoftware.Text.Implementation.EditorDocument();
+			this.ActiveView = new Primitives.EditorView(this);
 		}
 
 		/// <summary>The view that has the focus.</summary>
@@ -31,6 +33,9 @@ namespace QuaneniaSoftware.Windows.Controls.SyntaxEditor {
 	/// <summary>A view of an editor.</summary>
 	public interface IEditorView : ITextView {
 		Color DefaultBackgroundColor { get; }
+		TextPosition FirstVisiblePosition { get; set; }
+		double FirstVisibleX { get; set; }
+		IList<ITextSnapshotLine> VisibleViewLines { get; }
 		IEditorViewScroller Scroller { get; }
 		IEditorViewSelection Selection { get; }
 		SyntaxEditor SyntaxEditor { get; }
@@ -39,13 +44,29 @@ namespace QuaneniaSoftware.Windows.Controls.SyntaxEditor {
 
 	/// <summary>The selection of a view; its end is the caret.</summary>
 	public interface IEditorViewSelection {
+		int CaretDisplayCharacterColumn { get; }
+		TextPosition CaretPosition { get; }
+		int EndOffset { get; }
 		TextSnapshotOffset EndSnapshotOffset { get; }
+		TextPosition StartPosition { get; set; }
 		TextRange TextRange { get; }
+		void SelectRange(TextRange textRange);
+		void SelectRange(TextPositionRange positionRange);
 	}
 
 	/// <summary>Scrolls a view.</summary>
 	public interface IEditorViewScroller {
+		void ScrollTo(TextViewScrollState scrollState);
 		void ScrollToCaret();
+	}
+
+	/// <summary>Where a view is scrolled to: the position shown first.</summary>
+	public class TextViewScrollState {
+		public TextViewScrollState(TextPosition position) {
+			this.Position = position;
+		}
+
+		public TextPosition Position { get; private set; }
 	}
 
 	/// <summary>Data of a document text change about to be made in an editor.</summary>

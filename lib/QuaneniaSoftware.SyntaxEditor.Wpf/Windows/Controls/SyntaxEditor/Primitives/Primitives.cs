@@ -39,9 +39,6 @@ namespace QuaneniaSoftware.Windows.Controls.SyntaxEditor.Primitives {
 	/// <summary>A find and replace pane over an editor view.</summary>
 	public class SearchOverlayPane : SearchViewBase { }
 
-	/// <summary>A view of an editor's document.</summary>
-	public class EditorView : ContentControl { }
-
 	/// <summary>Hosts the views of an editor.</summary>
 	public class EditorViewHost : Panel { }
 

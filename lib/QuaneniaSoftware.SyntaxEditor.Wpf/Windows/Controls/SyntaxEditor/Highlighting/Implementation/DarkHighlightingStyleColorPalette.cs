@@ -5,7 +5,7 @@ using System.Windows.Media;
 namespace QuaneniaSoftware.Windows.Controls.SyntaxEditor.Highlighting.Implementation {
 
 	/// <summary>The colour palette used on dark backgrounds.</summary>
-	public class DarkHighlightingStyleColorPalette : IHighlightingStyleColorPalette {
+	public class DarkHighlightingStyleColorPalette : HighlightingStyleColorPalette {
 
 		/// <summary>
 		/// Adapts a colour made for a light background to a dark one: hue, saturation and alpha are kept and the
