@@ -23,42 +23,27 @@ namespace QuaneniaSoftware.Windows.Controls.Bars {
 		/// <summary>Identifies the <see cref="Key"/> dependency property.</summary>
 		public static readonly DependencyProperty KeyProperty = BarControlService.KeyProperty.AddOwner(typeof(BarButton));
 		/// <summary>Gets or sets the key.</summary>
-		public string Key {
-			get { return (string)this.GetValue(KeyProperty); }
-			set { this.SetValue(KeyProperty, value); }
-		}
+		public string Key { get { return (string)this.GetValue(KeyProperty); } set { this.SetValue(KeyProperty, value); } }
 
 		/// <summary>Identifies the <see cref="Label"/> dependency property.</summary>
 		public static readonly DependencyProperty LabelProperty = DependencyProperty.Register(nameof(Label), typeof(string), typeof(BarButton), new FrameworkPropertyMetadata(null));
 		/// <summary>Gets or sets the label.</summary>
-		public string Label {
-			get { return (string)this.GetValue(LabelProperty); }
-			set { this.SetValue(LabelProperty, value); }
-		}
+		public string Label { get { return (string)this.GetValue(LabelProperty); } set { this.SetValue(LabelProperty, value); } }
 
 		/// <summary>Identifies the <see cref="KeyTipText"/> dependency property.</summary>
 		public static readonly DependencyProperty KeyTipTextProperty = DependencyProperty.Register(nameof(KeyTipText), typeof(string), typeof(BarButton), new FrameworkPropertyMetadata(null));
 		/// <summary>Gets or sets the key tip text.</summary>
-		public string KeyTipText {
-			get { return (string)this.GetValue(KeyTipTextProperty); }
-			set { this.SetValue(KeyTipTextProperty, value); }
-		}
+		public string KeyTipText { get { return (string)this.GetValue(KeyTipTextProperty); } set { this.SetValue(KeyTipTextProperty, value); } }
 
 		/// <summary>Identifies the <see cref="SmallImageSource"/> dependency property.</summary>
 		public static readonly DependencyProperty SmallImageSourceProperty = DependencyProperty.Register(nameof(SmallImageSource), typeof(ImageSource), typeof(BarButton), new FrameworkPropertyMetadata(null));
 		/// <summary>Gets or sets the small image source.</summary>
-		public ImageSource SmallImageSource {
-			get { return (ImageSource)this.GetValue(SmallImageSourceProperty); }
-			set { this.SetValue(SmallImageSourceProperty, value); }
-		}
+		public ImageSource SmallImageSource { get { return (ImageSource)this.GetValue(SmallImageSourceProperty); } set { this.SetValue(SmallImageSourceProperty, value); } }
 
 		/// <summary>Identifies the <see cref="LargeImageSource"/> dependency property.</summary>
 		public static readonly DependencyProperty LargeImageSourceProperty = DependencyProperty.Register(nameof(LargeImageSource), typeof(ImageSource), typeof(BarButton), new FrameworkPropertyMetadata(null));
 		/// <summary>Gets or sets the large image source.</summary>
-		public ImageSource LargeImageSource {
-			get { return (ImageSource)this.GetValue(LargeImageSourceProperty); }
-			set { this.SetValue(LargeImageSourceProperty, value); }
-		}
+		public ImageSource LargeImageSource { get { return (ImageSource)this.GetValue(LargeImageSourceProperty); } set { this.SetValue(LargeImageSourceProperty, value); } }
 	}
 
 	/// <summary>A toggle button for toolbars, menus and ribbons.</summary>
@@ -66,42 +51,27 @@ namespace QuaneniaSoftware.Windows.Controls.Bars {
 		/// <summary>Identifies the <see cref="Key"/> dependency property.</summary>
 		public static readonly DependencyProperty KeyProperty = BarControlService.KeyProperty.AddOwner(typeof(BarToggleButton));
 		/// <summary>Gets or sets the key.</summary>
-		public string Key {
-			get { return (string)this.GetValue(KeyProperty); }
-			set { this.SetValue(KeyProperty, value); }
-		}
+		public string Key { get { return (string)this.GetValue(KeyProperty); } set { this.SetValue(KeyProperty, value); } }
 
 		/// <summary>Identifies the <see cref="Label"/> dependency property.</summary>
 		public static readonly DependencyProperty LabelProperty = DependencyProperty.Register(nameof(Label), typeof(string), typeof(BarToggleButton), new FrameworkPropertyMetadata(null));
 		/// <summary>Gets or sets the label.</summary>
-		public string Label {
-			get { return (string)this.GetValue(LabelProperty); }
-			set { this.SetValue(LabelProperty, value); }
-		}
+		public string Label { get { return (string)this.GetValue(LabelProperty); } set { this.SetValue(LabelProperty, value); } }
 
 		/// <summary>Identifies the <see cref="KeyTipText"/> dependency property.</summary>
 		public static readonly DependencyProperty KeyTipTextProperty = DependencyProperty.Register(nameof(KeyTipText), typeof(string), typeof(BarToggleButton), new FrameworkPropertyMetadata(null));
 		/// <summary>Gets or sets the key tip text.</summary>
-		public string KeyTipText {
-			get { return (string)this.GetValue(KeyTipTextProperty); }
-			set { this.SetValue(KeyTipTextProperty, value); }
-		}
+		public string KeyTipText { get { return (string)this.GetValue(KeyTipTextProperty); } set { this.SetValue(KeyTipTextProperty, value); } }
 
 		/// <summary>Identifies the <see cref="SmallImageSource"/> dependency property.</summary>
 		public static readonly DependencyProperty SmallImageSourceProperty = DependencyProperty.Register(nameof(SmallImageSource), typeof(ImageSource), typeof(BarToggleButton), new FrameworkPropertyMetadata(null));
 		/// <summary>Gets or sets the small image source.</summary>
-		public ImageSource SmallImageSource {
-			get { return (ImageSource)this.GetValue(SmallImageSourceProperty); }
-			set { this.SetValue(SmallImageSourceProperty, value); }
-		}
+		public ImageSource SmallImageSource { get { return (ImageSource)this.GetValue(SmallImageSourceProperty); } set { this.SetValue(SmallImageSourceProperty, value); } }
 
 		/// <summary>Identifies the <see cref="LargeImageSource"/> dependency property.</summary>
 		public static readonly DependencyProperty LargeImageSourceProperty = DependencyProperty.Register(nameof(LargeImageSource), typeof(ImageSource), typeof(BarToggleButton), new FrameworkPropertyMetadata(null));
 		/// <summary>Gets or sets the large image source.</summary>
-		public ImageSource LargeImageSource {
-			get { return (ImageSource)this.GetValue(LargeImageSourceProperty); }
-			set { this.SetValue(LargeImageSourceProperty, value); }
-		}
+		public ImageSource LargeImageSource { get { return (ImageSource)this.GetValue(LargeImageSourceProperty); } set { this.SetValue(LargeImageSourceProperty, value); } }
 	}
 
 	/// <summary>A check box for toolbars, menus and ribbons.</summary>
@@ -121,26 +91,17 @@ namespace QuaneniaSoftware.Windows.Controls.Bars {
 		/// <summary>Identifies the <see cref="Key"/> dependency property.</summary>
 		public static readonly DependencyProperty KeyProperty = BarControlService.KeyProperty.AddOwner(typeof(BarComboBox));
 		/// <summary>Gets or sets the key.</summary>
-		public string Key {
-			get { return (string)this.GetValue(KeyProperty); }
-			set { this.SetValue(KeyProperty, value); }
-		}
+		public string Key { get { return (string)this.GetValue(KeyProperty); } set { this.SetValue(KeyProperty, value); } }
 
 		/// <summary>Identifies the <see cref="Label"/> dependency property.</summary>
 		public static readonly DependencyProperty LabelProperty = DependencyProperty.Register(nameof(Label), typeof(string), typeof(BarComboBox), new FrameworkPropertyMetadata(null));
 		/// <summary>Gets or sets the label.</summary>
-		public string Label {
-			get { return (string)this.GetValue(LabelProperty); }
-			set { this.SetValue(LabelProperty, value); }
-		}
+		public string Label { get { return (string)this.GetValue(LabelProperty); } set { this.SetValue(LabelProperty, value); } }
 
 		/// <summary>Identifies the <see cref="KeyTipText"/> dependency property.</summary>
 		public static readonly DependencyProperty KeyTipTextProperty = DependencyProperty.Register(nameof(KeyTipText), typeof(string), typeof(BarComboBox), new FrameworkPropertyMetadata(null));
 		/// <summary>Gets or sets the key tip text.</summary>
-		public string KeyTipText {
-			get { return (string)this.GetValue(KeyTipTextProperty); }
-			set { this.SetValue(KeyTipTextProperty, value); }
-		}
+		public string KeyTipText { get { return (string)this.GetValue(KeyTipTextProperty); } set { this.SetValue(KeyTipTextProperty, value); } }
 	}
 
 	/// <summary>A context menu of bar controls.</summary>
@@ -166,34 +127,22 @@ namespace QuaneniaSoftware.Windows.Controls.Bars {
 		/// <summary>Identifies the <see cref="Key"/> dependency property.</summary>
 		public static readonly DependencyProperty KeyProperty = BarControlService.KeyProperty.AddOwner(typeof(BarMenuItem));
 		/// <summary>Gets or sets the key.</summary>
-		public string Key {
-			get { return (string)this.GetValue(KeyProperty); }
-			set { this.SetValue(KeyProperty, value); }
-		}
+		public string Key { get { return (string)this.GetValue(KeyProperty); } set { this.SetValue(KeyProperty, value); } }
 
 		/// <summary>Identifies the <see cref="Label"/> dependency property.</summary>
 		public static readonly DependencyProperty LabelProperty = DependencyProperty.Register(nameof(Label), typeof(string), typeof(BarMenuItem), new FrameworkPropertyMetadata(null));
 		/// <summary>Gets or sets the label.</summary>
-		public string Label {
-			get { return (string)this.GetValue(LabelProperty); }
-			set { this.SetValue(LabelProperty, value); }
-		}
+		public string Label { get { return (string)this.GetValue(LabelProperty); } set { this.SetValue(LabelProperty, value); } }
 
 		/// <summary>Identifies the <see cref="KeyTipText"/> dependency property.</summary>
 		public static readonly DependencyProperty KeyTipTextProperty = DependencyProperty.Register(nameof(KeyTipText), typeof(string), typeof(BarMenuItem), new FrameworkPropertyMetadata(null));
 		/// <summary>Gets or sets the key tip text.</summary>
-		public string KeyTipText {
-			get { return (string)this.GetValue(KeyTipTextProperty); }
-			set { this.SetValue(KeyTipTextProperty, value); }
-		}
+		public string KeyTipText { get { return (string)this.GetValue(KeyTipTextProperty); } set { this.SetValue(KeyTipTextProperty, value); } }
 
 		/// <summary>Identifies the <see cref="SmallImageSource"/> dependency property.</summary>
 		public static readonly DependencyProperty SmallImageSourceProperty = DependencyProperty.Register(nameof(SmallImageSource), typeof(ImageSource), typeof(BarMenuItem), new FrameworkPropertyMetadata(null));
 		/// <summary>Gets or sets the small image source.</summary>
-		public ImageSource SmallImageSource {
-			get { return (ImageSource)this.GetValue(SmallImageSourceProperty); }
-			set { this.SetValue(SmallImageSourceProperty, value); }
-		}
+		public ImageSource SmallImageSource { get { return (ImageSource)this.GetValue(SmallImageSourceProperty); } set { this.SetValue(SmallImageSourceProperty, value); } }
 	}
 
 	/// <summary>A menu item with a submenu part.</summary>
@@ -210,18 +159,12 @@ namespace QuaneniaSoftware.Windows.Controls.Bars {
 		/// <summary>Identifies the <see cref="Key"/> dependency property.</summary>
 		public static readonly DependencyProperty KeyProperty = BarControlService.KeyProperty.AddOwner(typeof(BarTextBox));
 		/// <summary>Gets or sets the key.</summary>
-		public string Key {
-			get { return (string)this.GetValue(KeyProperty); }
-			set { this.SetValue(KeyProperty, value); }
-		}
+		public string Key { get { return (string)this.GetValue(KeyProperty); } set { this.SetValue(KeyProperty, value); } }
 
 		/// <summary>Identifies the <see cref="Label"/> dependency property.</summary>
 		public static readonly DependencyProperty LabelProperty = DependencyProperty.Register(nameof(Label), typeof(string), typeof(BarTextBox), new FrameworkPropertyMetadata(null));
 		/// <summary>Gets or sets the label.</summary>
-		public string Label {
-			get { return (string)this.GetValue(LabelProperty); }
-			set { this.SetValue(LabelProperty, value); }
-		}
+		public string Label { get { return (string)this.GetValue(LabelProperty); } set { this.SetValue(LabelProperty, value); } }
 	}
 
 	/// <summary>Shows the key tip of a control.</summary>
@@ -241,34 +184,22 @@ namespace QuaneniaSoftware.Windows.Controls.Bars {
 		/// <summary>Identifies the <see cref="IsMinimized"/> dependency property.</summary>
 		public static readonly DependencyProperty IsMinimizedProperty = DependencyProperty.Register(nameof(IsMinimized), typeof(bool), typeof(Ribbon), new FrameworkPropertyMetadata(false, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault));
 		/// <summary>Gets or sets the is minimized.</summary>
-		public bool IsMinimized {
-			get { return (bool)this.GetValue(IsMinimizedProperty); }
-			set { this.SetValue(IsMinimizedProperty, value); }
-		}
+		public bool IsMinimized { get { return (bool)this.GetValue(IsMinimizedProperty); } set { this.SetValue(IsMinimizedProperty, value); } }
 
 		/// <summary>Identifies the <see cref="AllowLabelsOnQuickAccessToolBar"/> dependency property.</summary>
 		public static readonly DependencyProperty AllowLabelsOnQuickAccessToolBarProperty = DependencyProperty.Register(nameof(AllowLabelsOnQuickAccessToolBar), typeof(bool), typeof(Ribbon), new FrameworkPropertyMetadata(false));
 		/// <summary>Gets or sets the allow labels on quick access tool bar.</summary>
-		public bool AllowLabelsOnQuickAccessToolBar {
-			get { return (bool)this.GetValue(AllowLabelsOnQuickAccessToolBarProperty); }
-			set { this.SetValue(AllowLabelsOnQuickAccessToolBarProperty, value); }
-		}
+		public bool AllowLabelsOnQuickAccessToolBar { get { return (bool)this.GetValue(AllowLabelsOnQuickAccessToolBarProperty); } set { this.SetValue(AllowLabelsOnQuickAccessToolBarProperty, value); } }
 
 		/// <summary>Identifies the <see cref="ApplicationButtonContent"/> dependency property.</summary>
 		public static readonly DependencyProperty ApplicationButtonContentProperty = DependencyProperty.Register(nameof(ApplicationButtonContent), typeof(object), typeof(Ribbon), new FrameworkPropertyMetadata(null));
 		/// <summary>Gets or sets the application button content.</summary>
-		public object ApplicationButtonContent {
-			get { return (object)this.GetValue(ApplicationButtonContentProperty); }
-			set { this.SetValue(ApplicationButtonContentProperty, value); }
-		}
+		public object ApplicationButtonContent { get { return (object)this.GetValue(ApplicationButtonContentProperty); } set { this.SetValue(ApplicationButtonContentProperty, value); } }
 
 		/// <summary>Identifies the <see cref="BackstageContent"/> dependency property.</summary>
 		public static readonly DependencyProperty BackstageContentProperty = DependencyProperty.Register(nameof(BackstageContent), typeof(object), typeof(Ribbon), new FrameworkPropertyMetadata(null));
 		/// <summary>Gets or sets the backstage content.</summary>
-		public object BackstageContent {
-			get { return (object)this.GetValue(BackstageContentProperty); }
-			set { this.SetValue(BackstageContentProperty, value); }
-		}
+		public object BackstageContent { get { return (object)this.GetValue(BackstageContentProperty); } set { this.SetValue(BackstageContentProperty, value); } }
 		private readonly ObservableCollection<object> quickAccessToolBarItems = new ObservableCollection<object>();
 		/// <summary>Gets the controls on the quick access toolbar.</summary>
 		public ObservableCollection<object> QuickAccessToolBarItems {
@@ -293,10 +224,7 @@ namespace QuaneniaSoftware.Windows.Controls.Bars {
 		/// <summary>Identifies the <see cref="Key"/> dependency property.</summary>
 		public static readonly DependencyProperty KeyProperty = BarControlService.KeyProperty.AddOwner(typeof(RibbonBackstageTabItem));
 		/// <summary>Gets or sets the key.</summary>
-		public string Key {
-			get { return (string)this.GetValue(KeyProperty); }
-			set { this.SetValue(KeyProperty, value); }
-		}
+		public string Key { get { return (string)this.GetValue(KeyProperty); } set { this.SetValue(KeyProperty, value); } }
 	}
 
 	/// <summary>Arranges ribbon controls.</summary>
@@ -307,26 +235,17 @@ namespace QuaneniaSoftware.Windows.Controls.Bars {
 		/// <summary>Identifies the <see cref="Key"/> dependency property.</summary>
 		public static readonly DependencyProperty KeyProperty = BarControlService.KeyProperty.AddOwner(typeof(RibbonContextualTabGroup));
 		/// <summary>Gets or sets the key.</summary>
-		public string Key {
-			get { return (string)this.GetValue(KeyProperty); }
-			set { this.SetValue(KeyProperty, value); }
-		}
+		public string Key { get { return (string)this.GetValue(KeyProperty); } set { this.SetValue(KeyProperty, value); } }
 
 		/// <summary>Identifies the <see cref="Label"/> dependency property.</summary>
 		public static readonly DependencyProperty LabelProperty = DependencyProperty.Register(nameof(Label), typeof(string), typeof(RibbonContextualTabGroup), new FrameworkPropertyMetadata(null));
 		/// <summary>Gets or sets the label.</summary>
-		public string Label {
-			get { return (string)this.GetValue(LabelProperty); }
-			set { this.SetValue(LabelProperty, value); }
-		}
+		public string Label { get { return (string)this.GetValue(LabelProperty); } set { this.SetValue(LabelProperty, value); } }
 
 		/// <summary>Identifies the <see cref="IsActive"/> dependency property.</summary>
 		public static readonly DependencyProperty IsActiveProperty = DependencyProperty.Register(nameof(IsActive), typeof(bool), typeof(RibbonContextualTabGroup), new FrameworkPropertyMetadata(false));
 		/// <summary>Gets or sets the is active.</summary>
-		public bool IsActive {
-			get { return (bool)this.GetValue(IsActiveProperty); }
-			set { this.SetValue(IsActiveProperty, value); }
-		}
+		public bool IsActive { get { return (bool)this.GetValue(IsActiveProperty); } set { this.SetValue(IsActiveProperty, value); } }
 	}
 
 	/// <summary>Groups ribbon controls.</summary>
@@ -334,10 +253,7 @@ namespace QuaneniaSoftware.Windows.Controls.Bars {
 		/// <summary>Identifies the <see cref="Key"/> dependency property.</summary>
 		public static readonly DependencyProperty KeyProperty = BarControlService.KeyProperty.AddOwner(typeof(RibbonControlGroup));
 		/// <summary>Gets or sets the key.</summary>
-		public string Key {
-			get { return (string)this.GetValue(KeyProperty); }
-			set { this.SetValue(KeyProperty, value); }
-		}
+		public string Key { get { return (string)this.GetValue(KeyProperty); } set { this.SetValue(KeyProperty, value); } }
 	}
 
 	/// <summary>Groups ribbon controls in rows.</summary>
@@ -351,18 +267,12 @@ namespace QuaneniaSoftware.Windows.Controls.Bars {
 		/// <summary>Identifies the <see cref="Key"/> dependency property.</summary>
 		public static readonly DependencyProperty KeyProperty = BarControlService.KeyProperty.AddOwner(typeof(RibbonGallery));
 		/// <summary>Gets or sets the key.</summary>
-		public string Key {
-			get { return (string)this.GetValue(KeyProperty); }
-			set { this.SetValue(KeyProperty, value); }
-		}
+		public string Key { get { return (string)this.GetValue(KeyProperty); } set { this.SetValue(KeyProperty, value); } }
 
 		/// <summary>Identifies the <see cref="Label"/> dependency property.</summary>
 		public static readonly DependencyProperty LabelProperty = DependencyProperty.Register(nameof(Label), typeof(string), typeof(RibbonGallery), new FrameworkPropertyMetadata(null));
 		/// <summary>Gets or sets the label.</summary>
-		public string Label {
-			get { return (string)this.GetValue(LabelProperty); }
-			set { this.SetValue(LabelProperty, value); }
-		}
+		public string Label { get { return (string)this.GetValue(LabelProperty); } set { this.SetValue(LabelProperty, value); } }
 	}
 
 	/// <summary>A group of a ribbon tab.</summary>
@@ -370,26 +280,17 @@ namespace QuaneniaSoftware.Windows.Controls.Bars {
 		/// <summary>Identifies the <see cref="Key"/> dependency property.</summary>
 		public static readonly DependencyProperty KeyProperty = BarControlService.KeyProperty.AddOwner(typeof(RibbonGroup));
 		/// <summary>Gets or sets the key.</summary>
-		public string Key {
-			get { return (string)this.GetValue(KeyProperty); }
-			set { this.SetValue(KeyProperty, value); }
-		}
+		public string Key { get { return (string)this.GetValue(KeyProperty); } set { this.SetValue(KeyProperty, value); } }
 
 		/// <summary>Identifies the <see cref="Label"/> dependency property.</summary>
 		public static readonly DependencyProperty LabelProperty = DependencyProperty.Register(nameof(Label), typeof(string), typeof(RibbonGroup), new FrameworkPropertyMetadata(null));
 		/// <summary>Gets or sets the label.</summary>
-		public string Label {
-			get { return (string)this.GetValue(LabelProperty); }
-			set { this.SetValue(LabelProperty, value); }
-		}
+		public string Label { get { return (string)this.GetValue(LabelProperty); } set { this.SetValue(LabelProperty, value); } }
 
 		/// <summary>Identifies the <see cref="SmallImageSource"/> dependency property.</summary>
 		public static readonly DependencyProperty SmallImageSourceProperty = DependencyProperty.Register(nameof(SmallImageSource), typeof(ImageSource), typeof(RibbonGroup), new FrameworkPropertyMetadata(null));
 		/// <summary>Gets or sets the small image source.</summary>
-		public ImageSource SmallImageSource {
-			get { return (ImageSource)this.GetValue(SmallImageSourceProperty); }
-			set { this.SetValue(SmallImageSourceProperty, value); }
-		}
+		public ImageSource SmallImageSource { get { return (ImageSource)this.GetValue(SmallImageSourceProperty); } set { this.SetValue(SmallImageSourceProperty, value); } }
 	}
 
 	/// <summary>The launcher button of a ribbon group.</summary>
@@ -403,42 +304,27 @@ namespace QuaneniaSoftware.Windows.Controls.Bars {
 		/// <summary>Identifies the <see cref="Key"/> dependency property.</summary>
 		public static readonly DependencyProperty KeyProperty = BarControlService.KeyProperty.AddOwner(typeof(RibbonTabItem));
 		/// <summary>Gets or sets the key.</summary>
-		public string Key {
-			get { return (string)this.GetValue(KeyProperty); }
-			set { this.SetValue(KeyProperty, value); }
-		}
+		public string Key { get { return (string)this.GetValue(KeyProperty); } set { this.SetValue(KeyProperty, value); } }
 
 		/// <summary>Identifies the <see cref="Label"/> dependency property.</summary>
 		public static readonly DependencyProperty LabelProperty = DependencyProperty.Register(nameof(Label), typeof(string), typeof(RibbonTabItem), new FrameworkPropertyMetadata(null));
 		/// <summary>Gets or sets the label.</summary>
-		public string Label {
-			get { return (string)this.GetValue(LabelProperty); }
-			set { this.SetValue(LabelProperty, value); }
-		}
+		public string Label { get { return (string)this.GetValue(LabelProperty); } set { this.SetValue(LabelProperty, value); } }
 
 		/// <summary>Identifies the <see cref="KeyTipText"/> dependency property.</summary>
 		public static readonly DependencyProperty KeyTipTextProperty = DependencyProperty.Register(nameof(KeyTipText), typeof(string), typeof(RibbonTabItem), new FrameworkPropertyMetadata(null));
 		/// <summary>Gets or sets the key tip text.</summary>
-		public string KeyTipText {
-			get { return (string)this.GetValue(KeyTipTextProperty); }
-			set { this.SetValue(KeyTipTextProperty, value); }
-		}
+		public string KeyTipText { get { return (string)this.GetValue(KeyTipTextProperty); } set { this.SetValue(KeyTipTextProperty, value); } }
 
 		/// <summary>Identifies the <see cref="ContextualTabGroupKey"/> dependency property.</summary>
 		public static readonly DependencyProperty ContextualTabGroupKeyProperty = DependencyProperty.Register(nameof(ContextualTabGroupKey), typeof(string), typeof(RibbonTabItem), new FrameworkPropertyMetadata(null));
 		/// <summary>Gets or sets the contextual tab group key.</summary>
-		public string ContextualTabGroupKey {
-			get { return (string)this.GetValue(ContextualTabGroupKeyProperty); }
-			set { this.SetValue(ContextualTabGroupKeyProperty, value); }
-		}
+		public string ContextualTabGroupKey { get { return (string)this.GetValue(ContextualTabGroupKeyProperty); } set { this.SetValue(ContextualTabGroupKeyProperty, value); } }
 
 		/// <summary>Identifies the <see cref="IsSelected"/> dependency property.</summary>
 		public static readonly DependencyProperty IsSelectedProperty = DependencyProperty.Register(nameof(IsSelected), typeof(bool), typeof(RibbonTabItem), new FrameworkPropertyMetadata(false, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault));
 		/// <summary>Gets or sets the is selected.</summary>
-		public bool IsSelected {
-			get { return (bool)this.GetValue(IsSelectedProperty); }
-			set { this.SetValue(IsSelectedProperty, value); }
-		}
+		public bool IsSelected { get { return (bool)this.GetValue(IsSelectedProperty); } set { this.SetValue(IsSelectedProperty, value); } }
 	}
 
 	/// <summary>The toolbar on the tab row of a ribbon.</summary>
@@ -449,10 +335,7 @@ namespace QuaneniaSoftware.Windows.Controls.Bars {
 		/// <summary>Identifies the <see cref="Ribbon"/> dependency property.</summary>
 		public static readonly DependencyProperty RibbonProperty = DependencyProperty.Register(nameof(Ribbon), typeof(Ribbon), typeof(RibbonWindow), new FrameworkPropertyMetadata(null));
 		/// <summary>Gets or sets the ribbon.</summary>
-		public Ribbon Ribbon {
-			get { return (Ribbon)this.GetValue(RibbonProperty); }
-			set { this.SetValue(RibbonProperty, value); }
-		}
+		public Ribbon Ribbon { get { return (Ribbon)this.GetValue(RibbonProperty); } set { this.SetValue(RibbonProperty, value); } }
 	}
 
 	/// <summary>A rich tooltip.</summary>
@@ -472,10 +355,7 @@ namespace QuaneniaSoftware.Windows.Controls.Bars {
 		/// <summary>Identifies the <see cref="TargetKey"/> dependency property.</summary>
 		public static readonly DependencyProperty TargetKeyProperty = DependencyProperty.Register(nameof(TargetKey), typeof(string), typeof(VariantBase), new FrameworkPropertyMetadata(null));
 		/// <summary>Gets or sets the target key.</summary>
-		public string TargetKey {
-			get { return (string)this.GetValue(TargetKeyProperty); }
-			set { this.SetValue(TargetKeyProperty, value); }
-		}
+		public string TargetKey { get { return (string)this.GetValue(TargetKeyProperty); } set { this.SetValue(TargetKeyProperty, value); } }
 	}
 
 	/// <summary>Sets the size of the target control.</summary>

@@ -17,50 +17,32 @@ namespace QuaneniaSoftware.Windows.Controls.Bars.Primitives {
 		/// <summary>Identifies the <see cref="Key"/> dependency property.</summary>
 		public static readonly DependencyProperty KeyProperty = BarControlService.KeyProperty.AddOwner(typeof(BarPopupButtonBase));
 		/// <summary>Gets or sets the key.</summary>
-		public string Key {
-			get { return (string)this.GetValue(KeyProperty); }
-			set { this.SetValue(KeyProperty, value); }
-		}
+		public string Key { get { return (string)this.GetValue(KeyProperty); } set { this.SetValue(KeyProperty, value); } }
 
 		/// <summary>Identifies the <see cref="Label"/> dependency property.</summary>
 		public static readonly DependencyProperty LabelProperty = DependencyProperty.Register(nameof(Label), typeof(string), typeof(BarPopupButtonBase), new FrameworkPropertyMetadata(null));
 		/// <summary>Gets or sets the label.</summary>
-		public string Label {
-			get { return (string)this.GetValue(LabelProperty); }
-			set { this.SetValue(LabelProperty, value); }
-		}
+		public string Label { get { return (string)this.GetValue(LabelProperty); } set { this.SetValue(LabelProperty, value); } }
 
 		/// <summary>Identifies the <see cref="KeyTipText"/> dependency property.</summary>
 		public static readonly DependencyProperty KeyTipTextProperty = DependencyProperty.Register(nameof(KeyTipText), typeof(string), typeof(BarPopupButtonBase), new FrameworkPropertyMetadata(null));
 		/// <summary>Gets or sets the key tip text.</summary>
-		public string KeyTipText {
-			get { return (string)this.GetValue(KeyTipTextProperty); }
-			set { this.SetValue(KeyTipTextProperty, value); }
-		}
+		public string KeyTipText { get { return (string)this.GetValue(KeyTipTextProperty); } set { this.SetValue(KeyTipTextProperty, value); } }
 
 		/// <summary>Identifies the <see cref="SmallImageSource"/> dependency property.</summary>
 		public static readonly DependencyProperty SmallImageSourceProperty = DependencyProperty.Register(nameof(SmallImageSource), typeof(ImageSource), typeof(BarPopupButtonBase), new FrameworkPropertyMetadata(null));
 		/// <summary>Gets or sets the small image source.</summary>
-		public ImageSource SmallImageSource {
-			get { return (ImageSource)this.GetValue(SmallImageSourceProperty); }
-			set { this.SetValue(SmallImageSourceProperty, value); }
-		}
+		public ImageSource SmallImageSource { get { return (ImageSource)this.GetValue(SmallImageSourceProperty); } set { this.SetValue(SmallImageSourceProperty, value); } }
 
 		/// <summary>Identifies the <see cref="LargeImageSource"/> dependency property.</summary>
 		public static readonly DependencyProperty LargeImageSourceProperty = DependencyProperty.Register(nameof(LargeImageSource), typeof(ImageSource), typeof(BarPopupButtonBase), new FrameworkPropertyMetadata(null));
 		/// <summary>Gets or sets the large image source.</summary>
-		public ImageSource LargeImageSource {
-			get { return (ImageSource)this.GetValue(LargeImageSourceProperty); }
-			set { this.SetValue(LargeImageSourceProperty, value); }
-		}
+		public ImageSource LargeImageSource { get { return (ImageSource)this.GetValue(LargeImageSourceProperty); } set { this.SetValue(LargeImageSourceProperty, value); } }
 
 		/// <summary>Identifies the <see cref="IsPopupOpen"/> dependency property.</summary>
 		public static readonly DependencyProperty IsPopupOpenProperty = DependencyProperty.Register(nameof(IsPopupOpen), typeof(bool), typeof(BarPopupButtonBase), new FrameworkPropertyMetadata(false, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault));
 		/// <summary>Gets or sets the is popup open.</summary>
-		public bool IsPopupOpen {
-			get { return (bool)this.GetValue(IsPopupOpenProperty); }
-			set { this.SetValue(IsPopupOpenProperty, value); }
-		}
+		public bool IsPopupOpen { get { return (bool)this.GetValue(IsPopupOpenProperty); } set { this.SetValue(IsPopupOpenProperty, value); } }
 	}
 
 	/// <summary>The drop-down button of a combo box.</summary>
