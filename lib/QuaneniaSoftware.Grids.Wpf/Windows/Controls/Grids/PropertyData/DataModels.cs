@@ -113,6 +113,12 @@ namespace QuaneniaSoftware.Windows.Controls.Grids.PropertyData {
 		}
 	}
 
+}
+
+// The property grid's callers find its event data beside it, in the grids namespace.
+namespace QuaneniaSoftware.Windows.Controls.Grids {
+	using QuaneniaSoftware.Windows.Controls.Grids.PropertyData;
+
 	/// <summary>Event data for a property model whose value changed.</summary>
 	public class PropertyModelValueChangeEventArgs : EventArgs {
 		/// <summary>Initializes a new instance.</summary>
