@@ -1,6 +1,5 @@
 using System.Windows;
 using QuaneniaSoftware.SampleBrowser;
-using QuaneniaSoftware.Text.Language.Addons.Xml.Implementation;
 using QuaneniaSoftware.Text.RegularExpressions;
 using QuaneniaSoftware.Windows;
 using QuaneniaSoftware.Windows.Themes;

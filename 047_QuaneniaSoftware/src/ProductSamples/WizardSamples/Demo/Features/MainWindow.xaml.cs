@@ -2,6 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
+using QuaneniaSoftware.Compatibility;
 
 namespace QuaneniaSoftware.ProductSamples.WizardSamples.Demo.Features
 {

@@ -11,9 +11,9 @@ namespace QuaneniaSoftware.ProductSamples.WizardSamples.QuickStart.DefaultCancel
     using System.Windows.Media.Animation;
     
     
-    public partial class MainWindow : System.Windows.Controls.ChildWindow {
+    public partial class MainWindow : QuaneniaSoftware.Compatibility.ChildWindow {
         
-        internal System.Windows.Controls.ChildWindow wizardDefaultCancelButtonsWindow;
+        internal QuaneniaSoftware.Compatibility.ChildWindow wizardDefaultCancelButtonsWindow;
         
         internal QuaneniaSoftware.Windows.Controls.Wizard.Wizard wizard;
         
@@ -32,7 +32,7 @@ namespace QuaneniaSoftware.ProductSamples.WizardSamples.QuickStart.DefaultCancel
             _contentLoaded = true;
             System.Windows.Application.LoadComponent(this, new System.Uri("/SampleBrowser;component/ProductSamples/WizardSamples/QuickStart/DefaultCancelButtons/MainW" +
                         "indow.xaml", System.UriKind.Relative));
-            this.wizardDefaultCancelButtonsWindow = ((System.Windows.Controls.ChildWindow)(this.FindName("wizardDefaultCancelButtonsWindow")));
+            this.wizardDefaultCancelButtonsWindow = ((QuaneniaSoftware.Compatibility.ChildWindow)(this.FindName("wizardDefaultCancelButtonsWindow")));
             this.wizard = ((QuaneniaSoftware.Windows.Controls.Wizard.Wizard)(this.FindName("wizard")));
             this.defaultCancelButtonsPage = ((QuaneniaSoftware.Windows.Controls.Wizard.WizardPage)(this.FindName("defaultCancelButtonsPage")));
         }

@@ -11,9 +11,9 @@ namespace QuaneniaSoftware.ProductSamples.WizardSamples.QuickStart.GettingStarte
     using System.Windows.Media.Animation;
     
     
-    public partial class MainWindow : System.Windows.Controls.ChildWindow {
+    public partial class MainWindow : QuaneniaSoftware.Compatibility.ChildWindow {
         
-        internal System.Windows.Controls.ChildWindow wizardGettingStartedWindow;
+        internal QuaneniaSoftware.Compatibility.ChildWindow wizardGettingStartedWindow;
         
         internal QuaneniaSoftware.Windows.Controls.Wizard.Wizard wizard;
         
@@ -34,7 +34,7 @@ namespace QuaneniaSoftware.ProductSamples.WizardSamples.QuickStart.GettingStarte
             _contentLoaded = true;
             System.Windows.Application.LoadComponent(this, new System.Uri("/SampleBrowser;component/ProductSamples/WizardSamples/QuickStart/GettingStarted/Mai" +
                         "nWindow.xaml", System.UriKind.Relative));
-            this.wizardGettingStartedWindow = ((System.Windows.Controls.ChildWindow)(this.FindName("wizardGettingStartedWindow")));
+            this.wizardGettingStartedWindow = ((QuaneniaSoftware.Compatibility.ChildWindow)(this.FindName("wizardGettingStartedWindow")));
             this.wizard = ((QuaneniaSoftware.Windows.Controls.Wizard.Wizard)(this.FindName("wizard")));
             this.welcomePage = ((QuaneniaSoftware.Windows.Controls.Wizard.WizardPage)(this.FindName("welcomePage")));
             this.interiorPage = ((QuaneniaSoftware.Windows.Controls.Wizard.WizardPage)(this.FindName("interiorPage")));

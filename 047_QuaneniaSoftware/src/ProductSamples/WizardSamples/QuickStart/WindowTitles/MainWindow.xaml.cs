@@ -4,6 +4,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
+using QuaneniaSoftware.Compatibility;
 using QuaneniaSoftware.Windows.Controls.Wizard;
 
 namespace QuaneniaSoftware.ProductSamples.WizardSamples.QuickStart.WindowTitles {

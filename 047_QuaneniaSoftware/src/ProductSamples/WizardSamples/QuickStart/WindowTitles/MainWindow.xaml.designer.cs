@@ -11,9 +11,9 @@ namespace QuaneniaSoftware.ProductSamples.WizardSamples.QuickStart.WindowTitles 
     using System.Windows.Media.Animation;
     
     
-    public partial class MainWindow : System.Windows.Controls.ChildWindow {
+    public partial class MainWindow : QuaneniaSoftware.Compatibility.ChildWindow {
         
-        internal System.Windows.Controls.ChildWindow wizardWindowTitlesWindow;
+        internal QuaneniaSoftware.Compatibility.ChildWindow wizardWindowTitlesWindow;
         
         internal QuaneniaSoftware.Windows.Controls.Wizard.Wizard wizard;
         
@@ -32,7 +32,7 @@ namespace QuaneniaSoftware.ProductSamples.WizardSamples.QuickStart.WindowTitles 
             _contentLoaded = true;
             System.Windows.Application.LoadComponent(this, new System.Uri("/SampleBrowser;component/ProductSamples/WizardSamples/QuickStart/WindowTitles/Ma" +
                         "inWindow.xaml", System.UriKind.Relative));
-            this.wizardWindowTitlesWindow = ((System.Windows.Controls.ChildWindow)(this.FindName("wizardWindowTitlesWindow")));
+            this.wizardWindowTitlesWindow = ((QuaneniaSoftware.Compatibility.ChildWindow)(this.FindName("wizardWindowTitlesWindow")));
             this.wizard = ((QuaneniaSoftware.Windows.Controls.Wizard.Wizard)(this.FindName("wizard")));
             this.windowTitlesPage = ((QuaneniaSoftware.Windows.Controls.Wizard.WizardPage)(this.FindName("windowTitlesPage")));
         }
