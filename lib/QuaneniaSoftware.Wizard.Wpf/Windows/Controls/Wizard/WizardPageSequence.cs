@@ -1,4 +1,4 @@
-// Stand-in for the wizard library, which this repository lacks: the page sequencing its Back and Next buttons follow (no WPF, so it is tested on its own).
+// Stand-in for the wizard library, which this repository lacks: the page sequencing its Back and Next buttons follow (kept free of WPF types).
 namespace QuaneniaSoftware.Windows.Controls.Wizard {
 	using System;
 	using System.Collections.Generic;
