@@ -15,7 +15,7 @@ namespace QuaneniaSoftware.ThemeDesigner.Views {
 				if (resourceDefinition.ResourceKind == ResourceKind.Brush)
 					return this.BrushResourceDataTemplate;
 			} else if (item is ThemeAssetResource assetResource) {
-				if (assetResource.Kind == ThemeAssetKind.Brush)
+				if (assetResource.Kind == ResourceKind.Brush)
 					return this.BrushResourceDataTemplate;
 			}
 
