@@ -31,5 +31,13 @@ namespace QuaneniaSoftware.Text.Implementation {
 		public void SetText(string text) {
 			currentSnapshot = new TextSnapshot(this, text);
 		}
+
+		/// <summary>A request to parse the current text with the language's parser; none when the language has no parser.</summary>
+		protected virtual IParseRequest CreateParseRequest() {
+			var parser = Language?.GetService<IParser>();
+			if (parser == null)
+				return null;
+			return new ParseRequest(UniqueId.ToString(), new StringTextBufferReader(currentSnapshot.Text), parser, this) { Snapshot = currentSnapshot };
+		}
 	}
 }

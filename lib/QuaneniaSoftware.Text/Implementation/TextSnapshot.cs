@@ -56,6 +56,24 @@ namespace QuaneniaSoftware.Text.Implementation {
 			return Math.Min(Text.Length, offset + position.Character);
 		}
 
+		/// <summary>The lines of the text, split at line feeds.</summary>
+		public System.Collections.Generic.IList<ITextSnapshotLine> Lines {
+			get {
+				var lines = new System.Collections.Generic.List<ITextSnapshotLine>();
+				for (int start = 0; ; ) {
+					int end = Text.IndexOf('\n', start);
+					lines.Add(new Line(this, lines.Count, start, end < 0 ? Text.Length : end));
+					if (end < 0)
+						return lines;
+					start = end + 1;
+				}
+			}
+		}
+
+		public TextRange PositionRangeToTextRange(TextPositionRange positionRange) {
+			return new TextRange(PositionToOffset(positionRange.StartPosition), PositionToOffset(positionRange.EndPosition));
+		}
+
 		private class Line : ITextSnapshotLine {
 			public Line(ITextSnapshot snapshot, int index, int startOffset, int endOffset) {
 				this.Snapshot = snapshot;
@@ -66,6 +84,7 @@ namespace QuaneniaSoftware.Text.Implementation {
 
 			public int EndOffset { get; }
 			public int Index { get; }
+			public int Length { get { return EndOffset - StartOffset; } }
 			public ITextSnapshot Snapshot { get; }
 			public int StartOffset { get; }
 			public string Text { get { return Snapshot.GetSubstring(new TextRange(StartOffset, EndOffset)); } }

@@ -20,13 +20,14 @@ namespace QuaneniaSoftware.Text.Tagging {
 	namespace Implementation {
 
 		/// <summary>A tagger that tags each token of a document.</summary>
-		public class TokenTagger : ITagger<ITokenTag> {
-			public TokenTagger(ICodeDocument document) {
-				this.Document = document;
+		public class TokenTagger : TaggerBase<ITokenTag> {
+			public TokenTagger(ICodeDocument document) : base("Token", null, document, true) {
 			}
 
-			/// <summary>The document whose tokens are tagged.</summary>
-			public ICodeDocument Document { get; private set; }
+			/// <summary>The token tags in the ranges; none, as the stand-in holds no tokens.</summary>
+			public override System.Collections.Generic.IEnumerable<TagSnapshotRange<ITokenTag>> GetTags(NormalizedTextSnapshotRangeCollection snapshotRanges, object parameter) {
+				yield break;
+			}
 
 			/// <summary>The classification of a token; none unless a derived tagger gives one.</summary>
 			public virtual IClassificationType ClassifyToken(QuaneniaSoftware.Text.Lexing.IToken token) {

@@ -39,5 +39,19 @@ namespace QuaneniaSoftware.Text {
 
 		public TextPosition StartPosition { get; }
 		public TextPosition EndPosition { get; }
+
+		/// <summary>Whether a position lies in the range (the end excluded).</summary>
+		public bool Contains(TextPosition position) {
+			TextPosition first = (StartPosition.Line < EndPosition.Line) || ((StartPosition.Line == EndPosition.Line) && (StartPosition.Character <= EndPosition.Character)) ? StartPosition : EndPosition;
+			TextPosition last = first == StartPosition ? EndPosition : StartPosition;
+			bool afterFirst = (position.Line > first.Line) || ((position.Line == first.Line) && (position.Character >= first.Character));
+			bool beforeLast = (position.Line < last.Line) || ((position.Line == last.Line) && (position.Character < last.Character));
+			return afterFirst && beforeLast;
+		}
+
+		public override bool Equals(object obj) { return (obj is TextPositionRange other) && (StartPosition == other.StartPosition) && (EndPosition == other.EndPosition); }
+		public override int GetHashCode() { return StartPosition.GetHashCode() ^ (EndPosition.GetHashCode() * 397); }
+		public static bool operator ==(TextPositionRange left, TextPositionRange right) { return left.Equals(right); }
+		public static bool operator !=(TextPositionRange left, TextPositionRange right) { return !left.Equals(right); }
 	}
 }

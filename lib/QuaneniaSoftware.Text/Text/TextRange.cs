@@ -29,6 +29,9 @@ namespace QuaneniaSoftware.Text {
 
 		public bool Contains(int offset) { return (offset >= FirstOffset) && (offset < LastOffset); }
 
+		/// <summary>Whether the ranges share an offset, or touch where one of them is empty.</summary>
+		public bool IntersectsWith(TextRange textRange) { return (FirstOffset <= textRange.LastOffset) && (textRange.FirstOffset <= LastOffset) && ((FirstOffset < textRange.LastOffset && textRange.FirstOffset < LastOffset) || IsZeroLength || textRange.IsZeroLength); }
+
 		public bool Equals(TextRange other) { return (startOffset == other.startOffset) && (endOffset == other.endOffset); }
 		public override bool Equals(object obj) { return (obj is TextRange) && Equals((TextRange)obj); }
 		public override int GetHashCode() { return (startOffset * 397) ^ endOffset; }

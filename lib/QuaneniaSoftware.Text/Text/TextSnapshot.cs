@@ -21,6 +21,8 @@ namespace QuaneniaSoftware.Text {
 		ITextSnapshotLine GetLine(int offset);
 		TextPosition OffsetToPosition(int offset);
 		int PositionToOffset(TextPosition position);
+		System.Collections.Generic.IList<ITextSnapshotLine> Lines { get; }
+		TextRange PositionRangeToTextRange(TextPositionRange positionRange);
 	}
 
 	/// <summary>A line of a snapshot.</summary>
@@ -29,6 +31,7 @@ namespace QuaneniaSoftware.Text {
 		int FirstNonWhitespaceCharacterOffset { get; }
 		int IndentAmount { get; }
 		int Index { get; }
+		int Length { get; }
 		ITextSnapshot Snapshot { get; }
 		int StartOffset { get; }
 		string Text { get; }
