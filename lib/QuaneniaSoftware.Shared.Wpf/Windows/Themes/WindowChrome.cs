@@ -1,5 +1,5 @@
 // Stand-in for the shared library's window chrome, which this repository lacks: it draws no chrome; Alt+Space opens the window's system menu, which handlers may extend.
-namespace QuaneniaSoftware.Windows.Controls {
+namespace QuaneniaSoftware.Windows.Themes {
 	using System;
 	using System.Windows;
 	using System.Windows.Controls;
