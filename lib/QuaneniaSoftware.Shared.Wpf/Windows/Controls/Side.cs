@@ -6,5 +6,8 @@ namespace QuaneniaSoftware.Windows.Controls {
 	/// </summary>
 	public enum Side {
 		Top,
+		Left,
+		Right,
+		Bottom,
 	}
 }

@@ -83,12 +83,35 @@ namespace QuaneniaSoftware.Windows.Themes {
 		/// <summary>
 		/// Gets or sets the name of the application theme.
 		/// </summary>
+		private static int updateCount;
+		private static bool isThemeChangePending;
+
+		/// <summary>
+		/// Starts a batch of theme settings: <see cref="CurrentThemeChanged"/> waits for the matching <see cref="EndUpdate"/>.
+		/// </summary>
+		public static void BeginUpdate() {
+			updateCount++;
+		}
+
+		/// <summary>
+		/// Ends a batch of theme settings, raising <see cref="CurrentThemeChanged"/> once if the theme changed within it.
+		/// </summary>
+		public static void EndUpdate() {
+			if ((updateCount > 0) && (--updateCount == 0) && isThemeChangePending) {
+				isThemeChangePending = false;
+				CurrentThemeChanged?.Invoke(null, EventArgs.Empty);
+			}
+		}
+
 		public static string CurrentTheme {
 			get => currentTheme;
 			set {
 				if (currentTheme != value) {
 					currentTheme = value;
-					CurrentThemeChanged?.Invoke(null, EventArgs.Empty);
+					if (updateCount > 0)
+						isThemeChangePending = true;
+					else
+						CurrentThemeChanged?.Invoke(null, EventArgs.Empty);
 				}
 			}
 		}

@@ -161,6 +161,13 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			}
 		}
 
+		/// <summary>Activates the window; when <paramref name="focus"/> is set, the window then takes keyboard focus.</summary>
+		public void Activate(bool focus) {
+			this.Activate();
+			if (focus && this.IsActive)
+				this.Focus();
+		}
+
 		/// <summary>Closes the window; handlers of the dock site's <c>WindowClosing</c> event may cancel.</summary>
 		public void Close() {
 			if (this.dockSite != null)
