@@ -13,7 +13,20 @@ namespace QuaneniaSoftware.Windows.Controls.ColorSelection {
 			new FrameworkPropertyMetadata(Colors.White));
 
 		public static readonly DependencyProperty SelectedColorProperty = DependencyProperty.Register("SelectedColor", typeof(Color), typeof(SpectrumColorPicker),
-			new FrameworkPropertyMetadata(Colors.White, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault));
+			new FrameworkPropertyMetadata(Colors.White, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnSelectedColorPropertyValueChanged));
+
+		/// <summary>Identifies the <see cref="SelectedColorChanged"/> routed event.</summary>
+		public static readonly RoutedEvent SelectedColorChangedEvent = EventManager.RegisterRoutedEvent("SelectedColorChanged", RoutingStrategy.Bubble, typeof(RoutedPropertyChangedEventHandler<Color>), typeof(SpectrumColorPicker));
+
+		/// <summary>Occurs when the selected colour changes.</summary>
+		public event RoutedPropertyChangedEventHandler<Color> SelectedColorChanged {
+			add { this.AddHandler(SelectedColorChangedEvent, value); }
+			remove { this.RemoveHandler(SelectedColorChangedEvent, value); }
+		}
+
+		private static void OnSelectedColorPropertyValueChanged(DependencyObject obj, DependencyPropertyChangedEventArgs e) {
+			((SpectrumColorPicker)obj).RaiseEvent(new RoutedPropertyChangedEventArgs<Color>((Color)e.OldValue, (Color)e.NewValue, SelectedColorChangedEvent));
+		}
 
 		public Color InitialColor {
 			get { return (Color)this.GetValue(InitialColorProperty); }
