@@ -45,7 +45,7 @@ namespace QuaneniaSoftware.Windows.Controls.Gauge.Primitives {
 		/// <summary>Identifies the <see cref="X"/> dependency property.</summary>
 		public static readonly DependencyProperty XProperty = DependencyProperty.Register(nameof(X), typeof(Unit), typeof(GaugeBase), new PropertyMetadata(Unit.Pixel(0)));
 
-		/// <summary>Gets or sets the the X-coordinate of this gauge, which is only used when the gauge is embedded inside another gauge.</summary>
+		/// <summary>Gets or sets the X-coordinate of this gauge, which is only used when the gauge is embedded inside another gauge.</summary>
 		public Unit X {
 			get { return (Unit)this.GetValue(XProperty); }
 			set { this.SetValue(XProperty, value); }
@@ -54,20 +54,10 @@ namespace QuaneniaSoftware.Windows.Controls.Gauge.Primitives {
 		/// <summary>Identifies the <see cref="Y"/> dependency property.</summary>
 		public static readonly DependencyProperty YProperty = DependencyProperty.Register(nameof(Y), typeof(Unit), typeof(GaugeBase), new PropertyMetadata(Unit.Pixel(0)));
 
-		/// <summary>Gets or sets the the Y-coordinate of this gauge, which is only used when the gauge is embedded inside another gauge.</summary>
+		/// <summary>Gets or sets the Y-coordinate of this gauge, which is only used when the gauge is embedded inside another gauge.</summary>
 		public Unit Y {
 			get { return (Unit)this.GetValue(YProperty); }
 			set { this.SetValue(YProperty, value); }
-		}
-
-		/// <summary>Gets the unit base of the X-coordinate: the width of the gauge that holds this one, against which percentages are measured.</summary>
-		public double UnitBaseX {
-			get { return this.ActualWidth; }
-		}
-
-		/// <summary>Gets the unit base of the Y-coordinate: the height of the gauge that holds this one, against which percentages are measured.</summary>
-		public double UnitBaseY {
-			get { return this.ActualHeight; }
 		}
 	}
 }
