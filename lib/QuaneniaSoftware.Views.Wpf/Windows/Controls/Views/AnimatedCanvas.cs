@@ -3,7 +3,6 @@ namespace QuaneniaSoftware.Windows.Controls.Views {
 	using System;
 	using System.Windows;
 	using System.Windows.Controls;
-	using System.Windows.Media.Animation;
 	using QuaneniaSoftware.Windows.Controls.Views.Primitives;
 
 	public class AnimatedCanvas : PanelBase {

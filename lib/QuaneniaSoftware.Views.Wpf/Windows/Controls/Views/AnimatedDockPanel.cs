@@ -1,9 +1,7 @@
 // Stand-in for the views library, which this repository lacks: the type and dependency properties its callers name; no layout or animation.
 namespace QuaneniaSoftware.Windows.Controls.Views {
-	using System;
 	using System.Windows;
 	using System.Windows.Controls;
-	using System.Windows.Media.Animation;
 	using QuaneniaSoftware.Windows.Controls.Views.Primitives;
 
 	public class AnimatedDockPanel : PanelBase {

@@ -3,8 +3,6 @@ namespace QuaneniaSoftware.Windows.Controls.Views {
 	using System;
 	using System.Windows;
 	using System.Windows.Controls;
-	using System.Windows.Media.Animation;
-	using QuaneniaSoftware.Windows.Controls.Views.Primitives;
 
 	public class ArrangeAnimation : DependencyObject {
 		public static readonly DependencyProperty ArrangeUpdateAnimationProperty = DependencyProperty.Register("ArrangeUpdateAnimation", typeof(ArrangeAnimations), typeof(ArrangeAnimation), new FrameworkPropertyMetadata(ArrangeAnimations.Move | ArrangeAnimations.Scale));
