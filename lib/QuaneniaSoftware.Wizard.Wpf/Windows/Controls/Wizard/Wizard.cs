@@ -51,7 +51,7 @@ namespace QuaneniaSoftware.Windows.Controls.Wizard {
 		public static readonly DependencyProperty WindowCancelButtonProperty = Register("WindowCancelButton", typeof(WizardWindowCancelButton), WizardWindowCancelButton.CancelButton);
 		public static readonly DependencyProperty WindowDefaultButtonProperty = Register("WindowDefaultButton", typeof(WizardWindowDefaultButton), WizardWindowDefaultButton.NextOrFinishButton);
 		public static readonly DependencyProperty WindowTitleBaseTextProperty = Register("WindowTitleBaseText", typeof(string), "Wizard", OnWindowTitlePropertyChanged);
-		public static readonly DependencyProperty WindowTitleBehaviorProperty = Register("WindowTitleBehavior", typeof(WizardWindowTitleBehavior), WizardWindowTitleBehavior.BaseTextAndCustomPageText, OnWindowTitlePropertyChanged);
+		public static readonly DependencyProperty WindowTitleBehaviorProperty = Register("WindowTitleBehavior", typeof(WizardWindowTitleBehavior), WizardWindowTitleBehavior.ExplicitOnly, OnWindowTitlePropertyChanged);
 		public static readonly DependencyProperty WindowTitleCustomPageTextProperty = Register("WindowTitleCustomPageText", typeof(string), " - Step {0} of {1}", OnWindowTitlePropertyChanged);
 		public static readonly DependencyProperty WindowTitleTextProperty = Register("WindowTitleText", typeof(string), null);
 		public static readonly DependencyProperty SelectedIndexProperty = Register("SelectedIndex", typeof(int), -1, OnSelectionPropertyChanged);
