@@ -48,8 +48,8 @@ namespace QuaneniaSoftware.Windows.Controls.Wizard {
 		public static readonly DependencyProperty ExteriorPageWatermarkMinWidthProperty = Register("ExteriorPageWatermarkMinWidth", typeof(double), 164d);
 		public static readonly DependencyProperty InteriorPageHeaderMinHeightProperty = Register("InteriorPageHeaderMinHeight", typeof(double), 56d);
 		public static readonly DependencyProperty PageSequenceTypeProperty = Register("PageSequenceType", typeof(WizardPageSequenceType), WizardPageSequenceType.Normal);
-		public static readonly DependencyProperty WindowCancelButtonProperty = Register("WindowCancelButton", typeof(WizardWindowCancelButton), WizardWindowCancelButton.CancelButton);
-		public static readonly DependencyProperty WindowDefaultButtonProperty = Register("WindowDefaultButton", typeof(WizardWindowDefaultButton), WizardWindowDefaultButton.NextOrFinishButton);
+		public static readonly DependencyProperty WindowCancelButtonProperty = Register("WindowCancelButton", typeof(WizardWindowCancelButton), WizardWindowCancelButton.None);
+		public static readonly DependencyProperty WindowDefaultButtonProperty = Register("WindowDefaultButton", typeof(WizardWindowDefaultButton), WizardWindowDefaultButton.None);
 		public static readonly DependencyProperty WindowTitleBaseTextProperty = Register("WindowTitleBaseText", typeof(string), "Wizard", OnWindowTitlePropertyChanged);
 		public static readonly DependencyProperty WindowTitleBehaviorProperty = Register("WindowTitleBehavior", typeof(WizardWindowTitleBehavior), WizardWindowTitleBehavior.ExplicitOnly, OnWindowTitlePropertyChanged);
 		public static readonly DependencyProperty WindowTitleCustomPageTextProperty = Register("WindowTitleCustomPageText", typeof(string), " - Step {0} of {1}", OnWindowTitlePropertyChanged);
