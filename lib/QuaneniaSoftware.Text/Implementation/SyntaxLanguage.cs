@@ -14,6 +14,14 @@ namespace QuaneniaSoftware.Text.Implementation {
 
 		public string Key { get; private set; }
 
+		/// <summary>The plain text language, with no services.</summary>
+		public static SyntaxLanguage PlainText { get; } = new SyntaxLanguage("PlainText");
+
+		/// <summary>Registers the language's parser.</summary>
+		public void RegisterParser(QuaneniaSoftware.Text.Parsing.IParser parser) {
+			this.RegisterService(parser);
+		}
+
 		public override string ToString() => this.Key;
 
 		/// <summary>The service registered under <typeparamref name="T"/>, or null.</summary>

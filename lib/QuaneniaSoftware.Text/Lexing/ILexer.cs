@@ -10,10 +10,15 @@ namespace QuaneniaSoftware.Text.Lexing {
 		int EndOffset { get; }
 		TextPosition EndPosition { get; }
 		int Id { get; }
+		string Key { get; }
 		int Length { get; }
 		int LexicalStateId { get; }
 		int StartOffset { get; }
 		TextPosition StartPosition { get; }
 		TextRange TextRange { get; }
+	}
+
+	/// <summary>Tokens read from a range of text.</summary>
+	public interface ITokenSet : System.Collections.Generic.IEnumerable<IToken> {
 	}
 }

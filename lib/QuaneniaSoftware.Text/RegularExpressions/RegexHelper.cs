@@ -7,6 +7,29 @@ namespace QuaneniaSoftware.Text.RegularExpressions {
 
 	/// <summary>Checks lexer patterns, which are .NET regular expressions that may name macros as <c>{Key}</c>.</summary>
 	public static class RegexHelper {
+
+		/// <summary>
+		/// Returns the text as a pattern that matches it literally: pattern characters, macro braces and white space
+		/// (which patterns otherwise ignore) are escaped.
+		/// </summary>
+		public static string Escape(string text) {
+			if (text == null)
+				return null;
+			var builder = new System.Text.StringBuilder(text.Length * 2);
+			foreach (char c in text) {
+				switch (c) {
+					case '\t': builder.Append(@"\t"); break;
+					case '\n': builder.Append(@"\n"); break;
+					case '\r': builder.Append(@"\r"); break;
+					default:
+						if ((@"\*+?|{}[]()^$.#-".IndexOf(c) >= 0) || char.IsWhiteSpace(c))
+							builder.Append('\\');
+						builder.Append(c);
+						break;
+				}
+			}
+			return builder.ToString();
+		}
 		// An escaped character (kept as it is) or a macro reference.
 		private static readonly Regex MacroReference = new Regex(@"(\\.)|\{([A-Za-z_][A-Za-z0-9_]*)\}", RegexOptions.Singleline);
 

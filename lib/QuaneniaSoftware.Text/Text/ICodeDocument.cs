@@ -10,6 +10,7 @@ namespace QuaneniaSoftware.Text {
 		ITextSnapshot CurrentSnapshot { get; }
 		string FileName { get; set; }
 		ISyntaxLanguage Language { get; set; }
+		void SetText(string text);
 		IParseData ParseData { get; set; }
 		PropertyDictionary Properties { get; }
 		int TabSize { get; set; }

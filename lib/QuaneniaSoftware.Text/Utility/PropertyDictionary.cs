@@ -9,6 +9,17 @@ namespace QuaneniaSoftware.Text.Utility {
 		/// <summary>Creates a property value.</summary>
 		public delegate T Creator<T>();
 
+		/// <summary>The value under a key, when it is a <typeparamref name="T"/>.</summary>
+		public bool TryGetValue<T>(object key, out T value) {
+			object item;
+			if (this.TryGetValue(key, out item) && (item is T typed)) {
+				value = typed;
+				return true;
+			}
+			value = default(T);
+			return false;
+		}
+
 		/// <summary>Returns the value under <paramref name="key"/>, created by <paramref name="creator"/> on first request.</summary>
 		public T GetOrCreateSingleton<T>(object key, Creator<T> creator) {
 			lock (this) {

@@ -15,6 +15,9 @@ namespace QuaneniaSoftware.Windows.Themes {
 		public static readonly DependencyProperty ChromeProperty = DependencyProperty.RegisterAttached("Chrome", typeof(WindowChrome), typeof(WindowChrome),
 			new PropertyMetadata(null, OnChromePropertyValueChanged));
 
+		/// <summary>Gets or sets whether the window's title bar shows its icon.</summary>
+		public bool HasIcon { get; set; } = true;
+
 		/// <summary>Occurs before the window's system menu opens, so its items may be changed.</summary>
 		public event EventHandler<WindowSystemMenuEventArgs> WindowSystemMenuOpening;
 

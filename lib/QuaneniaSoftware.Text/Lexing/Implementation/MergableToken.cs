@@ -23,6 +23,8 @@ namespace QuaneniaSoftware.Text.Lexing.Implementation {
 		public TextPosition EndPosition { get; }
 		public MergableLexerFlags Flags { get; }
 		public int Id { get { return tokenData != null ? tokenData.TokenId : -1; } }
+		/// <summary>The token's key, from its lexer's token id provider.</summary>
+		public string Key { get { return LexicalState?.Lexer?.TokenIdProvider?.GetKey(Id); } }
 		public int Length { get; }
 		public ILexicalState LexicalState { get; }
 		public int LexicalStateId { get { return LexicalState != null ? LexicalState.Id : 0; } }

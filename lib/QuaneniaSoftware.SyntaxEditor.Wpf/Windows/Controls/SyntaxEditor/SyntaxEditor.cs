@@ -35,6 +35,7 @@ namespace QuaneniaSoftware.Windows.Controls.SyntaxEditor {
 		Color DefaultBackgroundColor { get; }
 		TextPosition FirstVisiblePosition { get; set; }
 		double FirstVisibleX { get; set; }
+		bool IsActive { get; }
 		IList<ITextSnapshotLine> VisibleViewLines { get; }
 		IEditorViewScroller Scroller { get; }
 		IEditorViewSelection Selection { get; }

@@ -29,6 +29,9 @@ namespace QuaneniaSoftware.Windows.Controls.SyntaxEditor.Primitives {
 		public IEditorViewSelection Selection { get { return this.selection; } }
 		public SyntaxEditor SyntaxEditor { get; private set; }
 
+		/// <summary>Whether the view is its editor's active view.</summary>
+		public bool IsActive => (this.SyntaxEditor != null) && (this.SyntaxEditor.ActiveView == this);
+
 		/// <summary>Gets the lines shown; without layout none are.</summary>
 		public IList<ITextSnapshotLine> VisibleViewLines { get; } = new List<ITextSnapshotLine>();
 

@@ -5,7 +5,7 @@ using QuaneniaSoftware.Windows.Controls.Rendering;
 namespace QuaneniaSoftware.Windows.Controls.SyntaxEditor.Highlighting.Implementation {
 
 	/// <summary>How text of a classification type is drawn.</summary>
-	public class HighlightingStyle : IHighlightingStyle {
+	public partial class HighlightingStyle : IHighlightingStyle {
 		public HighlightingStyle() { }
 
 		public HighlightingStyle(Color? foreground) : this(foreground, null) { }
