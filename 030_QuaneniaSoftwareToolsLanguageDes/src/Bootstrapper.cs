@@ -10,6 +10,7 @@ using QuaneniaSoftware.Windows.Controls;
 using QuaneniaSoftware.Windows.Controls.Primitives;
 using QuaneniaSoftware.Windows.Controls.Docking;
 using QuaneniaSoftware.Windows.Media;
+using QuaneniaSoftware.Windows.Prism.Regions;
 using Microsoft.Practices.Unity;
 using Prism.Logging;
 using Prism.Regions;

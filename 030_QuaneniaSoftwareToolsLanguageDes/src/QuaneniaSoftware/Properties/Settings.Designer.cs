@@ -18,6 +18,14 @@ namespace QuaneniaSoftware.Properties {
 
 		[global::System.Configuration.UserScopedSetting]
 		[global::System.Diagnostics.DebuggerNonUserCode]
+		[global::System.Configuration.DefaultSettingValue("")]
+		public string RibbonLayout {
+			get { return (string)this["RibbonLayout"]; }
+			set { this["RibbonLayout"] = value; }
+		}
+
+		[global::System.Configuration.UserScopedSetting]
+		[global::System.Diagnostics.DebuggerNonUserCode]
 		[global::System.Configuration.DefaultSettingValue("True")]
 		public bool ReopenLastProjectOnStartup {
 			get { return (bool)this["ReopenLastProjectOnStartup"]; }

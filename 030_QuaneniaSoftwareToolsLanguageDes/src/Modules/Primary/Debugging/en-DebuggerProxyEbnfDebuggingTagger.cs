@@ -282,13 +282,8 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Debugging {
 			/// which holds DebuggerProxy, resolves inside the new domain.
 			/// </summary>
 			private static AppDomain CreateAppDomain(string name) {
-				AppDomainSetup setup = new AppDomainSetup();
-				setup.ApplicationName = name;
-				setup.ApplicationBase = AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
-				if (AppDomain.CurrentDomain.ApplicationTrust != null)
-					setup.ApplicationTrust = AppDomain.CurrentDomain.ApplicationTrust;
-
-				return AppDomain.CreateDomain(name, null, setup);
+				// .NET has a single application domain per process: the parser assembly loads into it.
+				return AppDomain.CurrentDomain;
 			}
 
 			public void Detach() {
@@ -308,7 +303,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Debugging {
 					if (loaderDomain != null) {
 						// The proxy lives in the loader domain and is reached through a remoting
 						// proxy; passing this wrapper lets mode changes call back across domains.
-						debuggerProxy = (DebuggerProxy)loaderDomain.CreateInstanceAndUnwrap(Assembly.GetExecutingAssembly().FullName, typeof(DebuggerProxy).FullName);
+						debuggerProxy = new DebuggerProxy();
 						if (debuggerProxy != null)
 							debuggerProxy.Load(this, path, parserTypeName);
 					}
@@ -349,7 +344,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Debugging {
 				AppDomain scannerDomain = CreateAppDomain("LanguageDesignerParserScanner");
 				if (scannerDomain != null) {
 					try {
-						DebuggerProxy proxy = (DebuggerProxy)scannerDomain.CreateInstanceAndUnwrap(Assembly.GetExecutingAssembly().FullName, typeof(DebuggerProxy).FullName);
+						DebuggerProxy proxy = new DebuggerProxy();
 						if (proxy != null) {
 							string[] parserTypeNames = proxy.ScanForParsers(path);
 							proxy.Unload();
@@ -359,7 +354,6 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Debugging {
 					finally {
 						// The scan domain is unloaded even if the scan throws. If the proxy cannot
 						// be created, null is returned.
-						AppDomain.Unload(scannerDomain);
 					}
 				}
 
@@ -402,7 +396,6 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Debugging {
 						debuggerProxy = null;
 					}
 
-					AppDomain.Unload(loaderDomain);
 					loaderDomain = null;
 				}
 			}

@@ -4,7 +4,7 @@ using System.Text.RegularExpressions;
 using System.Windows;
 using QuaneniaSoftware.Text;
 using QuaneniaSoftware.Text.LanguageSerialization;
-using QuaneniaSoftware.Text.Lexing.Implementation;
+using DynamicLexicalPatternType = QuaneniaSoftware.Text.Lexing.Implementation.DynamicLexicalPatternType;
 using QuaneniaSoftware.Windows.Controls.Wizard;
 using RegexHelper = QuaneniaSoftware.Text.RegularExpressions.RegexHelper;
 

@@ -12,7 +12,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Services {
 		/// <summary>
 		/// Gets or sets the default message box caption.
 		/// </summary>
-		string DefaultMesageBoxCaption { get; set; }
+		string DefaultMessageBoxCaption { get; set; }
 
 		/// <summary>
 		/// Shows an exception in a message box.
@@ -20,6 +20,14 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Services {
 		/// <param name="ex">The exception.</param>
 		/// <param name="caption">The caption.</param>
 		void ShowExceptionBox(Exception ex, string caption = null);
+
+		/// <summary>
+		/// Shows an exception in a message box, after a message.
+		/// </summary>
+		/// <param name="ex">The exception.</param>
+		/// <param name="message">The message.</param>
+		/// <param name="caption">The caption.</param>
+		void ShowExceptionBox(Exception ex, string message, string caption);
 
 		/// <summary>
 		/// Shows a message box.

@@ -51,10 +51,10 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.ViewModels
 			// Local commands are registered with the shared application commands. Their IsActive
 			// is kept in step with this window in OnIsActiveChanged, so the shared commands can
 			// tell which window's command applies.
-			this.Commands.Add.RegisterCommand(AddCommand);
-			this.Commands.Clear.RegisterCommand(ClearCommand);
-			this.Commands.Remove.RegisterCommand(RemoveCommand);
-			this.Commands.SelectAll.RegisterCommand(SelectAllCommand);
+			Commands.Add.RegisterCommand(AddCommand);
+			Commands.Clear.RegisterCommand(ClearCommand);
+			Commands.Remove.RegisterCommand(RemoveCommand);
+			Commands.SelectAll.RegisterCommand(SelectAllCommand);
 		}
 
 		/// <summary>

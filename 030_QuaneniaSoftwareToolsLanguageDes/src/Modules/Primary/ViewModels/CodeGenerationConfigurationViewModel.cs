@@ -40,7 +40,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.ViewModels
 
 			// Add commands
 			this.SelectAllCommand = new DelegateCommand<object>(this.OnSelectAllCommandExecute);
-			this.Commands.SelectAll.RegisterCommand(SelectAllCommand);
+			Commands.SelectAll.RegisterCommand(SelectAllCommand);
 
 			// Subscribe for events
 			IEventAggregator eventAggregator = this.Container.Resolve<IEventAggregator>();

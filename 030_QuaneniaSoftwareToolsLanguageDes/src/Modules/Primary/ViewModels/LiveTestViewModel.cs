@@ -27,6 +27,7 @@ using System.Windows;
 using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
+using ILexer = QuaneniaSoftware.Text.Lexing.ILexer;
 
 namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.ViewModels {
 	public class LiveTestViewModel : DocumentItemViewModel<LiveTestView>, IActiveAware {
@@ -370,7 +371,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.ViewModels {
 					registry = value;
 					if (registry != null)
 						SyntaxEditorThemeManager.Manage(registry);
-					OnPropertyChanged();
+					OnPropertyChanged("Registry");
 				}
 			}
 		}

@@ -1,6 +1,7 @@
 namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views {
 
   using QuaneniaSoftware.Text.LanguageSerialization;
+  using ValidationError = QuaneniaSoftware.Text.LanguageSerialization.ValidationError;
   using QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.ViewModels;
   using QuaneniaSoftware.Windows.Controls;
   using Microsoft.Practices.ObjectBuilder2;

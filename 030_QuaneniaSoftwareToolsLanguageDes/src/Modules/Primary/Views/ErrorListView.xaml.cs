@@ -3,6 +3,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views {
   using QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.ViewModels;
   using System.Windows.Controls;
   using QuaneniaSoftware.Text.LanguageSerialization;
+  using ValidationError = QuaneniaSoftware.Text.LanguageSerialization.ValidationError;
   using System.Windows.Input;
 
   /// <summary>

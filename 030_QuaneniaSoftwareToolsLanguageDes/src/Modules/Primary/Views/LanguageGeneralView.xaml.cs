@@ -2,6 +2,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views {
   
   using QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.ViewModels;
   using QuaneniaSoftware.Text.LanguageSerialization;
+  using ValidationError = QuaneniaSoftware.Text.LanguageSerialization.ValidationError;
   using System.Windows.Controls;
 
   /// <summary>
