@@ -14,7 +14,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.ViewModels
 	/// <summary>
 	/// Provides an abstract base class for docking related view models.
 	/// </summary>
-	public abstract class DockingItemViewModelBase<T> : ViewModelBase<T>, IDockingWindowViewModel, ISelectionContextProvider where T : UserControl
+	public abstract class DockingItemViewModelBase<T> : ViewModelBase<T>, IDockingWindowViewModel, ISelectionContextProvider, QuaneniaSoftware.Windows.Controls.Docking.IDockingWindowItemTypeProvider where T : UserControl
 	{
 
 		private string description;
@@ -144,6 +144,13 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.ViewModels
 		/// Gets a value indicating whether the view is a tool window.
 		/// </summary>
 		public abstract bool IsTool { get; }
+
+		/// <summary>
+		/// Returns the kind of docking window the DockSite region shows this view model in: a tool window when <see cref="IsTool"/>.
+		/// </summary>
+		QuaneniaSoftware.Windows.Controls.Docking.DockingWindowItemType QuaneniaSoftware.Windows.Controls.Docking.IDockingWindowItemTypeProvider.GetDockingWindowItemType(object item) {
+			return this.IsTool ? QuaneniaSoftware.Windows.Controls.Docking.DockingWindowItemType.Tool : QuaneniaSoftware.Windows.Controls.Docking.DockingWindowItemType.Document;
+		}
 
 		/// <summary>
 		/// Gets a value indicating whether the dock pane is open.
