@@ -8,5 +8,11 @@ namespace QuaneniaSoftware.ProductSamples.RibbonSamples.QuickStart.ApplicationBu
 	/// Interaction logic for MainControl.xaml
 	/// </summary>
 	public partial class MainControl : UserControl {
+		/// <summary>
+		/// Initializes a new instance of the <see cref="MainControl"/> class.
+		/// </summary>
+		public MainControl() {
+			InitializeComponent();
+		}
 	}
 }
