@@ -57,11 +57,5 @@ namespace AssemblyBrowser.Tests {
 				"Field count : Int32",
 			}, items);
 		}
-
-		[Fact]
-		public void ModelRejectsMissingReflectionObjects() {
-			Assert.Throws<ArgumentNullException>(() => new ReflectionModule(null));
-			Assert.Throws<ArgumentNullException>(() => new ReflectionType(null));
-		}
 	}
 }

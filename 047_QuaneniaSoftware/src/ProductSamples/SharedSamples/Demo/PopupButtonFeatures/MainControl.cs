@@ -66,7 +66,7 @@ namespace QuaneniaSoftware.ProductSamples.SharedSamples.Demo.PopupButtonFeatures
         }
         
         /// <summary>
-        /// Attached from the XAML; nothing in this file wires it up.
+        /// Attached to every button's Click in InitializeComponent.
         /// </summary>
         private void OnPopupButtonClick(object sender, System.Windows.RoutedEventArgs e) {
             MessageBox.Show("You clicked a button", "PopupButton", MessageBoxButton.OK);
