@@ -7,14 +7,8 @@ namespace QuaneniaSoftware.WixSharp {
 	public class ConfigurationItemSet {
 
 		public ConfigurationItemSet(string id, System.Collections.Generic.IEnumerable<ConfigurationItem> items) {
-			this.Id = id;
-			this.Items = items;
 		}
 
-		public string Id { get; }
-
 		public bool IsInverted { get; set; }
-
-		public System.Collections.Generic.IEnumerable<ConfigurationItem> Items { get; }
 	}
 }

@@ -199,20 +199,12 @@ namespace QuaneniaSoftware.SyntaxEditor {
 	/// <summary>A request to parse a document's text.</summary>
 	public class SemanticParserServiceRequest {
 		public SemanticParserServiceRequest(int priority, Document document, TextRange parseTextRange, SemanticParseFlags flags, ISemanticParserServiceProcessor processor, ISemanticParseDataTarget target) {
-			Priority = priority;
-			Document = document;
-			ParseTextRange = parseTextRange;
-			Flags = flags;
 			Processor = processor;
 			Target = target;
 			Filename = document.Filename;
 			TextBufferReader = new StringTextBufferReader(document.Text);
 		}
 
-		public int Priority { get; }
-		public Document Document { get; }
-		public TextRange ParseTextRange { get; }
-		public SemanticParseFlags Flags { get; }
 		public ISemanticParserServiceProcessor Processor { get; }
 		public ISemanticParseDataTarget Target { get; }
 		public string Filename { get; }
@@ -228,9 +220,8 @@ namespace QuaneniaSoftware.SyntaxEditor {
 	public static class SemanticParserService {
 		private static readonly object syncRoot = new object();
 
-		public static bool IsRunning { get; private set; }
-		public static void Start() { IsRunning = true; }
-		public static void Stop() { IsRunning = false; }
+		public static void Start() { }
+		public static void Stop() { }
 
 		public static void Parse(SemanticParserServiceRequest request) {
 			lock (syncRoot) {

@@ -116,16 +116,16 @@ namespace QuaneniaSoftware.SyntaxEditor {
 			string oldText = text.Substring(start, end - start);
 			if (oldText == newText) return;
 			UndoRedo.Record(undoName, text);
-			ChangeText(text.Substring(0, start) + newText + text.Substring(end), new TextRange(start, start + newText.Length), oldText, newText);
+			ChangeText(text.Substring(0, start) + newText + text.Substring(end), new TextRange(start, start + newText.Length));
 		}
 
 		/// <summary>Sets the text after an edit, undo or redo, and raises ModifiedChanged and TextChanged.</summary>
-		internal void ChangeText(string value, TextRange changedRange, string deletedText, string insertedText) {
+		internal void ChangeText(string value, TextRange changedRange) {
 			text = value;
 			tokensValid = false;
 			UpdateLines();
 			Modified = true;
-			if (TextChanged != null) TextChanged(this, new DocumentModificationEventArgs(changedRange, deletedText, insertedText));
+			if (TextChanged != null) TextChanged(this, new DocumentModificationEventArgs(changedRange));
 			Reparse();
 		}
 
@@ -341,7 +341,7 @@ namespace QuaneniaSoftware.SyntaxEditor {
 			string name = from.GetName(from.Count - 1);
 			to.Push(name, document.Text);
 			string text = from.Pop();
-			document.ChangeText(text, new TextRange(0, text.Length), document.Text, text);
+			document.ChangeText(text, new TextRange(0, text.Length));
 			document.RaiseUndoRedoStateChanged((couldUndo != CanUndo) || (couldRedo != CanRedo));
 			return true;
 		}

@@ -69,14 +69,8 @@ namespace QuaneniaSoftware.SyntaxEditor {
 	}
 
 	public class DocumentModificationEventArgs : EventArgs {
-		public DocumentModificationEventArgs(TextRange textRange, string deletedText, string insertedText) {
-			TextRange = textRange;
-			DeletedText = deletedText;
-			InsertedText = insertedText;
-		}
+		public DocumentModificationEventArgs(TextRange textRange) { TextRange = textRange; }
 		public TextRange TextRange { get; }
-		public string DeletedText { get; }
-		public string InsertedText { get; }
 	}
 
 	public class UndoRedoStateChangedEventArgs : EventArgs {

@@ -66,7 +66,6 @@ namespace QuaneniaSoftware.SyntaxEditor {
 
 		public ImageList ImageList { get; set; }
 		public bool Visible { get; private set; }
-		public string AllowedCharacters { get; set; }
 		public int Count { get { return items.Count; } }
 		public IntelliPromptMemberListItem this[int index] { get { return items[index]; } }
 
@@ -80,7 +79,7 @@ namespace QuaneniaSoftware.SyntaxEditor {
 			}
 		}
 
-		public void ResetAllowedCharacters() { AllowedCharacters = null; }
+		public void ResetAllowedCharacters() { }
 		public void Clear() { items.Clear(); selectedItem = null; }
 		public void Add(IntelliPromptMemberListItem item) { items.Add(item); }
 		public void AddRange(IntelliPromptMemberListItem[] newItems) { items.AddRange(newItems); }

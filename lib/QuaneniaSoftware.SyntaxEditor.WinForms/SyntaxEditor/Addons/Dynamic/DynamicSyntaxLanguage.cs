@@ -10,14 +10,11 @@ namespace QuaneniaSoftware.SyntaxEditor.Addons.Dynamic {
 	/// <summary>A language defined by lexical states and pattern groups (kept, not run: its tokens are whole lines).</summary>
 	public class DynamicSyntaxLanguage : SyntaxLanguage {
 		public DynamicSyntaxLanguage(string key, bool secure) : base(key) {
-			Secure = secure;
 			DynamicLexicalState state = new DynamicLexicalState(0, "DefaultState");
 			state.DefaultHighlightingStyle = HighlightingStyles["DefaultStyle"];
 			LexicalStates.Add(state);
 			DefaultLexicalState = state;
 		}
-
-		public bool Secure { get; }
 
 		/// <summary>Reads a definition's key, line comment delimiter, example text, styles and lexical state names.</summary>
 		internal static DynamicSyntaxLanguage LoadFromXml(string path, int encryptionKey) {
