@@ -382,11 +382,9 @@ namespace QuaneniaSoftware.SyntaxEditor {
 	/// <summary>An outlining node: a range that can be collapsed, with child nodes.</summary>
 	public class OutliningNode : List<OutliningNode> {
 		public OutliningNode(object parseData, TextRange textRange) {
-			ParseData = parseData;
 			TextRange = textRange;
 			Expanded = true;
 		}
-		public object ParseData { get; }
 		public TextRange TextRange { get; set; }
 		public int StartOffset { get { return TextRange.StartOffset; } }
 		public int EndOffset { get { return TextRange.EndOffset; } }

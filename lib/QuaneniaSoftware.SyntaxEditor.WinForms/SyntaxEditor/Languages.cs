@@ -124,15 +124,7 @@ namespace QuaneniaSoftware.SyntaxEditor {
 	/// <summary>A group of lexical patterns that produce one kind of token.</summary>
 	public class LexicalPatternGroup {
 		public LexicalPatternGroup(LexicalPatternType type, string tokenKey, HighlightingStyle style, string patterns) {
-			Type = type;
-			TokenKey = tokenKey;
-			Style = style;
-			Patterns = patterns;
 		}
-		public LexicalPatternType Type { get; }
-		public string TokenKey { get; set; }
-		public HighlightingStyle Style { get; set; }
-		public string Patterns { get; set; }
 	}
 
 	public class LexicalPatternGroupCollection : List<LexicalPatternGroup> {}

@@ -493,13 +493,7 @@ namespace QuaneniaSoftware.SyntaxEditor {
 	/// <summary>A vertical guide line at a column.</summary>
 	public class ColumnGuide {
 		public ColumnGuide(ColumnGuideValueType valueType, int value, Color color) {
-			ValueType = valueType;
-			Value = value;
-			Color = color;
 		}
-		public ColumnGuideValueType ValueType { get; }
-		public int Value { get; }
-		public Color Color { get; }
 	}
 
 	/// <summary>Colours the editor is drawn with.</summary>
