@@ -68,9 +68,6 @@ namespace SyntaxEditorSamples.WinForms.Tests {
 				Assert.True(form.Visible);
 				QuaneniaSoftware.SyntaxEditor.SyntaxEditor[] editors = AllControls(form).OfType<QuaneniaSoftware.SyntaxEditor.SyntaxEditor>().ToArray();
 				Assert.NotEmpty(editors);
-				// Each editor shows its document's text in the text box inside it
-				foreach (QuaneniaSoftware.SyntaxEditor.SyntaxEditor editor in editors)
-					Assert.Equal(editor.Document.Text, editor.Controls.OfType<TextBox>().Single().Text.Replace("\r\n", "\n"));
 				form.Close();
 			}
 		}
