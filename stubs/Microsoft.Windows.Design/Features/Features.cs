@@ -35,7 +35,7 @@ namespace Microsoft.Windows.Design.Features {
 		public Type FeatureConnectorType { get; private set; }
 	}
 
-	/// <summary>Creates feature connectors and providers for an editing context.</summary>
+	/// <summary>Gives feature connectors their editing context.</summary>
 	public class FeatureManager {
 		public FeatureManager(EditingContext context) {
 			if (context == null) throw new ArgumentNullException("context");
@@ -43,12 +43,6 @@ namespace Microsoft.Windows.Design.Features {
 		}
 
 		public EditingContext Context { get; private set; }
-
-		/// <summary>Creates the feature providers of the given type.</summary>
-		public object CreateFeatureProvider(Type featureProviderType) {
-			if (featureProviderType == null) throw new ArgumentNullException("featureProviderType");
-			return Activator.CreateInstance(featureProviderType, true);
-		}
 	}
 
 	/// <summary>Manages feature providers of type T for the life of an editing context.</summary>

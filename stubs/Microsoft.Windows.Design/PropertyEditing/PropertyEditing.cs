@@ -51,9 +51,8 @@ namespace Microsoft.Windows.Design.PropertyEditing {
 		public DataTemplate InlineEditorTemplate { get; set; }
 	}
 
-	/// <summary>A property editor with an inline and an extended template.</summary>
+	/// <summary>A property editor that can also have an extended (pop-out) editor.</summary>
 	public class ExtendedPropertyValueEditor : PropertyValueEditor {
-		public DataTemplate ExtendedEditorTemplate { get; set; }
 	}
 
 	/// <summary>The value a property editor edits.</summary>
