@@ -50,6 +50,54 @@ namespace ChartsData.Tests {
 		}
 
 		[Fact]
+		public void CountAndDataSetCountShapeTheDataSets() {
+			var generator = new SalesDataGenerator { DataSetCount = 2 };
+			Assert.Equal(2, generator.DataSets.Count);
+			Assert.All(generator.DataSets, set => Assert.Empty(set));   // no options yet
+
+			generator.Options = new SalesDataOptions { Count = 0, StartAmount = 7 };
+			Assert.All(generator.DataSets, set => Assert.Equal(7, Assert.Single(set).Amount));   // the start point stays
+
+			generator.DataSetCount = 3;
+			Assert.Equal(3, generator.DataSets.Count);
+		}
+
+		[Fact]
+		public void RegenerateReplacesTheSetsInTheSameCollection() {
+			var generator = new SalesDataGenerator { Options = new SalesDataOptions { Count = 30 } };
+			var sets = generator.DataSets;
+			var before = sets[0];
+			int changes = 0;
+			sets.CollectionChanged += (s, e) => changes++;
+
+			generator.RegenerateDataSets();
+
+			Assert.Same(sets, generator.DataSets);
+			Assert.NotSame(before, sets[0]);
+			Assert.Equal(30, sets[0].Count);
+			Assert.True(changes > 0);
+		}
+
+		[Fact]
+		public void GenerateFromStringMakesOneItemPerValueInOrder() {
+			var data = SalesDataGenerator.GenerateFromString("19.5; 4.8; -1.3;;  27.4;");
+
+			Assert.Equal(new[] { 19.5, 4.8, -1.3, 27.4 }, data.Select(d => d.Amount));
+			Assert.Equal(ThisMonth.AddMonths(-4), data[0].Date);
+			Assert.Equal(ThisMonth.AddMonths(-1), data[3].Date);
+
+			// Integer data gets the values rounded (halves to even).
+			Assert.Equal(new[] { 20, 4, -2 }, IntegerDataGenerator.GenerateFromString("19.5; 4.5; -1.6").Select(d => d.Value));
+		}
+
+		[Fact]
+		public void GenerateFromStringRejectsNullBadNumbersAndDataWithoutDateNumberConstructor() {
+			Assert.Throws<ArgumentNullException>(() => SalesDataGenerator.GenerateFromString(null));
+			Assert.Throws<FormatException>(() => SalesDataGenerator.GenerateFromString("1; two"));
+			Assert.Throws<InvalidOperationException>(() => NoDataGenerator.GenerateFromString("1"));
+		}
+
+		[Fact]
 		public void OptionsAreSetFromTextThroughTheirConverters() {
 			var property = TypeDescriptor.GetProperties(typeof(SalesDataOptions))["StartAmount"];
 			Assert.Equal(12.5, property.Converter.ConvertFrom(null, CultureInfo.InvariantCulture, "12.5"));
@@ -70,6 +118,16 @@ namespace ChartsData.Tests {
 				var amounts = d.ChildData.Select(c => c.Amount).ToList();
 				Assert.Equal(amounts.OrderByDescending(a => a), amounts);
 			});
+		}
+
+		private class NoData {
+			public NoData(string text) { }
+		}
+
+		private class NoDataGenerator : QuaneniaSoftware.Windows.ComponentModel.DataGeneratorBase<SalesDataOptions, NoData> {
+			protected override System.Collections.Generic.ICollection<NoData> Generate() {
+				return new NoData[0];
+			}
 		}
 	}
 }

@@ -1,4 +1,4 @@
-// Stand-in for the shared base library, which this repository lacks: the sample data generators' base, with its generation logic.
+// The sample data generators' shared base, written from its callers (the generators in the samples), with its real generation logic.
 namespace QuaneniaSoftware.Windows.ComponentModel {
 	using System;
 	using System.Collections.Generic;
