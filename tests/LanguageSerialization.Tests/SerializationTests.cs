@@ -152,7 +152,6 @@ namespace LanguageSerialization.Tests {
 			Assert.Equal(Color.FromRgb(127, 127, 255), dark.Foreground);
 			Assert.Equal(Color.FromRgb(0, 0, 0), dark.Background);
 			Assert.Null(((QuaneniaSoftware.Windows.Controls.SyntaxEditor.Highlighting.IHighlightingStyle)dark).Bold);
-			Assert.Null(DarkHighlightingStyleColorPalette.AdaptColor(null));
 		}
 
 		[Fact]

@@ -31,8 +31,6 @@ namespace QuaneniaSoftware.Text.Lexing {
 
 	/// <summary>A move from one lexical state into another lexer's.</summary>
 	public interface ILexicalStateTransition {
-		ILexicalState ChildLexicalState { get; }
-		ILexicalState ParentLexicalState { get; }
 	}
 
 	/// <summary>The lexical states of a lexer.</summary>

@@ -47,14 +47,11 @@ namespace QuaneniaSoftware.Text.Tagging {
 				this.Key = key;
 				this.Orderings = orderings;
 				this.Document = document;
-				this.IsForLanguage = isForLanguage;
 			}
 
 			public event EventHandler<TagsChangedEventArgs> TagsChanged;
 
 			public ICodeDocument Document { get; private set; }
-
-			public bool IsForLanguage { get; private set; }
 
 			public string Key { get; private set; }
 
@@ -71,10 +68,7 @@ namespace QuaneniaSoftware.Text.Tagging {
 		public class CodeDocumentTaggerProvider<T> : ICodeDocumentTaggerProvider where T : class {
 
 			public CodeDocumentTaggerProvider(Type taggerType) {
-				this.TaggerType = taggerType;
 			}
-
-			public Type TaggerType { get; private set; }
 		}
 	}
 }

@@ -51,7 +51,6 @@ namespace QuaneniaSoftware.Text {
 	/// <summary>A change made to a document's text.</summary>
 	public interface ITextChange {
 		object Source { get; }
-		ITextSnapshot OldSnapshot { get; }
 		ITextSnapshot Snapshot { get; }
 	}
 }

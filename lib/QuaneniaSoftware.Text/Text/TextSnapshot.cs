@@ -110,7 +110,6 @@ namespace QuaneniaSoftware.Text {
 		public int StartOffset { get { return TextRange.StartOffset; } }
 		public int EndOffset { get { return TextRange.EndOffset; } }
 		public bool IsDeleted { get { return (Snapshot == null) || TextRange.IsDeleted; } }
-		public TextSnapshotOffset StartSnapshotOffset { get { return new TextSnapshotOffset(Snapshot, StartOffset); } }
 		public TextSnapshotOffset EndSnapshotOffset { get { return new TextSnapshotOffset(Snapshot, EndOffset); } }
 		public string Text { get { return Snapshot != null ? Snapshot.GetSubstring(TextRange) : null; } }
 

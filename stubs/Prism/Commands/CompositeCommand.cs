@@ -24,10 +24,6 @@ namespace Prism.Commands {
 
 		public event EventHandler CanExecuteChanged;
 
-		public IList<ICommand> RegisteredCommands {
-			get { return this.registeredCommands.ToList(); }
-		}
-
 		public virtual void RegisterCommand(ICommand command) {
 			if (command == null)
 				throw new ArgumentNullException(nameof(command));
@@ -40,15 +36,6 @@ namespace Prism.Commands {
 			command.CanExecuteChanged += this.OnRegisteredCommandCanExecuteChanged;
 			if (this.monitorCommandActivity && (command is IActiveAware activeAware))
 				activeAware.IsActiveChanged += this.OnRegisteredCommandCanExecuteChanged;
-			this.OnCanExecuteChanged();
-		}
-
-		public virtual void UnregisterCommand(ICommand command) {
-			if (!this.registeredCommands.Remove(command))
-				return;
-			command.CanExecuteChanged -= this.OnRegisteredCommandCanExecuteChanged;
-			if (this.monitorCommandActivity && (command is IActiveAware activeAware))
-				activeAware.IsActiveChanged -= this.OnRegisteredCommandCanExecuteChanged;
 			this.OnCanExecuteChanged();
 		}
 
