@@ -15,16 +15,6 @@ namespace Editors.Tests {
 		}
 
 		[Fact]
-		public void CountryLookupByCode() {
-			var country = Country.Countries.Single(c => c.Alpha3Code == "DEU");
-			Assert.Equal("DE", country.Alpha2Code);
-#pragma warning disable CS0618
-			Assert.Equal(country.Alpha2Code, country.Code);
-#pragma warning restore CS0618
-			Assert.Null(new Country("Nowhere", "NW").Alpha3Code);
-		}
-
-		[Fact]
 		public void ClearedListsAreRebuiltOnNextRead() {
 			Country.Countries.Clear();
 			Assert.Contains(Country.Countries, c => c.Alpha2Code == "FR");

@@ -10,11 +10,6 @@ namespace QuaneniaSoftware.Windows.Themes {
 		/// <summary>Identifies the <c>CornerRadius</c> attached dependency property.</summary>
 		public static readonly DependencyProperty CornerRadiusProperty = DependencyProperty.RegisterAttached("CornerRadius", typeof(CornerRadius), typeof(ThemeProperties), new PropertyMetadata(new CornerRadius()));
 
-		/// <summary>Gets the corner radius the theme gives the control's borders.</summary>
-		public static CornerRadius GetCornerRadius(DependencyObject obj) {
-			return (CornerRadius)obj.GetValue(CornerRadiusProperty);
-		}
-
 		/// <summary>Sets the corner radius the theme gives the control's borders.</summary>
 		public static void SetCornerRadius(DependencyObject obj, CornerRadius value) {
 			obj.SetValue(CornerRadiusProperty, value);
