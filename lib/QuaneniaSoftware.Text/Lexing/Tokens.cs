@@ -54,7 +54,6 @@ namespace QuaneniaSoftware.Text.Lexing {
 	public interface IMergableLexer : ILexer {
 		ILexicalState DefaultLexicalState { get; }
 		string Key { get; }
-		ILexicalStateIdProvider LexicalStateIdProvider { get; }
 		ITokenIdProvider TokenIdProvider { get; }
 		IEnumerable<ILexicalStateTransition> GetAllLexicalStateTransitions();
 		MergableLexerResult GetNextToken(ITextBufferReader reader, ILexicalState lexicalState);

@@ -15,7 +15,6 @@ namespace QuaneniaSoftware.Text.Parsing {
 
 	/// <summary>What to parse, and with which parser.</summary>
 	public interface IParseRequest {
-		string ParseHashKey { get; }
 		IParser Parser { get; }
 		int Priority { get; set; }
 		int RepeatedRequestPause { get; set; }
@@ -29,13 +28,11 @@ namespace QuaneniaSoftware.Text.Parsing {
 		public ParseRequest(string parseHashKey, ITextBufferReader textBufferReader, IParser parser, object tag) {
 			if (parser == null)
 				throw new ArgumentNullException("parser");
-			this.ParseHashKey = parseHashKey;
 			this.TextBufferReader = textBufferReader;
 			this.Parser = parser;
 			this.Tag = tag;
 		}
 
-		public string ParseHashKey { get; }
 		public IParser Parser { get; }
 		public int Priority { get; set; }
 		public int RepeatedRequestPause { get; set; }

@@ -14,27 +14,18 @@ namespace QuaneniaSoftware.Text.Utility {
 		public T Item { get; }
 	}
 
-	/// <summary>A list that raises events as items are added and removed.</summary>
+	/// <summary>A list that raises an event as items are added.</summary>
 	public interface IObservableCollection<T> : IList<T> {
 		event EventHandler<CollectionChangeEventArgs<T>> ItemAdded;
-		event EventHandler<CollectionChangeEventArgs<T>> ItemRemoved;
 	}
 
-	/// <summary>A list that raises <see cref="ItemAdded"/> and <see cref="ItemRemoved"/>; a replaced item counts as removed and added.</summary>
+	/// <summary>A list that raises <see cref="ItemAdded"/>; a replaced item counts as added.</summary>
 	public class SimpleObservableCollection<T> : Collection<T>, IObservableCollection<T> {
 		public event EventHandler<CollectionChangeEventArgs<T>> ItemAdded;
-		public event EventHandler<CollectionChangeEventArgs<T>> ItemRemoved;
 
 		/// <summary>Read-only state for derived lists; <see cref="Collection{T}"/> implements it explicitly.</summary>
 		public virtual bool IsReadOnly {
 			get { return false; }
-		}
-
-		protected override void ClearItems() {
-			List<T> removed = new List<T>(this);
-			base.ClearItems();
-			foreach (T item in removed)
-				OnItemRemoved(item);
 		}
 
 		protected override void InsertItem(int index, T item) {
@@ -42,25 +33,13 @@ namespace QuaneniaSoftware.Text.Utility {
 			OnItemAdded(item);
 		}
 
-		protected override void RemoveItem(int index) {
-			T item = this[index];
-			base.RemoveItem(index);
-			OnItemRemoved(item);
-		}
-
 		protected override void SetItem(int index, T item) {
-			T old = this[index];
 			base.SetItem(index, item);
-			OnItemRemoved(old);
 			OnItemAdded(item);
 		}
 
 		protected virtual void OnItemAdded(T item) {
 			ItemAdded?.Invoke(this, new CollectionChangeEventArgs<T>(item));
-		}
-
-		protected virtual void OnItemRemoved(T item) {
-			ItemRemoved?.Invoke(this, new CollectionChangeEventArgs<T>(item));
 		}
 	}
 

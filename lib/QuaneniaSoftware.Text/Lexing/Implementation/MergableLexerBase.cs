@@ -13,7 +13,6 @@ namespace QuaneniaSoftware.Text.Lexing.Implementation {
 
 		public ILexicalState DefaultLexicalState { get { return DefaultLexicalStateCore; } }
 		public string Key { get { return KeyCore; } }
-		public ILexicalStateIdProvider LexicalStateIdProvider { get { return LexicalStateIdProviderCore; } }
 		public ITokenIdProvider TokenIdProvider { get { return TokenIdProviderCore; } }
 
 		public virtual IEnumerable<ILexicalStateTransition> GetAllLexicalStateTransitions() {

@@ -75,9 +75,6 @@ namespace QuaneniaSoftware.Windows.Controls.SyntaxEditor.IntelliPrompt {
 
 	/// <summary>An item of a completion list.</summary>
 	public interface ICompletionItem {
-		string AutoCompletePostText { get; }
-		string AutoCompletePreText { get; }
-		IContentProvider DescriptionProvider { get; }
 		IImageSourceProvider ImageSourceProvider { get; }
 		object Tag { get; }
 		string Text { get; }

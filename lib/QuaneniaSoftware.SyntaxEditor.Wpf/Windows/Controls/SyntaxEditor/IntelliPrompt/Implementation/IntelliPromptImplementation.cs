@@ -60,15 +60,9 @@ namespace QuaneniaSoftware.Windows.Controls.SyntaxEditor.IntelliPrompt.Implement
 		public CompletionItem(string text, IImageSourceProvider imageSourceProvider, IContentProvider descriptionProvider, string autoCompletePreText, string autoCompletePostText, object tag) {
 			this.Text = text;
 			this.ImageSourceProvider = imageSourceProvider;
-			this.DescriptionProvider = descriptionProvider;
-			this.AutoCompletePreText = autoCompletePreText;
-			this.AutoCompletePostText = autoCompletePostText;
 			this.Tag = tag;
 		}
 
-		public string AutoCompletePostText { get; private set; }
-		public string AutoCompletePreText { get; private set; }
-		public IContentProvider DescriptionProvider { get; private set; }
 		public IImageSourceProvider ImageSourceProvider { get; private set; }
 		public object Tag { get; set; }
 		public string Text { get; private set; }
