@@ -2,7 +2,6 @@
 using System;
 using System.Collections.Generic;
 using System.Threading;
-using System.Threading.Tasks;
 
 namespace Prism.Events {
 
@@ -12,8 +11,6 @@ namespace Prism.Events {
 		PublisherThread,
 		/// <summary>On the UI thread (posted to the synchronization context the aggregator was made on).</summary>
 		UIThread,
-		/// <summary>On a thread-pool thread.</summary>
-		BackgroundThread,
 	}
 
 	/// <summary>Gives the single instance of each event type.</summary>
@@ -83,11 +80,6 @@ namespace Prism.Events {
 			return subscription.Token;
 		}
 
-		public virtual void Unsubscribe(SubscriptionToken token) {
-			lock (this.subscriptions)
-				this.subscriptions.RemoveAll(s => s.Token == token);
-		}
-
 		public virtual void Publish(TPayload payload) {
 			Subscription[] current;
 			lock (this.subscriptions)
@@ -103,9 +95,6 @@ namespace Prism.Events {
 							this.SynchronizationContext.Post(o => action((TPayload)o), payload);
 						else
 							action(payload);
-						break;
-					case ThreadOption.BackgroundThread:
-						Task.Run(() => action(payload));
 						break;
 					default:
 						action(payload);
