@@ -45,9 +45,7 @@ namespace QuaneniaSoftware.Windows.Controls.SyntaxEditor.IntelliPrompt {
 
 	/// <summary>The kinds of sessions, for <see cref="IntelliPromptSessionCollection"/> lookups.</summary>
 	public static class IntelliPromptSessionTypes {
-		public static readonly Type Completion = typeof(ICompletionSession);
 		public static readonly Type ParameterInfo = typeof(IParameterInfoSession);
-		public static readonly Type QuickInfo = typeof(IQuickInfoSession);
 	}
 
 	/// <summary>The open sessions of an editor.</summary>
