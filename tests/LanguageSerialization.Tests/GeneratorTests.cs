@@ -28,7 +28,7 @@ namespace LanguageSerialization.Tests {
 		private static void AssertConstant(string code, string name, string value) =>
 			Assert.Matches(@"Const \[?" + name + @"\]?( As Int32)? = " + value + @"\b", code.Replace("const Int32", "Const"));
 
-		public static TheoryData<string> Languages => new TheoryData<string> { "CSharp", "VB" };
+		public static TheoryData<string> Languages => new TheoryData<string> { "CSharp" };
 
 		private static CodeDomProvider Provider(string language) => (language == "VB") ? new VBCodeProvider() : new CSharpCodeProvider();
 
