@@ -28,14 +28,15 @@ namespace LanguageSerialization.Tests {
 		private static void AssertConstant(string code, string name, string value) =>
 			Assert.Matches(@"Const \[?" + name + @"\]?( As Int32)? = " + value + @"\b", code.Replace("const Int32", "Const"));
 
-		public static TheoryData<string> Languages => new TheoryData<string> { "CSharp" };
+		public static TheoryData<string> Languages => new TheoryData<string> { "CSharp", "vbnet" };
 
-		private static CodeDomProvider Provider(string language) => (language == "VB") ? new VBCodeProvider() : new CSharpCodeProvider();
+		private static CodeDomProvider Provider(string language) => (language == "vbnet") ? new VBCodeProvider() : new CSharpCodeProvider();
 
 		[Theory]
 		[MemberData(nameof(Languages))]
 		public void GeneratorsEmitTheProjectsDeclarations(string language) {
 			var project = SerializationTests.CreateProject();
+			project.OutputLanguageKey = language;
 			// As the new-lexer wizard makes them: no dark style.
 			project.ClassificationTypes.Add(new ClassificationType { Key = "Operator", DefaultStyle = new HighlightingStyle() });
 			var provider = Provider(language);
@@ -88,7 +89,7 @@ namespace LanguageSerialization.Tests {
 			var references = ((string)AppContext.GetData("TRUSTED_PLATFORM_ASSEMBLIES")).Split(Path.PathSeparator)
 				.Append(typeof(QuaneniaSoftware.Text.Parsing.IAstNode).Assembly.Location)
 				.Select(path => MetadataReference.CreateFromFile(path));
-			Compilation compilation = (language == "VB")
+			Compilation compilation = (language == "vbnet")
 				? VB.VisualBasicCompilation.Create("Generated", new[] { VB.VisualBasicSyntaxTree.ParseText(code) }, references, new VB.VisualBasicCompilationOptions(OutputKind.DynamicallyLinkedLibrary))
 				: CS.CSharpCompilation.Create("Generated", new[] { CS.CSharpSyntaxTree.ParseText(code) }, references, new CS.CSharpCompilationOptions(OutputKind.DynamicallyLinkedLibrary));
 
