@@ -9,7 +9,7 @@ passed=0; failed=0; status=0
 for proj in $(dotnet sln Quanenia.sln list | tr '\\' / | grep '^tests/.*\.csproj$'); do
   name=$(basename "$proj" .csproj)
   if grep -q '<TargetFramework>net48</TargetFramework>' "$proj"; then
-    runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+    runner=$(ls "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
     out=$(xvfb-run -a mono "$runner" "$(dirname "$proj")/bin/Release/net48/$name.dll" -noshadow -noappdomain 2>&1) || status=1
     echo "$out" | tail -n 20
     p=$(echo "$out" | sed -n 's/.*Total: \([0-9]*\), Errors: [0-9]*, Failed: \([0-9]*\), Skipped: \([0-9]*\).*/\1 \2 \3/p' | tail -n 1)
