@@ -22,7 +22,7 @@ namespace QuaneniaSoftware.Products.Editors.Design.Models {
 		/// pair the static Type, the editors XAML namespace with the name Calculator, with nameof
 		/// of the control member. A renamed control member therefore updates its key at compile
 		/// time, while the name in Type must be changed by hand. Callers reach the Maximum entry
-		/// through MaxiumumProperty, while its key still comes from "Maximum".
+		/// through MaxiumumProperty, while its key still comes from nameof(Calculator.Maximum).
 		/// Minimum, Maximum and IsOutOfRange are only described here, and this model checks no
 		/// range. All entries share the common category.
 		/// </summary>
@@ -32,7 +32,7 @@ namespace QuaneniaSoftware.Products.Editors.Design.Models {
 		public static PropertyModel AcceptsEscapeProperty =>
 			new PropertyModel(
 				Type,
-				"AcceptsEscape",
+				nameof(Calculator.AcceptsEscape),
 				new System.ComponentModel.CategoryAttribute(CommonPropertiesCategoryName),
 				new System.ComponentModel.DescriptionAttribute("Whether to accept the Escape key for clearing the calculator's current entry and value.")
 			);
@@ -41,7 +41,7 @@ namespace QuaneniaSoftware.Products.Editors.Design.Models {
 		public static PropertyModel DigitButtonStyleProperty =>
 			new PropertyModel(
 				Type,
-				"DigitButtonStyle",
+				nameof(Calculator.DigitButtonStyle),
 				new System.ComponentModel.CategoryAttribute(CommonPropertiesCategoryName),
 				new System.ComponentModel.DescriptionAttribute("The Style to use for digit buttons.")
 			);
@@ -50,7 +50,7 @@ namespace QuaneniaSoftware.Products.Editors.Design.Models {
 		public static PropertyModel DisplayFontSizeProperty =>
 			new PropertyModel(
 				Type,
-				"DisplayFontSize",
+				nameof(Calculator.DisplayFontSize),
 				new System.ComponentModel.CategoryAttribute(CommonPropertiesCategoryName),
 				new System.ComponentModel.DescriptionAttribute("The display font size.")
 			);
@@ -59,7 +59,7 @@ namespace QuaneniaSoftware.Products.Editors.Design.Models {
 		public static PropertyModel DisplayTextProperty =>
 			new PropertyModel(
 				Type,
-				"DisplayText",
+				nameof(Calculator.DisplayText),
 				new System.ComponentModel.CategoryAttribute(CommonPropertiesCategoryName),
 				new System.ComponentModel.DescriptionAttribute("The text that represents the calculator output.")
 			);
@@ -68,7 +68,7 @@ namespace QuaneniaSoftware.Products.Editors.Design.Models {
 		public static PropertyModel HasDisplayProperty =>
 			new PropertyModel(
 				Type,
-				"HasDisplay",
+				nameof(Calculator.HasDisplay),
 				new System.ComponentModel.CategoryAttribute(CommonPropertiesCategoryName),
 				new System.ComponentModel.DescriptionAttribute("Whether the calculator output is displayed.")
 			);
@@ -77,7 +77,7 @@ namespace QuaneniaSoftware.Products.Editors.Design.Models {
 		public static PropertyModel HasMemoryButtonsProperty =>
 			new PropertyModel(
 				Type,
-				"HasMemoryButtons",
+				nameof(Calculator.HasMemoryButtons),
 				new System.ComponentModel.CategoryAttribute(CommonPropertiesCategoryName),
 				new System.ComponentModel.DescriptionAttribute("Whether the memory buttons are displayed.")
 			);
@@ -86,7 +86,7 @@ namespace QuaneniaSoftware.Products.Editors.Design.Models {
 		public static PropertyModel IsOutOfRangeProperty =>
 			new PropertyModel(
 				Type,
-				"IsOutOfRange",
+				nameof(Calculator.IsOutOfRange),
 				new System.ComponentModel.CategoryAttribute(CommonPropertiesCategoryName),
 				new System.ComponentModel.DescriptionAttribute("Whether the calculated value is outside the Minimum and Maximum range.")
 			);
@@ -95,7 +95,7 @@ namespace QuaneniaSoftware.Products.Editors.Design.Models {
 		public static PropertyModel MaxiumumProperty =>
 			new PropertyModel(
 				Type,
-				"Maximum",
+				nameof(Calculator.Maximum),
 				new System.ComponentModel.CategoryAttribute(CommonPropertiesCategoryName),
 				new System.ComponentModel.DescriptionAttribute("The highest possible value.")
 			);
@@ -104,7 +104,7 @@ namespace QuaneniaSoftware.Products.Editors.Design.Models {
 		public static PropertyModel MemoryButtonStyleProperty =>
 			new PropertyModel(
 				Type,
-				"MemoryButtonStyle",
+				nameof(Calculator.MemoryButtonStyle),
 				new System.ComponentModel.CategoryAttribute(CommonPropertiesCategoryName),
 				new System.ComponentModel.DescriptionAttribute("The Style to use for memory buttons.")
 			);
@@ -113,7 +113,7 @@ namespace QuaneniaSoftware.Products.Editors.Design.Models {
 		public static PropertyModel MinimumProperty =>
 			new PropertyModel(
 				Type,
-				"Minimum",
+				nameof(Calculator.Minimum),
 				new System.ComponentModel.CategoryAttribute(CommonPropertiesCategoryName),
 				new System.ComponentModel.DescriptionAttribute("The lowest possible value.")
 			);
@@ -122,7 +122,7 @@ namespace QuaneniaSoftware.Products.Editors.Design.Models {
 		public static PropertyModel OperationButtonStyleProperty =>
 			new PropertyModel(
 				Type,
-				"OperationButtonStyle",
+				nameof(Calculator.OperationButtonStyle),
 				new System.ComponentModel.CategoryAttribute(CommonPropertiesCategoryName),
 				new System.ComponentModel.DescriptionAttribute("The Style to use for operation buttons.")
 			);

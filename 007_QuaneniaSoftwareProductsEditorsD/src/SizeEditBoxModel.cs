@@ -38,7 +38,7 @@ namespace QuaneniaSoftware.Products.Editors.Design.Models {
 				// SizeEditBox breaks the build here instead of leaving a stale string.
 				return new PropertyModel(
 					Type,
-					"DefaultValue",
+					nameof(QuaneniaSoftware.Windows.Controls.Editors.SizeEditBox.DefaultValue),
 					new CategoryAttribute(CommonPropertiesCategoryName),
 					new DescriptionAttribute("The value to set when incrementing/decrementing from a null value.")
 				);
@@ -80,7 +80,7 @@ namespace QuaneniaSoftware.Products.Editors.Design.Models {
 				// code.
 				return new PropertyModel(
 					Type,
-					"IsNaNAllowed",
+					nameof(QuaneniaSoftware.Windows.Controls.Editors.SizeEditBox.IsNaNAllowed),
 					new CategoryAttribute(CommonPropertiesCategoryName),
 					new DescriptionAttribute("Whether Double.NaN is accepted as a component value.")
 				);
@@ -101,7 +101,7 @@ namespace QuaneniaSoftware.Products.Editors.Design.Models {
 				// other two unchanged.
 				return new PropertyModel(
 					Type,
-					"IsNegativeInfinityAllowed",
+					nameof(QuaneniaSoftware.Windows.Controls.Editors.SizeEditBox.IsNegativeInfinityAllowed),
 					new CategoryAttribute(CommonPropertiesCategoryName),
 					new DescriptionAttribute("Whether Double.NegativeInfinity is accepted as a component value.")
 				);
@@ -119,7 +119,7 @@ namespace QuaneniaSoftware.Products.Editors.Design.Models {
 			get {
 				return new PropertyModel(
 					Type,
-					"IsPositiveInfinityAllowed",
+					nameof(QuaneniaSoftware.Windows.Controls.Editors.SizeEditBox.IsPositiveInfinityAllowed),
 					new CategoryAttribute(CommonPropertiesCategoryName),
 					new DescriptionAttribute("Whether Double.PositiveInfinity is accepted as a component value.")
 				);
@@ -137,7 +137,7 @@ namespace QuaneniaSoftware.Products.Editors.Design.Models {
 			get {
 				return new PropertyModel(
 					Type,
-					"LargeChange",
+					nameof(QuaneniaSoftware.Windows.Controls.Editors.SizeEditBox.LargeChange),
 					new CategoryAttribute(CommonPropertiesCategoryName),
 					new DescriptionAttribute("The large change value.")
 				);
@@ -196,7 +196,7 @@ namespace QuaneniaSoftware.Products.Editors.Design.Models {
 				// building.
 				return new PropertyModel(
 					Type,
-					"RoundingDecimalPlace",
+					nameof(QuaneniaSoftware.Windows.Controls.Editors.SizeEditBox.RoundingDecimalPlace),
 					new CategoryAttribute(CommonPropertiesCategoryName),
 					new DescriptionAttribute("The rounding decimal place.")
 				);
@@ -214,7 +214,7 @@ namespace QuaneniaSoftware.Products.Editors.Design.Models {
 			get {
 				return new PropertyModel(
 					Type,
-					"SmallChange",
+					nameof(QuaneniaSoftware.Windows.Controls.Editors.SizeEditBox.SmallChange),
 					new CategoryAttribute(CommonPropertiesCategoryName),
 					new DescriptionAttribute("The small change value.")
 				);
@@ -256,7 +256,7 @@ namespace QuaneniaSoftware.Products.Editors.Design.Models {
 				// the description differ between them.
 				return new PropertyModel(
 					Type,
-					"HasPopup",
+					nameof(QuaneniaSoftware.Windows.Controls.Editors.SizeEditBox.HasPopup),
 					new CategoryAttribute(CommonPropertiesCategoryName),
 					new DescriptionAttribute("Whether the control has a popup available.")
 				);
@@ -276,7 +276,7 @@ namespace QuaneniaSoftware.Products.Editors.Design.Models {
 				// repeatedly during metadata setup gets one object per read.
 				return new PropertyModel(
 					Type,
-					"Inlines",
+					nameof(QuaneniaSoftware.Windows.Controls.Editors.SizeEditBox.Inlines),
 					new CategoryAttribute(CommonPropertiesCategoryName),
 					new DescriptionAttribute("The collection of inline UI element placed within the control.")
 				);
@@ -294,7 +294,7 @@ namespace QuaneniaSoftware.Products.Editors.Design.Models {
 			get {
 				return new PropertyModel(
 					Type,
-					"InputScopeNameValue",
+					nameof(QuaneniaSoftware.Windows.Controls.Editors.SizeEditBox.InputScopeNameValue),
 					new CategoryAttribute(CommonPropertiesCategoryName),
 					new DescriptionAttribute("The InputScopeNameValue to use for the editable text.")
 				);
@@ -312,7 +312,7 @@ namespace QuaneniaSoftware.Products.Editors.Design.Models {
 			get {
 				return new PropertyModel(
 					Type,
-					"IsArrowKeyPartNavigationEnabled",
+					nameof(QuaneniaSoftware.Windows.Controls.Editors.SizeEditBox.IsArrowKeyPartNavigationEnabled),
 					new CategoryAttribute(CommonPropertiesCategoryName),
 					new DescriptionAttribute("Whether the left/right arrow keys can be used to move between and select editable parts.")
 				);
@@ -330,7 +330,7 @@ namespace QuaneniaSoftware.Products.Editors.Design.Models {
 			get {
 				return new PropertyModel(
 					Type,
-					"IsEditable",
+					nameof(QuaneniaSoftware.Windows.Controls.Editors.SizeEditBox.IsEditable),
 					new CategoryAttribute(CommonPropertiesCategoryName),
 					new DescriptionAttribute("Whether the edit box's text area is editable.")
 				);
@@ -348,7 +348,7 @@ namespace QuaneniaSoftware.Products.Editors.Design.Models {
 			get {
 				return new PropertyModel(
 					Type,
-					"IsNonDefaultUsageContext",
+					nameof(QuaneniaSoftware.Windows.Controls.Editors.SizeEditBox.IsNonDefaultUsageContext),
 					new CategoryAttribute(CommonPropertiesCategoryName),
 					new DescriptionAttribute("Whether a non-default UsageContext is currently in effect.")
 				);
@@ -384,7 +384,7 @@ namespace QuaneniaSoftware.Products.Editors.Design.Models {
 			get {
 				return new PropertyModel(
 					Type,
-					"IsPopupOpen",
+					nameof(QuaneniaSoftware.Windows.Controls.Editors.SizeEditBox.IsPopupOpen),
 					new CategoryAttribute(CommonPropertiesCategoryName),
 					new DescriptionAttribute("Whether the popup is open.")
 				);
@@ -420,7 +420,7 @@ namespace QuaneniaSoftware.Products.Editors.Design.Models {
 			get {
 				return new PropertyModel(
 					Type,
-					"IsUndoEnabled",
+					nameof(QuaneniaSoftware.Windows.Controls.Editors.SizeEditBox.IsUndoEnabled),
 					new CategoryAttribute(CommonPropertiesCategoryName),
 					new DescriptionAttribute("Whether undo/redo support is enabled for the text-editing portion of the control.")
 				);
@@ -438,7 +438,7 @@ namespace QuaneniaSoftware.Products.Editors.Design.Models {
 			get {
 				return new PropertyModel(
 					Type,
-					"PlaceholderText",
+					nameof(QuaneniaSoftware.Windows.Controls.Editors.SizeEditBox.PlaceholderText),
 					new CategoryAttribute(CommonPropertiesCategoryName),
 					new DescriptionAttribute("The text that is displayed in the control until the value is changed by a user action or some other operation.")
 				);
@@ -456,7 +456,7 @@ namespace QuaneniaSoftware.Products.Editors.Design.Models {
 			get {
 				return new PropertyModel(
 					Type,
-					"PopupBackground",
+					nameof(QuaneniaSoftware.Windows.Controls.Editors.SizeEditBox.PopupBackground),
 					new CategoryAttribute(CommonPropertiesCategoryName),
 					new DescriptionAttribute("The Brush to use for the popup background.")
 				);
@@ -474,7 +474,7 @@ namespace QuaneniaSoftware.Products.Editors.Design.Models {
 			get {
 				return new PropertyModel(
 					Type,
-					"PopupBorderBrush",
+					nameof(QuaneniaSoftware.Windows.Controls.Editors.SizeEditBox.PopupBorderBrush),
 					new CategoryAttribute(CommonPropertiesCategoryName),
 					new DescriptionAttribute("The Brush to use for the popup border.")
 				);
@@ -492,7 +492,7 @@ namespace QuaneniaSoftware.Products.Editors.Design.Models {
 			get {
 				return new PropertyModel(
 					Type,
-					"PopupPickerStyle",
+					nameof(QuaneniaSoftware.Windows.Controls.Editors.SizeEditBox.PopupPickerStyle),
 					new CategoryAttribute(CommonPropertiesCategoryName),
 					new DescriptionAttribute("The optional custom Style that can be applied to the picker within the popup.")
 				);
@@ -528,7 +528,7 @@ namespace QuaneniaSoftware.Products.Editors.Design.Models {
 			get {
 				return new PropertyModel(
 					Type,
-					"SpinWrapping",
+					nameof(QuaneniaSoftware.Windows.Controls.Editors.SizeEditBox.SpinWrapping),
 					new CategoryAttribute(CommonPropertiesCategoryName),
 					new DescriptionAttribute("The wrapping behavior used when spinning past a minimum or maximum value in the active part.")
 				);
@@ -546,7 +546,7 @@ namespace QuaneniaSoftware.Products.Editors.Design.Models {
 			get {
 				return new PropertyModel(
 					Type,
-					"TextAlignment",
+					nameof(QuaneniaSoftware.Windows.Controls.Editors.SizeEditBox.TextAlignment),
 					new CategoryAttribute(CommonPropertiesCategoryName),
 					new DescriptionAttribute("The text alignment of the text editing area.")
 				);
@@ -564,7 +564,7 @@ namespace QuaneniaSoftware.Products.Editors.Design.Models {
 			get {
 				return new PropertyModel(
 					Type,
-					"UsageContext",
+					nameof(QuaneniaSoftware.Windows.Controls.Editors.SizeEditBox.UsageContext),
 					new CategoryAttribute(CommonPropertiesCategoryName),
 					new DescriptionAttribute("The usage context of the control, which may alter its appearance.")
 				);

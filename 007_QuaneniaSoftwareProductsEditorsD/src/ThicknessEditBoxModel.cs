@@ -38,7 +38,7 @@ namespace QuaneniaSoftware.Products.Editors.Design.Models {
 				// build here rather than leaving a mismatched string.
 				return new PropertyModel(
 					Type,
-					"DefaultValue",
+					nameof(QuaneniaSoftware.Windows.Controls.Editors.ThicknessEditBox.DefaultValue),
 					new CategoryAttribute(CommonPropertiesCategoryName),
 					new DescriptionAttribute("The value to set when incrementing/decrementing from a null value.")
 				);
@@ -80,7 +80,7 @@ namespace QuaneniaSoftware.Products.Editors.Design.Models {
 				// in the other.
 				return new PropertyModel(
 					Type,
-					"IsNaNAllowed",
+					nameof(QuaneniaSoftware.Windows.Controls.Editors.ThicknessEditBox.IsNaNAllowed),
 					new CategoryAttribute(CommonPropertiesCategoryName),
 					new DescriptionAttribute("Whether Double.NaN is accepted as a component value.")
 				);
@@ -101,7 +101,7 @@ namespace QuaneniaSoftware.Products.Editors.Design.Models {
 				// kept separately here.
 				return new PropertyModel(
 					Type,
-					"IsNegativeInfinityAllowed",
+					nameof(QuaneniaSoftware.Windows.Controls.Editors.ThicknessEditBox.IsNegativeInfinityAllowed),
 					new CategoryAttribute(CommonPropertiesCategoryName),
 					new DescriptionAttribute("Whether Double.NegativeInfinity is accepted as a component value.")
 				);
@@ -119,7 +119,7 @@ namespace QuaneniaSoftware.Products.Editors.Design.Models {
 			get {
 				return new PropertyModel(
 					Type,
-					"IsPositiveInfinityAllowed",
+					nameof(QuaneniaSoftware.Windows.Controls.Editors.ThicknessEditBox.IsPositiveInfinityAllowed),
 					new CategoryAttribute(CommonPropertiesCategoryName),
 					new DescriptionAttribute("Whether Double.PositiveInfinity is accepted as a component value.")
 				);
@@ -137,7 +137,7 @@ namespace QuaneniaSoftware.Products.Editors.Design.Models {
 			get {
 				return new PropertyModel(
 					Type,
-					"LargeChange",
+					nameof(QuaneniaSoftware.Windows.Controls.Editors.ThicknessEditBox.LargeChange),
 					new CategoryAttribute(CommonPropertiesCategoryName),
 					new DescriptionAttribute("The large change value.")
 				);
@@ -195,7 +195,7 @@ namespace QuaneniaSoftware.Products.Editors.Design.Models {
 				// must expose a member with this name, or this file fails to compile.
 				return new PropertyModel(
 					Type,
-					"RoundingDecimalPlace",
+					nameof(QuaneniaSoftware.Windows.Controls.Editors.ThicknessEditBox.RoundingDecimalPlace),
 					new CategoryAttribute(CommonPropertiesCategoryName),
 					new DescriptionAttribute("The rounding decimal place.")
 				);
@@ -213,7 +213,7 @@ namespace QuaneniaSoftware.Products.Editors.Design.Models {
 			get {
 				return new PropertyModel(
 					Type,
-					"SmallChange",
+					nameof(QuaneniaSoftware.Windows.Controls.Editors.ThicknessEditBox.SmallChange),
 					new CategoryAttribute(CommonPropertiesCategoryName),
 					new DescriptionAttribute("The small change value.")
 				);
@@ -255,7 +255,7 @@ namespace QuaneniaSoftware.Products.Editors.Design.Models {
 				// vary.
 				return new PropertyModel(
 					Type,
-					"HasPopup",
+					nameof(QuaneniaSoftware.Windows.Controls.Editors.ThicknessEditBox.HasPopup),
 					new CategoryAttribute(CommonPropertiesCategoryName),
 					new DescriptionAttribute("Whether the control has a popup available.")
 				);
@@ -275,7 +275,7 @@ namespace QuaneniaSoftware.Products.Editors.Design.Models {
 				// metadata setup each produce a separate object.
 				return new PropertyModel(
 					Type,
-					"Inlines",
+					nameof(QuaneniaSoftware.Windows.Controls.Editors.ThicknessEditBox.Inlines),
 					new CategoryAttribute(CommonPropertiesCategoryName),
 					new DescriptionAttribute("The collection of inline UI element placed within the control.")
 				);
@@ -293,7 +293,7 @@ namespace QuaneniaSoftware.Products.Editors.Design.Models {
 			get {
 				return new PropertyModel(
 					Type,
-					"InputScopeNameValue",
+					nameof(QuaneniaSoftware.Windows.Controls.Editors.ThicknessEditBox.InputScopeNameValue),
 					new CategoryAttribute(CommonPropertiesCategoryName),
 					new DescriptionAttribute("The InputScopeNameValue to use for the editable text.")
 				);
@@ -311,7 +311,7 @@ namespace QuaneniaSoftware.Products.Editors.Design.Models {
 			get {
 				return new PropertyModel(
 					Type,
-					"IsArrowKeyPartNavigationEnabled",
+					nameof(QuaneniaSoftware.Windows.Controls.Editors.ThicknessEditBox.IsArrowKeyPartNavigationEnabled),
 					new CategoryAttribute(CommonPropertiesCategoryName),
 					new DescriptionAttribute("Whether the left/right arrow keys can be used to move between and select editable parts.")
 				);
@@ -329,7 +329,7 @@ namespace QuaneniaSoftware.Products.Editors.Design.Models {
 			get {
 				return new PropertyModel(
 					Type,
-					"IsEditable",
+					nameof(QuaneniaSoftware.Windows.Controls.Editors.ThicknessEditBox.IsEditable),
 					new CategoryAttribute(CommonPropertiesCategoryName),
 					new DescriptionAttribute("Whether the edit box's text area is editable.")
 				);
@@ -347,7 +347,7 @@ namespace QuaneniaSoftware.Products.Editors.Design.Models {
 			get {
 				return new PropertyModel(
 					Type,
-					"IsNonDefaultUsageContext",
+					nameof(QuaneniaSoftware.Windows.Controls.Editors.ThicknessEditBox.IsNonDefaultUsageContext),
 					new CategoryAttribute(CommonPropertiesCategoryName),
 					new DescriptionAttribute("Whether a non-default UsageContext is currently in effect.")
 				);
@@ -383,7 +383,7 @@ namespace QuaneniaSoftware.Products.Editors.Design.Models {
 			get {
 				return new PropertyModel(
 					Type,
-					"IsPopupOpen",
+					nameof(QuaneniaSoftware.Windows.Controls.Editors.ThicknessEditBox.IsPopupOpen),
 					new CategoryAttribute(CommonPropertiesCategoryName),
 					new DescriptionAttribute("Whether the popup is open.")
 				);
@@ -419,7 +419,7 @@ namespace QuaneniaSoftware.Products.Editors.Design.Models {
 			get {
 				return new PropertyModel(
 					Type,
-					"IsUndoEnabled",
+					nameof(QuaneniaSoftware.Windows.Controls.Editors.ThicknessEditBox.IsUndoEnabled),
 					new CategoryAttribute(CommonPropertiesCategoryName),
 					new DescriptionAttribute("Whether undo/redo support is enabled for the text-editing portion of the control.")
 				);
@@ -437,7 +437,7 @@ namespace QuaneniaSoftware.Products.Editors.Design.Models {
 			get {
 				return new PropertyModel(
 					Type,
-					"PlaceholderText",
+					nameof(QuaneniaSoftware.Windows.Controls.Editors.ThicknessEditBox.PlaceholderText),
 					new CategoryAttribute(CommonPropertiesCategoryName),
 					new DescriptionAttribute("The text that is displayed in the control until the value is changed by a user action or some other operation.")
 				);
@@ -455,7 +455,7 @@ namespace QuaneniaSoftware.Products.Editors.Design.Models {
 			get {
 				return new PropertyModel(
 					Type,
-					"PopupBackground",
+					nameof(QuaneniaSoftware.Windows.Controls.Editors.ThicknessEditBox.PopupBackground),
 					new CategoryAttribute(CommonPropertiesCategoryName),
 					new DescriptionAttribute("The Brush to use for the popup background.")
 				);
@@ -473,7 +473,7 @@ namespace QuaneniaSoftware.Products.Editors.Design.Models {
 			get {
 				return new PropertyModel(
 					Type,
-					"PopupBorderBrush",
+					nameof(QuaneniaSoftware.Windows.Controls.Editors.ThicknessEditBox.PopupBorderBrush),
 					new CategoryAttribute(CommonPropertiesCategoryName),
 					new DescriptionAttribute("The Brush to use for the popup border.")
 				);
@@ -491,7 +491,7 @@ namespace QuaneniaSoftware.Products.Editors.Design.Models {
 			get {
 				return new PropertyModel(
 					Type,
-					"PopupPickerStyle",
+					nameof(QuaneniaSoftware.Windows.Controls.Editors.ThicknessEditBox.PopupPickerStyle),
 					new CategoryAttribute(CommonPropertiesCategoryName),
 					new DescriptionAttribute("The optional custom Style that can be applied to the picker within the popup.")
 				);
@@ -527,7 +527,7 @@ namespace QuaneniaSoftware.Products.Editors.Design.Models {
 			get {
 				return new PropertyModel(
 					Type,
-					"SpinWrapping",
+					nameof(QuaneniaSoftware.Windows.Controls.Editors.ThicknessEditBox.SpinWrapping),
 					new CategoryAttribute(CommonPropertiesCategoryName),
 					new DescriptionAttribute("The wrapping behavior used when spinning past a minimum or maximum value in the active part.")
 				);
@@ -545,7 +545,7 @@ namespace QuaneniaSoftware.Products.Editors.Design.Models {
 			get {
 				return new PropertyModel(
 					Type,
-					"TextAlignment",
+					nameof(QuaneniaSoftware.Windows.Controls.Editors.ThicknessEditBox.TextAlignment),
 					new CategoryAttribute(CommonPropertiesCategoryName),
 					new DescriptionAttribute("The text alignment of the text editing area.")
 				);
@@ -563,7 +563,7 @@ namespace QuaneniaSoftware.Products.Editors.Design.Models {
 			get {
 				return new PropertyModel(
 					Type,
-					"UsageContext",
+					nameof(QuaneniaSoftware.Windows.Controls.Editors.ThicknessEditBox.UsageContext),
 					new CategoryAttribute(CommonPropertiesCategoryName),
 					new DescriptionAttribute("The usage context of the control, which may alter its appearance.")
 				);

@@ -12,7 +12,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors
     /// Keeps a left operand, the current entry, a pending operator and a repeat operator with its
     /// operand. Every state change is reflected in DisplayString and Value.
     /// </summary>
-    public class Calculator : Control
+    public partial class Calculator : Control
     {
         private double? storedValue;
         private double? currentValue;

@@ -13,7 +13,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Primitives
 	/// Represents the base for an edit box with a floating point (double) value.
 	/// </summary>
 	/// <typeparam name="T">The type represented by the edit box.</typeparam>
-	public abstract class DoubleEditBoxBase<T> : RangeTypeSpecificEditBoxBase<T>
+	public abstract partial class DoubleEditBoxBase<T> : RangeTypeSpecificEditBoxBase<T>
 	{
 		/// <summary>
 		/// Identifies the <see cref="AllowInfinity"/> dependency property.
