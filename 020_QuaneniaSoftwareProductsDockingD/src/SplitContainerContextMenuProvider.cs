@@ -60,8 +60,8 @@ namespace QuaneniaSoftware.Products.Docking.Design {
 			// Get the selected item
 			var selectedItem = e.Selection.PrimarySelection;
 
-			// Check the orientation
-			var isHorizontal = (selectedItem.Properties["Orientation"].Value.GetCurrentValue().ToString() == "Horizontal");
+			// Check the orientation (an unset value is the docking library's default, Horizontal)
+			var isHorizontal = ((selectedItem.Properties["Orientation"].Value?.GetCurrentValue().ToString() ?? "Horizontal") == "Horizontal");
 
 			// Refresh the UI
 			this.horizontalMenuAction.Checked = isHorizontal;

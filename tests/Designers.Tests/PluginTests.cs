@@ -126,6 +126,19 @@ namespace Designers.Tests {
 		}
 
 		[Fact]
+		public void SplitContainerOrientationMenuReadsUnsetAsHorizontalAndWritesTheChoice() {
+			var menu = Feature<ContextMenuProvider>(new Docking.AttributeTableProvider(), Docking.TypeIdentifiers.SplitContainer);
+			var splitContainer = Drop(Docking.TypeIdentifiers.SplitContainer);
+			Assert.True(Open(menu, splitContainer, "Horizontal").Checked);
+			Assert.False(Open(menu, splitContainer, "Vertical").Checked);
+
+			Open(menu, splitContainer, "Vertical").InvokeExecute(context);
+			Assert.Equal("Vertical", Value(splitContainer, "Orientation"));
+			Assert.True(Open(menu, splitContainer, "Vertical").Checked);
+			Assert.False(Open(menu, splitContainer, "Horizontal").Checked);
+		}
+
+		[Fact]
 		public void SelectDockSiteSelectsTheAncestorDockSite() {
 			var provider = new Docking.AttributeTableProvider();
 			var dockSite = Drop(Docking.TypeIdentifiers.DockSite);
