@@ -1,5 +1,5 @@
-// Test-only stand-ins for the WPF value types and the shared XAML serializer that the Theme Designer's model files
-// name: WPF does not run on this machine. Only what the tests' small library stores.
+// Test-only stand-ins for the WPF value types, XamlWriter and XamlReader that the Theme Designer's model files and the
+// shared XAML serializer name: WPF does not run on this machine. Only what the tests' small library stores.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -32,23 +32,26 @@ namespace System.Windows.Media {
 	public class RadialGradientBrush : Brush { public double RadiusX, RadiusY; public Point Center, GradientOrigin; public List<GradientStop> GradientStops = new(); }
 }
 
-namespace QuaneniaSoftware.Windows.Serialization {
+namespace System.Windows.Markup {
 	using System.Windows;
 	using System.Windows.Media;
 
-	/// <summary>Writes and reads the XAML of the solid brushes, doubles and thicknesses the tests store.</summary>
-	public class XamlSerializer {
+	/// <summary>Writes the XAML of the solid brushes, doubles and thicknesses the tests store as WPF's XamlWriter does: a core
+	/// type's xmlns names the assembly that holds it on this runtime (System.Private.CoreLib).</summary>
+	public static class XamlWriter {
 		private const string Presentation = "http://schemas.microsoft.com/winfx/2006/xaml/presentation";
-		private const string CoreLib = "clr-namespace:System;assembly=mscorlib";
 
-		public string SaveToString(object value) => value switch {
+		public static string Save(object value) => value switch {
 			SolidColorBrush brush => $"<SolidColorBrush Color=\"{UIColor.FromColor(brush.Color).ToWebColor(true)}\" xmlns=\"{Presentation}\" />",
-			double number => $"<Double xmlns=\"{CoreLib}\">{number.ToString(CultureInfo.InvariantCulture)}</Double>",
+			double number => $"<Double xmlns=\"clr-namespace:System;assembly={typeof(double).Assembly.GetName().Name}\">{number.ToString(CultureInfo.InvariantCulture)}</Double>",
 			Thickness thickness => $"<Thickness xmlns=\"{Presentation}\">{thickness}</Thickness>",
 			_ => throw new NotSupportedException(value.GetType().Name),
 		};
+	}
 
-		public object LoadFromString(string xaml) {
+	/// <summary>Reads that XAML back; like WPF's XamlReader, it refuses text that is not well-formed XML.</summary>
+	public static class XamlReader {
+		public static object Parse(string xaml) {
 			var element = XElement.Parse(xaml);
 			switch (element.Name.LocalName) {
 				case "SolidColorBrush":

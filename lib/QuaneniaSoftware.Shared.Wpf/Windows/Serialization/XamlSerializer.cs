@@ -12,9 +12,10 @@ namespace QuaneniaSoftware.Windows.Serialization {
 			return XamlReader.Parse(xaml);
 		}
 
-		/// <summary>Returns the XAML text of an object.</summary>
+		/// <summary>Returns the XAML text of an object; core types name their assembly mscorlib, as its callers read it.</summary>
 		public string SaveToString(object value) {
-			return XamlWriter.Save(value);
+			// On .NET, XamlWriter names System.Private.CoreLib; XamlReader resolves mscorlib there too.
+			return XamlWriter.Save(value).Replace(";assembly=" + typeof(object).Assembly.GetName().Name + "\"", ";assembly=mscorlib\"");
 		}
 	}
 }
