@@ -446,6 +446,10 @@ namespace QuaneniaSoftware.ThemeDesigner.Models {
 			// fragment parses.
 			var xamlSerializer = new XamlSerializer();
 			var xmlns = GetXmlns(definition.ResourceKind);
+			// A copied value names its type with the kind's prefix (GetXamlForThemeValue), so that prefix is declared too.
+			var xmlnsPrefix = GetXmlnsPrefix(definition.ResourceKind);
+			if (xmlnsPrefix != null)
+				xmlns += xmlns.Replace(" xmlns=", " xmlns:" + xmlnsPrefix.TrimEnd(':') + "=");
 			return xamlSerializer.LoadFromString(UpdateXamlXmlns(xaml, xmlns));
 		}
 		
