@@ -7,9 +7,10 @@ using System.Windows.Controls;
 namespace QuaneniaSoftware.Windows.Controls.Grids {
 
 	/// <summary>
-	/// A tree of items: shows the root item, or its children when the root is hidden, as told by the item adapter.
+	/// A tree of items: shows the root item, or its children when the root is hidden, as told by the item adapter; the user
+	/// selects an item, and a context-menu click on an item shows the menu its <see cref="ItemMenuRequested"/> handlers give.
 	/// </summary>
-	public class TreeListBox : ItemsControl {
+	public class TreeListBox : ListBox {
 
 		/// <summary>Identifies the <see cref="RootItem"/> dependency property.</summary>
 		public static readonly DependencyProperty RootItemProperty = DependencyProperty.Register(nameof(RootItem), typeof(object), typeof(TreeListBox),
@@ -20,9 +21,6 @@ namespace QuaneniaSoftware.Windows.Controls.Grids {
 		/// <summary>Identifies the <see cref="ItemAdapter"/> dependency property.</summary>
 		public static readonly DependencyProperty ItemAdapterProperty = DependencyProperty.Register(nameof(ItemAdapter), typeof(TreeListBoxItemAdapter), typeof(TreeListBox),
 			new FrameworkPropertyMetadata(null, OnTreeChanged));
-		/// <summary>Identifies the <see cref="SelectedItem"/> dependency property.</summary>
-		public static readonly DependencyProperty SelectedItemProperty = DependencyProperty.Register(nameof(SelectedItem), typeof(object), typeof(TreeListBox),
-			new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault));
 
 		/// <summary>Occurs when an item's context menu is requested; handlers set the menu.</summary>
 		public event EventHandler<TreeListBoxItemMenuEventArgs> ItemMenuRequested;
@@ -45,12 +43,6 @@ namespace QuaneniaSoftware.Windows.Controls.Grids {
 			set { this.SetValue(ItemAdapterProperty, value); }
 		}
 
-		/// <summary>Gets or sets the selected item.</summary>
-		public object SelectedItem {
-			get { return this.GetValue(SelectedItemProperty); }
-			set { this.SetValue(SelectedItemProperty, value); }
-		}
-
 		/// <summary>Brings the container of an item into view.</summary>
 		public void BringItemIntoView(object item) {
 			var container = this.ItemContainerGenerator.ContainerFromItem(item) as FrameworkElement;
@@ -64,6 +56,18 @@ namespace QuaneniaSoftware.Windows.Controls.Grids {
 			if (this.ItemMenuRequested != null)
 				this.ItemMenuRequested(this, e);
 			return e.Menu;
+		}
+
+		/// <summary>Opens the menu that <see cref="ItemMenuRequested"/> handlers give for the item under a context-menu click.</summary>
+		protected override void OnContextMenuOpening(ContextMenuEventArgs e) {
+			var container = this.ContainerFromElement(e.OriginalSource as DependencyObject);
+			var menu = (container != null ? this.RequestItemMenu(this.ItemContainerGenerator.ItemFromContainer(container)) : null);
+			if (menu != null) {
+				menu.PlacementTarget = (UIElement)container;
+				menu.IsOpen = true;
+				e.Handled = true;
+			}
+			base.OnContextMenuOpening(e);
 		}
 
 		/// <summary>Rebuilds the listed items from the root item.</summary>
