@@ -111,9 +111,10 @@ namespace QuaneniaSoftware.Products.Editors.Design {
                 };
 
                 var builder = new AttributeTableBuilder();
-                // Metadata is read from the assembly that holds AssemblyInfo, together with the
-                // model types listed above.
+                // Metadata is read from the assembly that holds AssemblyInfo (004) and from the one that
+                // holds the newer editors (ByteEditBox ... HueRing), together with the model types listed above.
                 builder.RegisterAssemblyMetadata(System.Reflection.Assembly.GetAssembly(typeof(AssemblyInfo)), designerModels);
+                builder.RegisterAssemblyMetadata(System.Reflection.Assembly.GetAssembly(typeof(ByteEditBox)), designerModels);
                 return builder.CreateTable();
             }
         }
