@@ -1,6 +1,9 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
+using Microsoft.Windows.Design;
+using Microsoft.Windows.Design.Features;
 using Microsoft.Windows.Design.Metadata;
+using QuaneniaSoftware.Products.Charts.Design.DefaultInitializers;
 using QuaneniaSoftware.Products.Charts.Design.Models;
 using QuaneniaSoftware.Products.Windows.Design;
 using QuaneniaSoftware.Products.Windows.Design.Models;
@@ -72,6 +75,10 @@ namespace QuaneniaSoftware.Products.Charts.Design {
 
 				AttributeTableBuilder builder = new AttributeTableBuilder();
 				builder.RegisterAssemblyMetadata(typeof(AssemblyInfo).Assembly, modelTypes);
+				// XYChart and ScatterSeries have no model. XYChart gets what 024 attaches (added last, so it shows in the toolbox);
+				// ScatterSeries gets the menu and initializer of its sibling series models.
+				builder.AddCustomAttributes(typeof(global::QuaneniaSoftware.Windows.Controls.Charts.XYChart), new ToolboxBrowsableAttribute(true), new FeatureAttribute(typeof(XYSeriesBaseContextMenuProvider)), new FeatureAttribute(typeof(XYChartDefaultInitializer)));
+				builder.AddCustomAttributes(typeof(global::QuaneniaSoftware.Windows.Controls.Charts.ScatterSeries), new FeatureAttribute(typeof(XYSeriesBaseContextMenuProvider)), new FeatureAttribute(typeof(XYSeriesBaseDefaultInitializer)));
 				return builder.CreateTable();
 			}
 		}

@@ -4,7 +4,7 @@ namespace QuaneniaSoftware.Products.Charts.Design {
 	using Microsoft.Windows.Design.Model;
 
 	/// <summary>
-	/// The context menu of a selected XY series (the older-API form of 024's XYChartContextMenuProvider): adds a series
+	/// The context menu of a selected XY chart or series (the older-API form of 024's XYChartContextMenuProvider): adds a series
 	/// of a kind to the series' chart and selects it, or removes all of the chart's series.
 	/// </summary>
 	internal class XYSeriesBaseContextMenuProvider : PrimarySelectionContextMenuProvider {
