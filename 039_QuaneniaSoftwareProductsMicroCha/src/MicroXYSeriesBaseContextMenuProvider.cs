@@ -4,7 +4,7 @@ namespace QuaneniaSoftware.Products.MicroCharts.Design {
 	using Microsoft.Windows.Design.Model;
 
 	/// <summary>
-	/// The context menu of a selected micro XY series (the older-API form of 006's MicroXYChartContextMenuProvider): adds
+	/// The context menu of a selected micro XY chart or series (the older-API form of 006's MicroXYChartContextMenuProvider): adds
 	/// an initialized series of a kind to the series' chart and selects it, or removes all of the chart's series.
 	/// </summary>
 	internal class MicroXYSeriesBaseContextMenuProvider : PrimarySelectionContextMenuProvider {

@@ -1,5 +1,7 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
+using Microsoft.Windows.Design;
+using Microsoft.Windows.Design.Features;
 using Microsoft.Windows.Design.Metadata;
 using QuaneniaSoftware.Products.MicroCharts.Design.Models;
 using QuaneniaSoftware.Products.Windows.Design;
@@ -42,6 +44,14 @@ namespace QuaneniaSoftware.Products.MicroCharts.Design {
 
 				AttributeTableBuilder builder = new AttributeTableBuilder();
 				builder.RegisterAssemblyMetadata(typeof(AssemblyInfo).Assembly, modelTypes);
+				// Controls without a model (added last, so the three charts 006 shows stay in the toolbox): the XY chart gets the
+				// series menu, and the line, scatter and win/loss series the menu and initializer their sibling series models attach.
+				builder.AddCustomAttributes(typeof(global::QuaneniaSoftware.Windows.Controls.MicroCharts.MicroXYChart), new ToolboxBrowsableAttribute(true), new FeatureAttribute(typeof(MicroXYSeriesBaseContextMenuProvider)));
+				builder.AddCustomAttributes(typeof(global::QuaneniaSoftware.Windows.Controls.MicroCharts.MicroSegmentChart), new ToolboxBrowsableAttribute(true));
+				builder.AddCustomAttributes(typeof(global::QuaneniaSoftware.Windows.Controls.MicroCharts.MicroTrendIndicator), new ToolboxBrowsableAttribute(true));
+				builder.AddCustomAttributes(typeof(global::QuaneniaSoftware.Windows.Controls.MicroCharts.MicroLineSeries), new FeatureAttribute(typeof(MicroXYSeriesBaseContextMenuProvider)), new FeatureAttribute(typeof(MicroXYSeriesBaseDefaultInitializer)));
+				builder.AddCustomAttributes(typeof(global::QuaneniaSoftware.Windows.Controls.MicroCharts.MicroScatterSeries), new FeatureAttribute(typeof(MicroXYSeriesBaseContextMenuProvider)), new FeatureAttribute(typeof(MicroXYSeriesBaseDefaultInitializer)));
+				builder.AddCustomAttributes(typeof(global::QuaneniaSoftware.Windows.Controls.MicroCharts.MicroWinLossSeries), new FeatureAttribute(typeof(MicroXYSeriesBaseContextMenuProvider)), new FeatureAttribute(typeof(MicroXYSeriesBaseDefaultInitializer)));
 				return builder.CreateTable();
 			}
 		}
