@@ -28,6 +28,9 @@ namespace QuaneniaSoftware.ProductSamples.ChartsSamples.QuickStart.Pie.SliceLabe
 			this.chartData.Add(new SalesData(17, "Legal"));
 			this.chartData.Add(new SalesData(5, "Executive"));
 			this.chartData.Add(new SalesData(2, "HR"));
+
+			// The series binds to ChartData: set the data context once the data is in place
+			this.DataContext = this;
 		}
 		#endregion
 

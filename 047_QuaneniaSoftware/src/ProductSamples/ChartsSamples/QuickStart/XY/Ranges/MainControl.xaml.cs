@@ -29,6 +29,9 @@ namespace QuaneniaSoftware.ProductSamples.ChartsSamples.QuickStart.XY.Ranges {
 			// The data string has 19 values from -11.9 to 12.6, so the range crosses zero.
 			this.chartData = new ObservableCollection<SalesData>(data);
 
+			// The series binds to ChartData: set the data context once the data is in place
+			this.DataContext = this;
+
 		}
 		
 	}
