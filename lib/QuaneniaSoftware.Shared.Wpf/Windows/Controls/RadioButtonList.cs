@@ -4,7 +4,7 @@ namespace QuaneniaSoftware.Windows.Controls {
 	using System.Windows.Controls;
 
 	/// <summary>
-	/// Stand-in for the <c>RadioButtonList</c> control, with the dependency properties its designer metadata names.
+	/// Stand-in for the <c>RadioButtonList</c> control, with the dependency properties its designer metadata names and the bullet dock its sample sets.
 	/// </summary>
 	public class RadioButtonList : ListBox {
 
@@ -15,6 +15,15 @@ namespace QuaneniaSoftware.Windows.Controls {
 		public bool AutoDisableNonSelectedItemContent {
 			get { return (bool)this.GetValue(AutoDisableNonSelectedItemContentProperty); }
 			set { this.SetValue(AutoDisableNonSelectedItemContentProperty, value); }
+		}
+
+		/// <summary>Identifies the <see cref="BulletDock"/> dependency property.</summary>
+		public static readonly DependencyProperty BulletDockProperty = DependencyProperty.Register("BulletDock", typeof(Dock), typeof(RadioButtonList), new PropertyMetadata(Dock.Left));
+
+		/// <summary>The Dock that indicates the side of each item the bullet is placed on.</summary>
+		public Dock BulletDock {
+			get { return (Dock)this.GetValue(BulletDockProperty); }
+			set { this.SetValue(BulletDockProperty, value); }
 		}
 
 		/// <summary>Identifies the <see cref="BulletMargin"/> dependency property.</summary>
