@@ -20,6 +20,9 @@ namespace QuaneniaSoftware.Windows.Controls.Charts.Primitives {
 		/// <summary>Identifies the <see cref="LabelFormat"/> dependency property.</summary>
 		public static readonly DependencyProperty LabelFormatProperty = DependencyProperty.Register("LabelFormat", typeof(string), typeof(SeriesBase), new PropertyMetadata(null));
 
+		/// <summary>Identifies the <see cref="LabelAngle"/> dependency property.</summary>
+		public static readonly DependencyProperty LabelAngleProperty = DependencyProperty.Register("LabelAngle", typeof(double), typeof(SeriesBase), new PropertyMetadata(0d));
+
 		/// <summary>Identifies the <see cref="LabelVisibility"/> dependency property.</summary>
 		public static readonly DependencyProperty LabelVisibilityProperty = DependencyProperty.Register("LabelVisibility", typeof(LabelVisibility), typeof(SeriesBase), new PropertyMetadata(LabelVisibility.None));
 
@@ -35,6 +38,12 @@ namespace QuaneniaSoftware.Windows.Controls.Charts.Primitives {
 		/// <summary>Gets the items the series currently holds, in the order of <see cref="ItemsSource"/>.</summary>
 		public IList Items {
 			get { return this.items; }
+		}
+
+		/// <summary>Gets or sets the angle of the data point labels, in degrees.</summary>
+		public double LabelAngle {
+			get { return (double)this.GetValue(LabelAngleProperty); }
+			set { this.SetValue(LabelAngleProperty, value); }
 		}
 
 		/// <summary>Gets or sets the format of the data point labels.</summary>
@@ -87,6 +96,15 @@ namespace QuaneniaSoftware.Windows.Controls.Charts.Primitives {
 		/// <summary>Identifies the <see cref="StackKind"/> dependency property.</summary>
 		public static readonly DependencyProperty StackKindProperty = DependencyProperty.Register("StackKind", typeof(XYSeriesStackKind), typeof(XYSeriesBase), new PropertyMetadata(XYSeriesStackKind.None));
 
+		/// <summary>Identifies the <see cref="AggregationFactor"/> dependency property.</summary>
+		public static readonly DependencyProperty AggregationFactorProperty = DependencyProperty.Register("AggregationFactor", typeof(double), typeof(XYSeriesBase), new PropertyMetadata(1d));
+
+		/// <summary>Identifies the <see cref="IsAggregationEnabled"/> dependency property.</summary>
+		public static readonly DependencyProperty IsAggregationEnabledProperty = DependencyProperty.Register("IsAggregationEnabled", typeof(bool), typeof(XYSeriesBase), new PropertyMetadata(false));
+
+		/// <summary>Identifies the <see cref="SecondaryAggregationKind"/> dependency property.</summary>
+		public static readonly DependencyProperty SecondaryAggregationKindProperty = DependencyProperty.Register("SecondaryAggregationKind", typeof(AggregationKind), typeof(XYSeriesBase), new PropertyMetadata(AggregationKind.Average));
+
 		/// <summary>Gets or sets the path of an item's x value.</summary>
 		public string XPath {
 			get { return (string)this.GetValue(XPathProperty); }
@@ -103,6 +121,24 @@ namespace QuaneniaSoftware.Windows.Controls.Charts.Primitives {
 		public XYSeriesStackKind StackKind {
 			get { return (XYSeriesStackKind)this.GetValue(StackKindProperty); }
 			set { this.SetValue(StackKindProperty, value); }
+		}
+
+		/// <summary>Gets or sets a factor between 0 and 1 that indicates the number of data points generated based on the size of the chart.</summary>
+		public double AggregationFactor {
+			get { return (double)this.GetValue(AggregationFactorProperty); }
+			set { this.SetValue(AggregationFactorProperty, value); }
+		}
+
+		/// <summary>Gets or sets whether the data points are an aggregation of the source data.</summary>
+		public bool IsAggregationEnabled {
+			get { return (bool)this.GetValue(IsAggregationEnabledProperty); }
+			set { this.SetValue(IsAggregationEnabledProperty, value); }
+		}
+
+		/// <summary>Gets or sets which kind of aggregation is performed along the secondary axis.</summary>
+		public AggregationKind SecondaryAggregationKind {
+			get { return (AggregationKind)this.GetValue(SecondaryAggregationKindProperty); }
+			set { this.SetValue(SecondaryAggregationKindProperty, value); }
 		}
 	}
 
