@@ -112,5 +112,15 @@ namespace QuaneniaSoftware.Windows.Controls.MicroCharts.Primitives {
 	/// <summary>
 	/// The base of micro bar series.
 	/// </summary>
-	public abstract class MicroBarSeriesBase : MicroXYSeriesBase { }
+	public abstract class MicroBarSeriesBase : MicroXYSeriesBase {
+
+		/// <summary>Identifies the <see cref="BarSpacing"/> dependency property.</summary>
+		public static readonly DependencyProperty BarSpacingProperty = DependencyProperty.Register("BarSpacing", typeof(double), typeof(MicroBarSeriesBase), new PropertyMetadata(1d));
+
+		/// <summary>Gets or sets the amount of spacing (in pixels) applied to either side of the individual bar shapes.</summary>
+		public double BarSpacing {
+			get { return (double)this.GetValue(BarSpacingProperty); }
+			set { this.SetValue(BarSpacingProperty, value); }
+		}
+	}
 }
