@@ -3,6 +3,7 @@ namespace QuaneniaSoftware.SampleBrowser {
 	using System.Reflection;
 	using System.Windows;
 	using System.Windows.Controls;
+	using System.Windows.Markup;
 	using QuaneniaSoftware.Compatibility;
 
 	/// <summary>
@@ -30,7 +31,8 @@ namespace QuaneniaSoftware.SampleBrowser {
 					this.sampleContainer.Child = (UIElement)Activator.CreateInstance(controlType);
 				}
 				catch (Exception ex) {
-					if ((ex is TargetInvocationException) && (ex.InnerException != null))
+					// A control that refuses its licence throws from a constructor, maybe within the XAML of the sample: show that refusal
+					while (((ex is TargetInvocationException) || (ex is XamlParseException)) && (ex.InnerException != null))
 						ex = ex.InnerException;
 					this.sampleContainer.Child = new TextBlock() { Text = "The sample '" + productItem.ControlTypeName + "' was unable to be loaded.\r\n\r\n" + ex.Message, TextWrapping = TextWrapping.Wrap };
 				}

@@ -124,6 +124,16 @@ namespace QuaneniaSoftware.SampleBrowser {
 			if (oldPage != null)
 				oldPage.sampleContainer.NotifyUnloaded();
 			this.pageHost.Content = page;
+
+			// Navigation runs when the selection of the samples list changes: unselect an item whose page is left,
+			// so that it can be chosen again
+			ProductItemInfo selectedItem = this.samplesTreeView.SelectedItem as ProductItemInfo;
+			if ((selectedItem != null) && (page.DataContext != selectedItem)) {
+				TreeViewItem familyItem = this.samplesTreeView.ItemContainerGenerator.ContainerFromItem(selectedItem.Family) as TreeViewItem;
+				TreeViewItem item = (familyItem != null ? familyItem.ItemContainerGenerator.ContainerFromItem(selectedItem) as TreeViewItem : null);
+				if (item != null)
+					item.IsSelected = false;
+			}
 		}
 	}
 }
