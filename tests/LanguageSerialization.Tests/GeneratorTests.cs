@@ -28,9 +28,9 @@ namespace LanguageSerialization.Tests {
 		private static void AssertConstant(string code, string name, string value) =>
 			Assert.Matches(@"Const \[?" + name + @"\]?( As Int32)? = " + value + @"\b", code.Replace("const Int32", "Const"));
 
-		public static TheoryData<string> Languages => new TheoryData<string> { "CSharp", "vbnet" };
+		public static TheoryData<string> Languages => new TheoryData<string> { "CSharp", "VB" };
 
-		private static CodeDomProvider Provider(string language) => (language == "vbnet") ? new VBCodeProvider() : new CSharpCodeProvider();
+		private static CodeDomProvider Provider(string language) => (language == "VB") ? new VBCodeProvider() : new CSharpCodeProvider();
 
 		[Theory]
 		[MemberData(nameof(Languages))]
@@ -69,6 +69,8 @@ namespace LanguageSerialization.Tests {
 			Assert.Contains("BinaryExpression", node);
 			foreach (var property in new[] { "Left", "Operands", "Operator", "Comments" })
 				Assert.Contains(property, node);
+			// The Visual Basic GetChildren gathers the children in a list; the C# one is hidden snippets only.
+			Assert.Equal(language == "VB", node.Contains("result.GetEnumerator"));
 		}
 
 		[Theory]
@@ -79,17 +81,27 @@ namespace LanguageSerialization.Tests {
 			expression.Properties.Add(new AstNodeProperty { Key = "Text", Type = "String" });
 			project.AstNodes.Add(expression);
 			project.AstNodes.Add(new AstNode { Key = "IStatement", Kind = AstNodeKind.Interface, Implements = "IExpression" });
+			// A node of the kind 030 makes (Class, the default), with its id and a backing field.
+			var label = new AstNode { Key = "Label" };
+			label.Properties.Add(new AstNodeProperty { Key = "Name", Type = "String" });
+			project.AstNodes.Add(label);
+			// The id class's lookups rest on hidden snippets: only its id constants are compiled.
+			var ids = LanguageGenerator.CreateAstNodeIdClassDeclaration(project);
+			ids.BaseTypes.Clear();
+			foreach (var member in ids.Members.Cast<CodeTypeMember>().Where(m => !(m is CodeMemberField)).ToList())
+				ids.Members.Remove(member);
 
 			var code = Generate(Provider(language), project,
 				LanguageGenerator.CreateAstNodeKeysDeclaration(project),
 				LanguageGenerator.CreateAstVisitorBaseClassDeclaration(project),
 				LanguageGenerator.CreateAstNodeDeclaration(project, project.AstNodes[0]),
-				LanguageGenerator.CreateAstNodeDeclaration(project, project.AstNodes[1]));
+				LanguageGenerator.CreateAstNodeDeclaration(project, project.AstNodes[1]),
+				LanguageGenerator.CreateAstNodeDeclaration(project, label), ids);
 
 			var references = ((string)AppContext.GetData("TRUSTED_PLATFORM_ASSEMBLIES")).Split(Path.PathSeparator)
 				.Append(typeof(QuaneniaSoftware.Text.Parsing.IAstNode).Assembly.Location)
 				.Select(path => MetadataReference.CreateFromFile(path));
-			Compilation compilation = (language == "vbnet")
+			Compilation compilation = (language == "VB")
 				? VB.VisualBasicCompilation.Create("Generated", new[] { VB.VisualBasicSyntaxTree.ParseText(code) }, references, new VB.VisualBasicCompilationOptions(OutputKind.DynamicallyLinkedLibrary))
 				: CS.CSharpCompilation.Create("Generated", new[] { CS.CSharpSyntaxTree.ParseText(code) }, references, new CS.CSharpCompilationOptions(OutputKind.DynamicallyLinkedLibrary));
 

@@ -88,7 +88,7 @@ namespace QuaneniaSoftware.Text.LanguageGeneration {
       // by key.
       var needsNew = astNode.Properties.Any(p => (p.PropertyType == AstNodePropertyType.AstNode) || (p.PropertyType == AstNodePropertyType.AstNodeList));
 
-      if (astNode.Kind == AstNodeKind.NonTerminal) {
+      if (astNode.Kind != AstNodeKind.Interface) {
         // Id returns a constant of the AST node id provider type. That type is named with the same
         // suffix as in CreateAstNodeIdClassDeclaration, and the constant is named EscapeId(key) to
         // match the const fields emitted there. A node without an id gets no constant there.
@@ -227,9 +227,9 @@ namespace QuaneniaSoftware.Text.LanguageGeneration {
             break;
         }
 
-        // Only non-terminal nodes get backing fields. For interface nodes, the properties below
+        // Only class and non-terminal nodes get backing fields. For interface nodes, the properties below
         // are emitted without storage.
-        if (astNode.Kind == AstNodeKind.NonTerminal)
+        if (astNode.Kind != AstNodeKind.Interface)
           result.AddField(
             CamelCase(String.IsNullOrEmpty(astNodeProperty.Description) ? StringTable.Q2n(15718) : astNodeProperty.Description) + StringTable.Q2n(13068),
             null,
@@ -444,7 +444,7 @@ namespace QuaneniaSoftware.Text.LanguageGeneration {
       }));
 
       // The body is spliced together from text snippets with the provider's type name in the
-      // middle, so each output language gets its own text. Only the exact key "vbnet" selects the
+      // middle, so each output language gets its own text. Only the exact key "VB" selects the
       // Visual Basic snippets; any other key gets the C# ones. The same snippet pairs are used by
       // all three id provider types.
       if (IsVisualBasic(project)) {
@@ -805,7 +805,7 @@ namespace QuaneniaSoftware.Text.LanguageGeneration {
     /// </remarks>
     private static bool IsVisualBasic(LanguageProject project) {
       // The comparison is exact and case-sensitive.
-      return (project.OutputLanguageKey == "vbnet");
+      return (project.OutputLanguageKey == "VB");
     }
 
     /// <summary>
