@@ -35,7 +35,8 @@ namespace Prism.Regions {
 
 	/// <summary>
 	/// Holds the regions of a scope. Its attached <c>RegionName</c> makes a region of an element as soon as a region
-	/// manager is found on the element or an ancestor (at once, when the element loads, or on <see cref="UpdateRegions"/>).
+	/// manager is found on the element or an ancestor (at once, when the element loads, on <see cref="UpdateRegions"/>, or
+	/// when the regions are asked for).
 	/// </summary>
 	public class RegionManager : IRegionManager {
 
@@ -147,6 +148,7 @@ namespace Prism.Regions {
 
 			public IRegion this[string regionName] {
 				get {
+					RegionManager.UpdateRegions();
 					return this.regions.FirstOrDefault(r => r.Name == regionName)
 						?? throw new KeyNotFoundException($"The region manager does not contain the region '{regionName}'.");
 				}
@@ -157,7 +159,7 @@ namespace Prism.Regions {
 					throw new ArgumentNullException(nameof(region));
 				if (region.Name == null)
 					throw new InvalidOperationException("A region without a name cannot be added.");
-				if (this.ContainsRegionWithName(region.Name))
+				if (this.regions.Any(r => r.Name == region.Name))
 					throw new ArgumentException($"A region named '{region.Name}' is already registered.");
 				this.regions.Add(region);
 				region.RegionManager = this.regionManager;
@@ -173,10 +175,12 @@ namespace Prism.Regions {
 			}
 
 			public bool ContainsRegionWithName(string regionName) {
+				RegionManager.UpdateRegions();
 				return this.regions.Any(r => r.Name == regionName);
 			}
 
 			public IEnumerator<IRegion> GetEnumerator() {
+				RegionManager.UpdateRegions();
 				return this.regions.ToList().GetEnumerator();
 			}
 
