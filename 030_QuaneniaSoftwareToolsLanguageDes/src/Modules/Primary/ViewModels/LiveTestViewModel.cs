@@ -217,6 +217,9 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.ViewModels {
 		/// Rebuilds the language and registry from the serialized current project.
 		/// </summary>
 		private void RefreshSyntaxLanguage() {
+			// A closed project leaves nothing to build.
+			if (LanguageProject == null)
+				return;
 			LanguageProject.Validate();
 			// Errors coded "GEN..." do not block a refresh. Any other error-level entry returns
 			// early and leaves the previous language in the editor.
