@@ -1,6 +1,8 @@
 // Stand-in for the grids library, which this repository lacks: only the members its callers use.
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
@@ -20,6 +22,9 @@ namespace QuaneniaSoftware.Windows.Controls.Grids {
 		/// <summary>Identifies the <see cref="DataObject"/> dependency property.</summary>
 		public static readonly DependencyProperty DataObjectProperty = DependencyProperty.Register(nameof(DataObject), typeof(object), typeof(PropertyGrid),
 			new FrameworkPropertyMetadata(null, OnDataChanged));
+		/// <summary>Identifies the <see cref="DataObjects"/> dependency property.</summary>
+		public static readonly DependencyProperty DataObjectsProperty = DependencyProperty.Register(nameof(DataObjects), typeof(IEnumerable), typeof(PropertyGrid),
+			new FrameworkPropertyMetadata(null, OnDataObjectsChanged));
 		/// <summary>Identifies the <see cref="DataFactory"/> dependency property.</summary>
 		public static readonly DependencyProperty DataFactoryProperty = DependencyProperty.Register(nameof(DataFactory), typeof(IDataFactory), typeof(PropertyGrid),
 			new FrameworkPropertyMetadata(null, OnDataChanged));
@@ -44,6 +49,15 @@ namespace QuaneniaSoftware.Windows.Controls.Grids {
 		public object DataObject {
 			get { return this.GetValue(DataObjectProperty); }
 			set { this.SetValue(DataObjectProperty, value); }
+		}
+
+		/// <summary>
+		/// Gets or sets the data objects whose properties are shown, followed as the collection changes. Without a
+		/// <see cref="DataObject"/>, a single data object is shown; this stand-in does not merge the properties of several.
+		/// </summary>
+		public IEnumerable DataObjects {
+			get { return (IEnumerable)this.GetValue(DataObjectsProperty); }
+			set { this.SetValue(DataObjectsProperty, value); }
 		}
 
 		/// <summary>Gets or sets the factory that builds the data models; the type descriptor when null.</summary>
@@ -83,7 +97,13 @@ namespace QuaneniaSoftware.Windows.Controls.Grids {
 		/// <inheritdoc/>
 		protected override void RefreshItems() {
 			IDataFactory factory = this.DataFactory ?? new TypeDescriptorFactory();
-			IList<IDataModel> models = factory.GetDataModels(new DataFactoryRequest(this.DataObject, this.AreCategoriesVisible));
+			object dataObject = this.DataObject;
+			if ((dataObject == null) && (this.DataObjects != null)) {
+				var dataObjects = this.DataObjects.Cast<object>().Take(2).ToList();
+				if (dataObjects.Count == 1)
+					dataObject = dataObjects[0];
+			}
+			IList<IDataModel> models = factory.GetDataModels(new DataFactoryRequest(dataObject, this.AreCategoriesVisible));
 			if (models != null) {
 				foreach (var model in models.OfType<PropertyModel>().Concat(models.OfType<ICategoryModel>().SelectMany(c => c.Children).OfType<PropertyModel>()))
 					model.ValueChanged += this.OnPropertyModelValueChanged;
@@ -98,6 +118,19 @@ namespace QuaneniaSoftware.Windows.Controls.Grids {
 
 		private static void OnDataChanged(DependencyObject d, DependencyPropertyChangedEventArgs e) {
 			((PropertyGrid)d).RefreshItems();
+		}
+
+		private static void OnDataObjectsChanged(DependencyObject d, DependencyPropertyChangedEventArgs e) {
+			var grid = (PropertyGrid)d;
+			if (e.OldValue is INotifyCollectionChanged oldObjects)
+				oldObjects.CollectionChanged -= grid.OnDataObjectsCollectionChanged;
+			if (e.NewValue is INotifyCollectionChanged newObjects)
+				newObjects.CollectionChanged += grid.OnDataObjectsCollectionChanged;
+			grid.RefreshItems();
+		}
+
+		private void OnDataObjectsCollectionChanged(object sender, NotifyCollectionChangedEventArgs e) {
+			this.RefreshItems();
 		}
 	}
 
