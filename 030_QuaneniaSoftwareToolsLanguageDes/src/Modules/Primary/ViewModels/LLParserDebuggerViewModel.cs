@@ -1,7 +1,9 @@
 using System;
 using System.Collections.ObjectModel;
 using System.Linq;
+using Microsoft.Win32;
 using QuaneniaSoftware.Text;
+using QuaneniaSoftware.Text.LanguageSerialization;
 using QuaneniaSoftware.Text.Parsing.LLParser.Debugging;
 using QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Debugging;
 using QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Services;
@@ -37,11 +39,11 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.ViewModels {
 
 			this.openAssemblyCommand = new DelegateCommand<object>(p => this.OpenAssembly());
 			this.closeAssemblyCommand = new DelegateCommand<object>(p => this.CloseAssembly(), p => this.debugger.IsLoaded);
-			this.startCommand = new DelegateCommand<object>(p => this.debugger.Start(), p => this.debugger.IsAttached && (this.debugger.Mode != DebuggerMode.Running));
+			this.startCommand = new DelegateCommand<object>(p => { this.SetInputText(); this.debugger.Start(); }, p => this.debugger.IsAttached && (this.debugger.Mode != DebuggerMode.Running));
 			this.stopCommand = new DelegateCommand<object>(p => this.debugger.Stop(), p => this.debugger.IsAttached && (this.debugger.Mode != DebuggerMode.Design));
-			this.stepIntoCommand = new DelegateCommand<object>(p => this.debugger.StepInto(), p => this.debugger.IsAttached);
+			this.stepIntoCommand = new DelegateCommand<object>(p => { this.SetInputText(); this.debugger.StepInto(); }, p => this.debugger.IsAttached);
 			this.stepOutCommand = new DelegateCommand<object>(p => this.debugger.StepOut(), p => this.debugger.IsAttached && (this.debugger.Mode == DebuggerMode.Break));
-			this.stepOverCommand = new DelegateCommand<object>(p => this.debugger.StepOver(), p => this.debugger.IsAttached);
+			this.stepOverCommand = new DelegateCommand<object>(p => { this.SetInputText(); this.debugger.StepOver(); }, p => this.debugger.IsAttached);
 
 			Commands.DebuggerOpenAssembly.RegisterCommand(this.openAssemblyCommand);
 			Commands.DebuggerCloseAssembly.RegisterCommand(this.closeAssemblyCommand);
@@ -121,19 +123,44 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.ViewModels {
 		}
 
 		/// <summary>
-		/// Loads (or reloads) the parser named by the project's LL parser settings and attaches the debugger to it.
+		/// Loads (or reloads) the parser named by the project's LL parser settings and attaches the debugger to it. Without
+		/// an assembly path the user picks the assembly; without a parser type name the first parser found in it is used.
+		/// Both are kept in the project's LL parser settings.
 		/// </summary>
 		private void OpenAssembly() {
-			var parser = this.LanguageProject?.LLParser;
-			if ((parser == null) || string.IsNullOrEmpty(parser.DebuggerAssemblyPath) || string.IsNullOrEmpty(parser.DebuggerParserTypeName))
+			if (this.LanguageProject == null)
 				return;
+			var parser = this.LanguageProject.LLParser;
+			if ((parser == null) || string.IsNullOrEmpty(parser.DebuggerAssemblyPath)) {
+				var dialog = new OpenFileDialog() { Title = "Open Parser Assembly", Filter = "Assemblies (*.dll)|*.dll|All files (*.*)|*.*" };
+				if (dialog.ShowDialog() != true)
+					return;
+				parser = this.LanguageProject.LLParser ?? (this.LanguageProject.LLParser = new LLParser());
+				parser.DebuggerAssemblyPath = dialog.FileName;
+				parser.DebuggerParserTypeName = null;
+			}
 			try {
+				if (string.IsNullOrEmpty(parser.DebuggerParserTypeName)) {
+					parser.DebuggerParserTypeName = DebuggerWrapper.ScanForParsers(parser.DebuggerAssemblyPath)?.FirstOrDefault();
+					if (parser.DebuggerParserTypeName == null) {
+						Container.Resolve<IDialogManagerService>().ShowMessageBox("No LL parser was found in " + parser.DebuggerAssemblyPath + ".", "Load Parser Error", icon: System.Windows.MessageBoxImage.Warning);
+						return;
+					}
+				}
 				this.debugger.Load(parser.DebuggerAssemblyPath, parser.DebuggerParserTypeName);
 			}
 			catch (Exception ex) {
 				Container.Resolve<IDialogManagerService>().ShowExceptionBox(ex, "Load Parser Error");
 			}
 			this.Update();
+		}
+
+		/// <summary>
+		/// Gives the debugger the input editor's text before a run starts (in design mode), so the run parses that text.
+		/// </summary>
+		private void SetInputText() {
+			if (this.debugger.Mode == DebuggerMode.Design)
+				this.debugger.SetText(this.View.inputEditor.Document.CurrentSnapshot.Text);
 		}
 
 		/// <summary>
