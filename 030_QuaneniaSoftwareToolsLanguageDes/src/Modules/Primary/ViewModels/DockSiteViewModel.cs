@@ -21,6 +21,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.ViewModels
     {
         // Private fields
         private readonly IEventAggregator eventAggregator;
+        private System.Windows.Visibility startActionsVisibility = System.Windows.Visibility.Collapsed;
 
 
         /// <summary>
@@ -39,6 +40,10 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.ViewModels
 
             // Wire up commands
             Commands.OpenLanguageProject.RegisterCommand(OpenLanguageProjectCommand);
+
+            // The base constructor skips OnLanguageProjectChanged when the project is still null, so
+            // without this call the start actions would stay Collapsed at startup.
+            UpdateStartActionsVisibility();
         }
 
 
@@ -224,6 +229,36 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.ViewModels
         /// Returns the command to open an existing language project.
         /// </summary>
         public DelegateCommand<object> OpenLanguageProjectCommand { get; private set; }
+
+
+        /// <summary>
+        /// Hides the start actions once a project is loaded and shows them again when it is cleared.
+        /// </summary>
+        protected override void OnLanguageProjectChanged()
+        {
+            UpdateStartActionsVisibility();
+        }
+
+        private void UpdateStartActionsVisibility()
+        {
+            StartActionsVisibility = LanguageProject == null ? System.Windows.Visibility.Visible : System.Windows.Visibility.Collapsed;
+        }
+
+        /// <summary>
+        /// Gets whether the start actions (new, open, import) show: only while no language project is loaded.
+        /// </summary>
+        public System.Windows.Visibility StartActionsVisibility
+        {
+            get { return startActionsVisibility; }
+            set
+            {
+                if (startActionsVisibility != value)
+                {
+                    startActionsVisibility = value;
+                    OnPropertyChanged("StartActionsVisibility");
+                }
+            }
+        }
 
 
         /// <summary>

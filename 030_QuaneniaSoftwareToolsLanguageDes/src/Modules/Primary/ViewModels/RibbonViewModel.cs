@@ -540,7 +540,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.ViewModels {
 			// anything else. Any other value falls through to the open dialog.
 			if (null == path)
 				if (parameter is IDocumentReference documentReference)
-					path = documentReference.Location?.AbsolutePath;
+					path = documentReference.Location?.LocalPath;
 			// A recent entry whose file is gone is removed before the open dialog is shown. The
 			// loop walks backwards so RemoveAt does not shift entries not yet visited.
 			if ((!string.IsNullOrEmpty(path)) && (!File.Exists(path))) {
