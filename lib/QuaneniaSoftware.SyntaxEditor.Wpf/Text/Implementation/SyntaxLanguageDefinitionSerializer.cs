@@ -14,7 +14,8 @@ namespace QuaneniaSoftware.Text.Implementation {
 		public IHighlightingStyleRegistry HighlightingStyleRegistry { get; set; }
 
 		/// <summary>
-		/// Reads a language definition: a language named by the root's <c>LanguageKey</c> attribute, whose
+		/// Reads a language definition: a language named by the root's <c>Key</c> attribute (as the language project's
+		/// .langdef export writes it), whose
 		/// <c>ClassificationType</c> elements (Key, Description) are registered where the registry lacks them.
 		/// </summary>
 		public SyntaxLanguage LoadFromStream(Stream stream) {
@@ -25,7 +26,7 @@ namespace QuaneniaSoftware.Text.Implementation {
 				if ((key != null) && (registry.GetClassificationType(key) == null))
 					registry.Register(new ClassificationType(key, (string)element.Attribute("Description") ?? key), new HighlightingStyle());
 			}
-			return new SyntaxLanguage((string)root.Attribute("LanguageKey") ?? root.Name.LocalName);
+			return new SyntaxLanguage((string)root.Attribute("Key") ?? root.Name.LocalName);
 		}
 	}
 }
