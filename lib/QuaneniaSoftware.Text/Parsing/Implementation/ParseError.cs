@@ -86,7 +86,12 @@ namespace QuaneniaSoftware.Text.Parsing.Implementation {
 			return null;
 		}
 
+		/// <summary>The children's enumerator; by default the one of <see cref="GetChildren"/>, the form that generated nodes override.</summary>
 		protected virtual IEnumerator<IAstNode> GetChildrenEnumerator() {
+			return GetChildren();
+		}
+
+		protected virtual IEnumerator<IAstNode> GetChildren() {
 			return null;
 		}
 
