@@ -72,6 +72,21 @@ namespace SyntaxEditorSamples.WinForms.Tests {
 			}
 		}
 
+		[Fact]
+		public void TypingALineBreakKeepsTheText() {
+			using (Form form = CreateSample("/ProductSamples/SyntaxEditorSamples/QuickStart/TextStatistics/")) {
+				form.Show();
+				QuaneniaSoftware.SyntaxEditor.SyntaxEditor editor = AllControls(form).OfType<QuaneniaSoftware.SyntaxEditor.SyntaxEditor>().First();
+				editor.Document.Text = "line one\nline two";
+				editor.Caret.Offset = 0;
+				editor.Focus();
+				SendKeys.SendWait("ab{ENTER}cd");
+				Application.DoEvents();
+				Assert.Equal("ab\ncdline one\nline two", editor.Document.Text);
+				form.Close();
+			}
+		}
+
 		private static Control[] AllControls(Control parent) {
 			return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(AllControls(c))).ToArray();
 		}

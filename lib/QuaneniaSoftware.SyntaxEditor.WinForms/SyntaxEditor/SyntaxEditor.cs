@@ -222,6 +222,12 @@ namespace QuaneniaSoftware.SyntaxEditor {
 			base.Dispose(disposing);
 		}
 
+		/// <summary>Passes the focus on to the text box inside, so typed keys reach the document.</summary>
+		protected override void OnGotFocus(EventArgs e) {
+			base.OnGotFocus(e);
+			textBox.Focus();
+		}
+
 		public void SuspendPainting() { SuspendLayout(); }
 		public void ResumePainting() { ResumeLayout(); Invalidate(true); }
 		public void RefreshOutlining() { Invalidate(true); }
@@ -273,10 +279,14 @@ namespace QuaneniaSoftware.SyntaxEditor {
 		#endregion
 
 		#region Text box and document synchronization
-		/// <summary>Converts a document offset ("\n" lines) to a text box offset ("\r\n" lines).</summary>
+		/// <summary>Converts a document offset ("\n" lines) to a text box offset (lines end in "\r\n", or "\n" where Enter was typed).</summary>
 		internal int ToTextBoxOffset(int offset) {
-			offset = Math.Max(0, Math.Min(offset, document.Length));
-			return offset + document.Lines.IndexOf(offset);
+			string text = textBox.Text;
+			int index = 0;
+			for (int count = 0; (index < text.Length) && (count < offset); index++) {
+				if (text[index] != '\r') count++;
+			}
+			return index;
 		}
 
 		internal int ToDocumentOffset(int textBoxOffset) {
