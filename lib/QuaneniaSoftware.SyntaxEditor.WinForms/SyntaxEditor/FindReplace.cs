@@ -221,7 +221,17 @@ namespace QuaneniaSoftware.SyntaxEditor {
 			Button button = new Button();
 			button.Text = text;
 			button.SetBounds(270, top, 80, 24);
-			button.Click += (s, e) => { UpdateOptions(); action(); };
+			button.Click += (s, e) => {
+				UpdateOptions();
+				try {
+					options.CreateRegex();
+				}
+				catch (ArgumentException ex) {
+					MessageBox.Show(this, "The pattern is invalid: " + ex.Message, Text);
+					return;
+				}
+				action();
+			};
 			Controls.Add(button);
 		}
 

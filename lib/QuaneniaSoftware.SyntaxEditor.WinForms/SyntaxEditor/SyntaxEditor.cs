@@ -208,11 +208,15 @@ namespace QuaneniaSoftware.SyntaxEditor {
 			get { return hasVerticalSplit; }
 			set { SetSplit(ref hasVerticalSplit, value, Orientation.Vertical); }
 		}
+		/// <summary>A new split sits in the middle of the editor; a removed one has position 0.</summary>
 		private void SetSplit(ref bool field, bool value, Orientation orientation) {
 			if (field == value) return;
 			field = value;
+			int position = value ? Math.Max(1, (orientation == Orientation.Horizontal ? ClientSize.Height : ClientSize.Width) / 2) : 0;
+			if (orientation == Orientation.Horizontal) HorizontalSplitPosition = position;
+			else VerticalSplitPosition = position;
 			SyntaxEditorSplitEventHandler handler = value ? ViewSplitAdded : ViewSplitRemoved;
-			if (handler != null) handler(this, new SyntaxEditorSplitEventArgs(orientation, orientation == Orientation.Horizontal ? HorizontalSplitPosition : VerticalSplitPosition));
+			if (handler != null) handler(this, new SyntaxEditorSplitEventArgs(orientation, position));
 		}
 
 		internal TextBox TextBox { get { return textBox; } }

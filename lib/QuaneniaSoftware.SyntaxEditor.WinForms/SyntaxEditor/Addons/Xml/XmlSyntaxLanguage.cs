@@ -14,10 +14,11 @@ namespace QuaneniaSoftware.SyntaxEditor.Addons.Xml {
 			DefaultLexicalState = state;
 		}
 
-		/// <summary>Re-indents the document's XML; text that is not well-formed is left as it is.</summary>
+		/// <summary>Re-indents the document's XML, keeping its declaration; text that is not well-formed is left as it is.</summary>
 		public override void FormatDocument(Document document) {
 			try {
-				document.Text = XDocument.Parse(document.Text, LoadOptions.None).ToString();
+				XDocument xml = XDocument.Parse(document.Text, LoadOptions.None);
+				document.Text = (xml.Declaration != null ? xml.Declaration + "\n" : string.Empty) + xml.ToString();
 			}
 			catch (XmlException) {}
 		}
