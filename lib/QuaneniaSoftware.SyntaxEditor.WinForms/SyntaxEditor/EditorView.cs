@@ -13,7 +13,6 @@ namespace QuaneniaSoftware.SyntaxEditor {
 	/// <summary>A view of the editor's document; it edits the text around the selection.</summary>
 	public class EditorView {
 		private readonly SyntaxEditor editor;
-		private int firstVisibleDisplayLineIndex;
 
 		internal EditorView(SyntaxEditor editor) {
 			this.editor = editor;
@@ -30,20 +29,13 @@ namespace QuaneniaSoftware.SyntaxEditor {
 		public DisplayLineCollection DisplayLines { get { return new DisplayLineCollection(Document); } }
 		public int VisibleDisplayLineCount { get { return Math.Max(1, editor.ClientSize.Height / Math.Max(1, editor.Font.Height)); } }
 
-		/// <summary>The first line shown; setting it scrolls the text box and raises ViewVerticalScroll.</summary>
+		/// <summary>The first line shown; setting it scrolls the text box there and raises ViewVerticalScroll.</summary>
 		public int FirstVisibleDisplayLineIndex {
-			get { return firstVisibleDisplayLineIndex; }
+			get { return editor.FirstVisibleLine; }
 			set {
 				value = Math.Max(0, Math.Min(value, Document.Lines.Count - 1));
-				if (firstVisibleDisplayLineIndex == value) return;
-				firstVisibleDisplayLineIndex = value;
-				if (editor.TextBox.IsHandleCreated) {
-					int index = editor.TextBox.GetFirstCharIndexFromLine(value);
-					if (index >= 0) {
-						editor.TextBox.Select(index, 0);
-						editor.TextBox.ScrollToCaret();
-					}
-				}
+				if (editor.FirstVisibleLine == value) return;
+				if (editor.TextBox.IsHandleCreated) editor.ScrollToLine(value);
 				editor.OnViewVerticalScroll();
 			}
 		}

@@ -22,6 +22,8 @@ namespace QuaneniaSoftware.SyntaxEditor {
 		private static ImageList reflectionImageList;
 		private readonly TextBox textBox;
 		private readonly ToolTip toolTip = new ToolTip();
+		private readonly Timer scrollTimer = new Timer();
+		private int shownFirstLine;
 		private Document document;
 		private bool updatingTextBox;
 		private bool overwriteMode;
@@ -48,6 +50,9 @@ namespace QuaneniaSoftware.SyntaxEditor {
 			textBox.DragOver += (s, e) => e.Effect = (OnPasteDragDrop(PasteDragDropSource.DragOver, e) != null) ? DragDropEffects.Copy : DragDropEffects.None;
 			textBox.DragDrop += textBox_DragDrop;
 			Controls.Add(textBox);
+			scrollTimer.Interval = 100;
+			scrollTimer.Tick += scrollTimer_Tick;
+			scrollTimer.Start();
 			SelectedView = new EditorView(this);
 			Caret = new Caret(this);
 			IntelliPrompt = new IntelliPrompt(this);
@@ -222,7 +227,10 @@ namespace QuaneniaSoftware.SyntaxEditor {
 		internal TextBox TextBox { get { return textBox; } }
 
 		protected override void Dispose(bool disposing) {
-			if (disposing) toolTip.Dispose();
+			if (disposing) {
+				toolTip.Dispose();
+				scrollTimer.Dispose();
+			}
 			base.Dispose(disposing);
 		}
 
@@ -397,7 +405,31 @@ namespace QuaneniaSoftware.SyntaxEditor {
 			}
 		}
 
+		/// <summary>
+		/// The first text box line shown. Mono reports the first character lower by the distance scrolled, Windows
+		/// higher: either way that distance, in lines, is the first line shown.
+		/// </summary>
+		internal int FirstVisibleLine {
+			get { return textBox.IsHandleCreated ? (Math.Abs(textBox.GetPositionFromCharIndex(0).Y - 1) + textBox.Font.Height / 2) / textBox.Font.Height : 0; }
+		}
+
+		/// <summary>Scrolls the text box so the line is the first shown (to the end, then back up to the line); the caret goes to it.</summary>
+		internal void ScrollToLine(int line) {
+			int index = textBox.GetFirstCharIndexFromLine(line);
+			if (index < 0) return;
+			textBox.Select(textBox.TextLength, 0);
+			textBox.ScrollToCaret();
+			textBox.Select(index, 0);
+			textBox.ScrollToCaret();
+		}
+
+		/// <summary>Raises ViewVerticalScroll when the user has scrolled the text box.</summary>
+		private void scrollTimer_Tick(object sender, EventArgs e) {
+			if (FirstVisibleLine != shownFirstLine) OnViewVerticalScroll();
+		}
+
 		internal void OnViewVerticalScroll() {
+			shownFirstLine = FirstVisibleLine;
 			if (ViewVerticalScroll != null) ViewVerticalScroll(this, new EditorViewEventArgs(SelectedView));
 		}
 
