@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -83,6 +84,21 @@ namespace SyntaxEditorSamples.WinForms.Tests {
 				SendKeys.SendWait("ab{ENTER}cd");
 				Application.DoEvents();
 				Assert.Equal("ab\ncdline one\nline two", editor.Document.Text);
+				form.Close();
+			}
+		}
+
+		[Fact]
+		public void ClickingTheUserMarginReachesTheSampleWithTheDisplayLine() {
+			using (Form form = CreateSample("/ProductSamples/SyntaxEditorSamples/QuickStart/UserMargin/")) {
+				form.Show();
+				Application.DoEvents();
+				QuaneniaSoftware.SyntaxEditor.SyntaxEditor editor = AllControls(form).OfType<QuaneniaSoftware.SyntaxEditor.SyntaxEditor>().First();
+				Control margin = editor.GetChildAtPoint(new Point(5, 5));
+				MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, 10, 2 * editor.Font.Height + 5, 0);
+				typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(margin, new object[] { click });
+				ListBox events = AllControls(form).OfType<ListBox>().Single();
+				Assert.StartsWith("ViewMouseDown: 1 user margin clicks on display line 3 ", (string)events.SelectedItem);
 				form.Close();
 			}
 		}

@@ -21,12 +21,14 @@ namespace QuaneniaSoftware.SyntaxEditor {
 	public class SyntaxEditor : Control {
 		private static ImageList reflectionImageList;
 		private readonly TextBox textBox;
+		private readonly Control userMargin = new Control();
 		private readonly ToolTip toolTip = new ToolTip();
 		private readonly Timer scrollTimer = new Timer();
 		private int shownFirstLine;
 		private Document document;
 		private bool updatingTextBox;
 		private bool overwriteMode;
+		private bool userMarginVisible;
 		private bool hasHorizontalSplit, hasVerticalSplit;
 		private char? pendingKeyChar;
 		private WordWrapType wordWrap;
@@ -44,12 +46,20 @@ namespace QuaneniaSoftware.SyntaxEditor {
 			textBox.KeyPress += textBox_KeyPress;
 			textBox.KeyUp += (s, e) => OnSelectionChanged();
 			textBox.MouseUp += (s, e) => OnSelectionChanged();
-			textBox.MouseDown += textBox_MouseDown;
-			textBox.MouseHover += textBox_MouseHover;
+			textBox.MouseDown += view_MouseDown;
+			textBox.MouseHover += view_MouseHover;
 			textBox.KeyDown += textBox_KeyDown;
 			textBox.DragOver += (s, e) => e.Effect = (OnPasteDragDrop(PasteDragDropSource.DragOver, e) != null) ? DragDropEffects.Copy : DragDropEffects.None;
 			textBox.DragDrop += textBox_DragDrop;
 			Controls.Add(textBox);
+			userMargin.Dock = DockStyle.Left;
+			userMargin.Width = 75;
+			userMargin.Visible = false;
+			userMargin.Paint += userMargin_Paint;
+			textBox.Resize += (s, e) => userMargin.Invalidate();
+			userMargin.MouseDown += view_MouseDown;
+			userMargin.MouseHover += view_MouseHover;
+			Controls.Add(userMargin);
 			scrollTimer.Interval = 100;
 			scrollTimer.Tick += scrollTimer_Tick;
 			scrollTimer.Start();
@@ -172,8 +182,8 @@ namespace QuaneniaSoftware.SyntaxEditor {
 		public bool IndicatorMarginVisible { get; set; } = true;
 		public bool LineNumberMarginVisible { get; set; }
 		public bool UseDisabledRenderingForReadOnlyMode { get; set; }
-		public bool UserMarginVisible { get; set; }
-		public int UserMarginWidth { get; set; } = 75;
+		public bool UserMarginVisible { get { return userMarginVisible; } set { userMarginVisible = userMargin.Visible = value; } }
+		public int UserMarginWidth { get { return userMargin.Width; } set { userMargin.Width = value; } }
 		public Font UserMarginFont { get; set; }
 		public int SelectionMarginWidth { get; set; } = 10;
 		public ScrollBarType ScrollBarType { get; set; }
@@ -192,7 +202,11 @@ namespace QuaneniaSoftware.SyntaxEditor {
 
 		public WordWrapType WordWrap {
 			get { return wordWrap; }
-			set { wordWrap = value; textBox.WordWrap = (value != WordWrapType.None); }
+			set {
+				wordWrap = value;
+				textBox.WordWrap = (value != WordWrapType.None);
+				userMargin.Invalidate();
+			}
 		}
 
 		public bool OverwriteMode {
@@ -349,18 +363,52 @@ namespace QuaneniaSoftware.SyntaxEditor {
 			pendingKeyChar = e.KeyChar;
 		}
 
-		private void textBox_MouseDown(object sender, MouseEventArgs e) {
-			if (ViewMouseDown != null) ViewMouseDown(this, new EditorViewMouseEventArgs(SelectedView, e, HitTest(e.Location)));
+		/// <summary>Raises ViewMouseDown over the text or the user margin.</summary>
+		private void view_MouseDown(object sender, MouseEventArgs e) {
+			if (ViewMouseDown != null) ViewMouseDown(this, new EditorViewMouseEventArgs(SelectedView, e, (sender == userMargin) ? HitTestUserMargin(e.Location) : HitTest(e.Location)));
 		}
 
-		/// <summary>Raises ViewMouseHover (and the language's hook) and shows the tip text they set, without markup.</summary>
-		private void textBox_MouseHover(object sender, EventArgs e) {
-			Point location = textBox.PointToClient(MousePosition);
-			EditorViewMouseEventArgs args = new EditorViewMouseEventArgs(SelectedView, new MouseEventArgs(MouseButtons.None, 0, location.X, location.Y, 0), HitTest(location));
+		/// <summary>Raises ViewMouseHover (and the language's hook) over the text or the user margin and shows the tip text they set, without markup.</summary>
+		private void view_MouseHover(object sender, EventArgs e) {
+			Control control = (Control)sender;
+			Point location = control.PointToClient(MousePosition);
+			EditorViewMouseEventArgs args = new EditorViewMouseEventArgs(SelectedView, new MouseEventArgs(MouseButtons.None, 0, location.X, location.Y, 0), (control == userMargin) ? HitTestUserMargin(location) : HitTest(location));
 			if (ViewMouseHover != null) ViewMouseHover(this, args);
 			document.Language.OnSyntaxEditorViewMouseHover(this, args);
 			if (args.ToolTipText != null)
-				toolTip.Show(System.Text.RegularExpressions.Regex.Replace(args.ToolTipText.Replace("<br/>", "\n"), "<[^>]*>", string.Empty), textBox, location.X, location.Y + Font.Height + 4, 5000);
+				toolTip.Show(System.Text.RegularExpressions.Regex.Replace(args.ToolTipText.Replace("<br/>", "\n"), "<[^>]*>", string.Empty), control, location.X, location.Y + Font.Height + 4, 5000);
+		}
+
+		/// <summary>The top of the first line shown, in user margin coordinates.</summary>
+		private int UserMarginTextTop {
+			get { return userMargin.PointToClient(textBox.PointToScreen(new Point(0, 1))).Y; }
+		}
+
+		/// <summary>Fills the user margin and raises UserMarginPaint for each line shown beside it, drawing the text handlers set.</summary>
+		private void userMargin_Paint(object sender, PaintEventArgs e) {
+			VisualStudio2005SyntaxEditorRenderer renderer = (VisualStudio2005SyntaxEditorRenderer)RendererResolved;
+			Rectangle bounds = userMargin.ClientRectangle;
+			if (renderer.UserMarginBackgroundFill != null) renderer.UserMarginBackgroundFill.Draw(e.Graphics, bounds, bounds, QuaneniaSoftware.Drawing.Sides.All);
+			using (Pen pen = new Pen(renderer.UserMarginBorderColor))
+				e.Graphics.DrawLine(pen, bounds.Right - 1, 0, bounds.Right - 1, bounds.Bottom);
+			int lineHeight = textBox.Font.Height;
+			for (int row = 0, top = UserMarginTextTop; top < bounds.Bottom; row++, top += lineHeight) {
+				int index = textBox.GetFirstCharIndexFromLine(FirstVisibleLine + row);
+				if (index < 0) break;
+				int offset = ToDocumentOffset(index);
+				int lineIndex = document.Lines.IndexOf(offset);
+				UserMarginPaintEventArgs args = new UserMarginPaintEventArgs(e.Graphics, new Rectangle(0, top, bounds.Width - 1, lineHeight), lineIndex, document.Lines[lineIndex].StartOffset == offset);
+				if (UserMarginPaint != null) UserMarginPaint(this, args);
+				if (args.Text != null)
+					TextRenderer.DrawText(e.Graphics, args.Text, UserMarginFont ?? Font, args.DisplayLineBounds, args.ForeColor.IsEmpty ? ForeColor : args.ForeColor, TextFormatFlags.VerticalCenter);
+			}
+		}
+
+		/// <summary>The user margin beside the line shown at a point of it (offset -1 below the last line).</summary>
+		private HitTestResult HitTestUserMargin(Point location) {
+			int row = (location.Y - UserMarginTextTop) / textBox.Font.Height;
+			int index = (location.Y >= UserMarginTextTop) ? textBox.GetFirstCharIndexFromLine(FirstVisibleLine + row) : -1;
+			return new HitTestResult(this, SyntaxEditorHitTestTarget.UserMargin, (index < 0) ? -1 : ToDocumentOffset(index));
 		}
 
 		/// <summary>Pastes through PasteFromClipboard so PasteDragDrop handlers see the text.</summary>
@@ -430,6 +478,7 @@ namespace QuaneniaSoftware.SyntaxEditor {
 
 		internal void OnViewVerticalScroll() {
 			shownFirstLine = FirstVisibleLine;
+			userMargin.Invalidate();
 			if (ViewVerticalScroll != null) ViewVerticalScroll(this, new EditorViewEventArgs(SelectedView));
 		}
 
@@ -471,6 +520,7 @@ namespace QuaneniaSoftware.SyntaxEditor {
 
 		private void document_TextChanged(object sender, DocumentModificationEventArgs e) {
 			if (!updatingTextBox) UpdateTextBox();
+			userMargin.Invalidate();
 			if (DocumentTextChanged != null) DocumentTextChanged(this, e);
 		}
 		private void document_ModifiedChanged(object sender, EventArgs e) {
