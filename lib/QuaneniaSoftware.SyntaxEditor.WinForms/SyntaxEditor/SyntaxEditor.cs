@@ -60,6 +60,7 @@ namespace QuaneniaSoftware.SyntaxEditor {
 			userMargin.MouseDown += view_MouseDown;
 			userMargin.MouseHover += view_MouseHover;
 			Controls.Add(userMargin);
+			toolTip.ShowAlways = true;
 			scrollTimer.Interval = 100;
 			scrollTimer.Tick += scrollTimer_Tick;
 			scrollTimer.Start();
@@ -246,6 +247,37 @@ namespace QuaneniaSoftware.SyntaxEditor {
 				scrollTimer.Dispose();
 			}
 			base.Dispose(disposing);
+		}
+
+		/// <summary>Shows the scroll bar button commands: top and bottom ones in a strip right of the text, left and right ones in a strip below it.</summary>
+		protected override void OnCreateControl() {
+			base.OnCreateControl();
+			AddButtonStrip(DockStyle.Right, ScrollBarTopButtons, ScrollBarBottomButtons);
+			AddButtonStrip(DockStyle.Bottom, ScrollBarLeftButtons, ScrollBarRightButtons);
+		}
+
+		private void AddButtonStrip(DockStyle dock, EditorViewButtonCommandCollection startCommands, EditorViewButtonCommandCollection endCommands) {
+			if (startCommands.Count + endCommands.Count == 0) return;
+			Panel strip = new Panel();
+			strip.Dock = dock;
+			strip.Width = strip.Height = 20;
+			foreach (EditorViewButtonCommand command in startCommands) AddButton(strip, command, (dock == DockStyle.Right) ? DockStyle.Top : DockStyle.Left);
+			foreach (EditorViewButtonCommand command in endCommands) AddButton(strip, command, (dock == DockStyle.Right) ? DockStyle.Bottom : DockStyle.Right);
+			Controls.Add(strip);
+		}
+
+		/// <summary>Adds a plain button for the command, with its image, tool tip and enabled state; a click raises ViewButtonLinkClicked.</summary>
+		private void AddButton(Panel strip, EditorViewButtonCommand command, DockStyle dock) {
+			Button button = new Button();
+			button.Dock = dock;
+			button.Size = new Size(20, 20);
+			button.Image = command.Image;
+			button.Enabled = command.Enabled;
+			toolTip.SetToolTip(button, command.ToolTipText);
+			button.Click += (s, e) => {
+				if (ViewButtonLinkClicked != null) ViewButtonLinkClicked(this, new EditorViewButtonLinkEventArgs(new EditorViewButtonLink(command, RectangleToClient(button.RectangleToScreen(button.ClientRectangle)))));
+			};
+			strip.Controls.Add(button);
 		}
 
 		/// <summary>Passes the focus on to the text box inside, so typed keys reach the document.</summary>
