@@ -209,11 +209,19 @@ namespace QuaneniaSoftware.SyntaxEditor {
 
 		/// <summary>Writes the text as an HTML page (escaped, in a pre element).</summary>
 		public void SaveFileAsHtml(string path, HtmlExportType exportType, LineTerminator lineTerminator) {
-			File.WriteAllText(path, "<html><body><pre>" + System.Net.WebUtility.HtmlEncode(GetText(lineTerminator)) + "</pre></body></html>");
+			File.WriteAllText(path, ToHtml(GetText(lineTerminator)));
+		}
+
+		internal static string ToHtml(string text) {
+			return "<html><body><pre>" + System.Net.WebUtility.HtmlEncode(text) + "</pre></body></html>";
 		}
 
 		/// <summary>Writes the text as an RTF document in the given font.</summary>
 		public void SaveFileAsRtf(string path, Font font, LineTerminator lineTerminator) {
+			File.WriteAllText(path, ToRtf(text, font));
+		}
+
+		internal static string ToRtf(string text, Font font) {
 			StringBuilder rtf = new StringBuilder(@"{\rtf1\ansi{\fonttbl{\f0 " + font.Name + @";}}\f0\fs" + (int)(font.SizeInPoints * 2) + " ");
 			foreach (char ch in text) {
 				if (ch == '\n') rtf.Append(@"\par ");
@@ -221,7 +229,7 @@ namespace QuaneniaSoftware.SyntaxEditor {
 				else if (ch > 127) rtf.Append(@"\u" + (int)ch + "?");
 				else rtf.Append(ch);
 			}
-			File.WriteAllText(path, rtf.Append("}").ToString());
+			return rtf.Append("}").ToString();
 		}
 
 		/// <summary>

@@ -34,7 +34,7 @@ namespace QuaneniaSoftware.SyntaxEditor {
 		private WordWrapType wordWrap;
 
 		public SyntaxEditor() {
-			textBox = new TextBox();
+			textBox = new EditorTextBox(this);
 			textBox.Multiline = true;
 			textBox.AcceptsTab = true;
 			textBox.AcceptsReturn = true;
@@ -541,6 +541,56 @@ namespace QuaneniaSoftware.SyntaxEditor {
 			PasteDragDropEventArgs args = new PasteDragDropEventArgs(PasteDragDropSource.Paste, dataObject ?? new DataObject(), text, null);
 			if (PasteDragDrop != null) PasteDragDrop(this, args);
 			if (args.Text != null) SelectedView.SelectedText = args.Text;
+		}
+
+		/// <summary>Drags the selected text, with RTF and HTML as CutCopyDragWithRtf and CutCopyDragWithHtml say, unless a CutCopyDrag handler cancels.</summary>
+		private void DragSelection() {
+			string text = SelectedView.SelectedText;
+			DataObject dataObject = new DataObject(DataFormats.Text, text.Replace("\n", Environment.NewLine));
+			if (CutCopyDragWithRtf) dataObject.SetData(DataFormats.Rtf, Document.ToRtf(text, Font));
+			if (CutCopyDragWithHtml) dataObject.SetData(DataFormats.Html, Document.ToHtml(text));
+			if (OnCutCopyDrag(dataObject)) textBox.DoDragDrop(dataObject, DragDropEffects.Copy);
+		}
+
+		/// <summary>
+		/// The text box inside. When dragging is allowed, a left press inside the selection is held back: moving the
+		/// mouse then drags the selection, releasing it passes the press on as a plain click.
+		/// </summary>
+		private class EditorTextBox : TextBox {
+			private const int WM_MOUSEMOVE = 0x200, WM_LBUTTONDOWN = 0x201, WM_LBUTTONUP = 0x202;
+			private readonly SyntaxEditor editor;
+			private Message? heldPress;
+
+			public EditorTextBox(SyntaxEditor editor) { this.editor = editor; }
+
+			private static Point GetLocation(Message m) {
+				return new Point((short)(m.LParam.ToInt64() & 0xFFFF), (short)((m.LParam.ToInt64() >> 16) & 0xFFFF));
+			}
+
+			protected override void WndProc(ref Message m) {
+				if ((m.Msg == WM_LBUTTONDOWN) && editor.AllowDrag && (editor.SelectedView.Selection.Length > 0)) {
+					int offset = editor.HitTest(GetLocation(m)).Offset;
+					if ((offset >= editor.SelectedView.Selection.FirstOffset) && (offset < editor.SelectedView.Selection.LastOffset)) {
+						heldPress = m;
+						return;
+					}
+				}
+				if (heldPress.HasValue && (m.Msg == WM_MOUSEMOVE)) {
+					Point start = GetLocation(heldPress.Value);
+					Rectangle dragBox = new Rectangle(start.X - SystemInformation.DragSize.Width / 2, start.Y - SystemInformation.DragSize.Height / 2, SystemInformation.DragSize.Width, SystemInformation.DragSize.Height);
+					if (!dragBox.Contains(GetLocation(m))) {
+						heldPress = null;
+						editor.DragSelection();
+					}
+					return;
+				}
+				if (heldPress.HasValue && (m.Msg == WM_LBUTTONUP)) {
+					Message press = heldPress.Value;
+					heldPress = null;
+					base.WndProc(ref press);
+				}
+				base.WndProc(ref m);
+			}
 		}
 
 		/// <summary>Lets CutCopyDrag handlers see the data before it goes to the clipboard; returns false when cancelled.</summary>
