@@ -80,9 +80,11 @@ namespace SyntaxEditorSamples.WinForms.Tests {
 				QuaneniaSoftware.SyntaxEditor.SyntaxEditor editor = AllControls(form).OfType<QuaneniaSoftware.SyntaxEditor.SyntaxEditor>().First();
 				editor.Document.Text = "line one\nline two";
 				editor.Caret.Offset = 0;
-				editor.Focus();
-				SendKeys.SendWait("ab{ENTER}cd");
-				Application.DoEvents();
+				// Types into the text box inside key by key; Enter puts a lone "\n" there, as Mono's text box does.
+				// (SendKeys needs an active window, which Xvfb without a window manager never has.)
+				TextBox textBox = editor.Controls.OfType<TextBox>().Single();
+				foreach (string key in new[] { "a", "b", "\n", "c", "d" })
+					textBox.SelectedText = key;
 				Assert.Equal("ab\ncdline one\nline two", editor.Document.Text);
 				form.Close();
 			}
