@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -68,6 +69,38 @@ namespace SyntaxEditorSamples.WinForms.Tests {
 				Assert.True(form.Visible);
 				QuaneniaSoftware.SyntaxEditor.SyntaxEditor[] editors = AllControls(form).OfType<QuaneniaSoftware.SyntaxEditor.SyntaxEditor>().ToArray();
 				Assert.NotEmpty(editors);
+				form.Close();
+			}
+		}
+
+		[Fact]
+		public void TypingALineBreakKeepsTheText() {
+			using (Form form = CreateSample("/ProductSamples/SyntaxEditorSamples/QuickStart/TextStatistics/")) {
+				form.Show();
+				QuaneniaSoftware.SyntaxEditor.SyntaxEditor editor = AllControls(form).OfType<QuaneniaSoftware.SyntaxEditor.SyntaxEditor>().First();
+				editor.Document.Text = "line one\nline two";
+				editor.Caret.Offset = 0;
+				// Types into the text box inside key by key; Enter puts a lone "\n" there, as Mono's text box does.
+				// (SendKeys needs an active window, which Xvfb without a window manager never has.)
+				TextBox textBox = editor.Controls.OfType<TextBox>().Single();
+				foreach (string key in new[] { "a", "b", "\n", "c", "d" })
+					textBox.SelectedText = key;
+				Assert.Equal("ab\ncdline one\nline two", editor.Document.Text);
+				form.Close();
+			}
+		}
+
+		[Fact]
+		public void ClickingTheUserMarginReachesTheSampleWithTheDisplayLine() {
+			using (Form form = CreateSample("/ProductSamples/SyntaxEditorSamples/QuickStart/UserMargin/")) {
+				form.Show();
+				Application.DoEvents();
+				QuaneniaSoftware.SyntaxEditor.SyntaxEditor editor = AllControls(form).OfType<QuaneniaSoftware.SyntaxEditor.SyntaxEditor>().First();
+				Control margin = editor.GetChildAtPoint(new Point(5, 5));
+				MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, 10, 2 * editor.Font.Height + 5, 0);
+				typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(margin, new object[] { click });
+				ListBox events = AllControls(form).OfType<ListBox>().Single();
+				Assert.StartsWith("ViewMouseDown: 1 user margin clicks on display line 3 ", (string)events.SelectedItem);
 				form.Close();
 			}
 		}

@@ -21,16 +21,20 @@ namespace QuaneniaSoftware.SyntaxEditor {
 	public class SyntaxEditor : Control {
 		private static ImageList reflectionImageList;
 		private readonly TextBox textBox;
+		private readonly Control userMargin = new Control();
 		private readonly ToolTip toolTip = new ToolTip();
+		private readonly Timer scrollTimer = new Timer();
+		private int shownFirstLine;
 		private Document document;
 		private bool updatingTextBox;
 		private bool overwriteMode;
+		private bool userMarginVisible;
 		private bool hasHorizontalSplit, hasVerticalSplit;
 		private char? pendingKeyChar;
 		private WordWrapType wordWrap;
 
 		public SyntaxEditor() {
-			textBox = new TextBox();
+			textBox = new EditorTextBox(this);
 			textBox.Multiline = true;
 			textBox.AcceptsTab = true;
 			textBox.AcceptsReturn = true;
@@ -42,12 +46,24 @@ namespace QuaneniaSoftware.SyntaxEditor {
 			textBox.KeyPress += textBox_KeyPress;
 			textBox.KeyUp += (s, e) => OnSelectionChanged();
 			textBox.MouseUp += (s, e) => OnSelectionChanged();
-			textBox.MouseDown += textBox_MouseDown;
-			textBox.MouseHover += textBox_MouseHover;
+			textBox.MouseDown += view_MouseDown;
+			textBox.MouseHover += view_MouseHover;
 			textBox.KeyDown += textBox_KeyDown;
 			textBox.DragOver += (s, e) => e.Effect = (OnPasteDragDrop(PasteDragDropSource.DragOver, e) != null) ? DragDropEffects.Copy : DragDropEffects.None;
 			textBox.DragDrop += textBox_DragDrop;
 			Controls.Add(textBox);
+			userMargin.Dock = DockStyle.Left;
+			userMargin.Width = 75;
+			userMargin.Visible = false;
+			userMargin.Paint += userMargin_Paint;
+			textBox.Resize += (s, e) => userMargin.Invalidate();
+			userMargin.MouseDown += view_MouseDown;
+			userMargin.MouseHover += view_MouseHover;
+			Controls.Add(userMargin);
+			toolTip.ShowAlways = true;
+			scrollTimer.Interval = 100;
+			scrollTimer.Tick += scrollTimer_Tick;
+			scrollTimer.Start();
 			SelectedView = new EditorView(this);
 			Caret = new Caret(this);
 			IntelliPrompt = new IntelliPrompt(this);
@@ -167,8 +183,8 @@ namespace QuaneniaSoftware.SyntaxEditor {
 		public bool IndicatorMarginVisible { get; set; } = true;
 		public bool LineNumberMarginVisible { get; set; }
 		public bool UseDisabledRenderingForReadOnlyMode { get; set; }
-		public bool UserMarginVisible { get; set; }
-		public int UserMarginWidth { get; set; } = 75;
+		public bool UserMarginVisible { get { return userMarginVisible; } set { userMarginVisible = userMargin.Visible = value; } }
+		public int UserMarginWidth { get { return userMargin.Width; } set { userMargin.Width = value; } }
 		public Font UserMarginFont { get; set; }
 		public int SelectionMarginWidth { get; set; } = 10;
 		public ScrollBarType ScrollBarType { get; set; }
@@ -187,7 +203,11 @@ namespace QuaneniaSoftware.SyntaxEditor {
 
 		public WordWrapType WordWrap {
 			get { return wordWrap; }
-			set { wordWrap = value; textBox.WordWrap = (value != WordWrapType.None); }
+			set {
+				wordWrap = value;
+				textBox.WordWrap = (value != WordWrapType.None);
+				userMargin.Invalidate();
+			}
 		}
 
 		public bool OverwriteMode {
@@ -208,18 +228,62 @@ namespace QuaneniaSoftware.SyntaxEditor {
 			get { return hasVerticalSplit; }
 			set { SetSplit(ref hasVerticalSplit, value, Orientation.Vertical); }
 		}
+		/// <summary>A new split sits in the middle of the editor; a removed one has position 0.</summary>
 		private void SetSplit(ref bool field, bool value, Orientation orientation) {
 			if (field == value) return;
 			field = value;
+			int position = value ? Math.Max(1, (orientation == Orientation.Horizontal ? ClientSize.Height : ClientSize.Width) / 2) : 0;
+			if (orientation == Orientation.Horizontal) HorizontalSplitPosition = position;
+			else VerticalSplitPosition = position;
 			SyntaxEditorSplitEventHandler handler = value ? ViewSplitAdded : ViewSplitRemoved;
-			if (handler != null) handler(this, new SyntaxEditorSplitEventArgs(orientation, orientation == Orientation.Horizontal ? HorizontalSplitPosition : VerticalSplitPosition));
+			if (handler != null) handler(this, new SyntaxEditorSplitEventArgs(orientation, position));
 		}
 
 		internal TextBox TextBox { get { return textBox; } }
 
 		protected override void Dispose(bool disposing) {
-			if (disposing) toolTip.Dispose();
+			if (disposing) {
+				toolTip.Dispose();
+				scrollTimer.Dispose();
+			}
 			base.Dispose(disposing);
+		}
+
+		/// <summary>Shows the scroll bar button commands: top and bottom ones in a strip right of the text, left and right ones in a strip below it.</summary>
+		protected override void OnCreateControl() {
+			base.OnCreateControl();
+			AddButtonStrip(DockStyle.Right, ScrollBarTopButtons, ScrollBarBottomButtons);
+			AddButtonStrip(DockStyle.Bottom, ScrollBarLeftButtons, ScrollBarRightButtons);
+		}
+
+		private void AddButtonStrip(DockStyle dock, EditorViewButtonCommandCollection startCommands, EditorViewButtonCommandCollection endCommands) {
+			if (startCommands.Count + endCommands.Count == 0) return;
+			Panel strip = new Panel();
+			strip.Dock = dock;
+			strip.Width = strip.Height = 20;
+			foreach (EditorViewButtonCommand command in startCommands) AddButton(strip, command, (dock == DockStyle.Right) ? DockStyle.Top : DockStyle.Left);
+			foreach (EditorViewButtonCommand command in endCommands) AddButton(strip, command, (dock == DockStyle.Right) ? DockStyle.Bottom : DockStyle.Right);
+			Controls.Add(strip);
+		}
+
+		/// <summary>Adds a plain button for the command, with its image, tool tip and enabled state; a click raises ViewButtonLinkClicked.</summary>
+		private void AddButton(Panel strip, EditorViewButtonCommand command, DockStyle dock) {
+			Button button = new Button();
+			button.Dock = dock;
+			button.Size = new Size(20, 20);
+			button.Image = command.Image;
+			button.Enabled = command.Enabled;
+			toolTip.SetToolTip(button, command.ToolTipText);
+			button.Click += (s, e) => {
+				if (ViewButtonLinkClicked != null) ViewButtonLinkClicked(this, new EditorViewButtonLinkEventArgs(new EditorViewButtonLink(command, RectangleToClient(button.RectangleToScreen(button.ClientRectangle)))));
+			};
+			strip.Controls.Add(button);
+		}
+
+		/// <summary>Passes the focus on to the text box inside, so typed keys reach the document.</summary>
+		protected override void OnGotFocus(EventArgs e) {
+			base.OnGotFocus(e);
+			textBox.Focus();
 		}
 
 		public void SuspendPainting() { SuspendLayout(); }
@@ -273,10 +337,14 @@ namespace QuaneniaSoftware.SyntaxEditor {
 		#endregion
 
 		#region Text box and document synchronization
-		/// <summary>Converts a document offset ("\n" lines) to a text box offset ("\r\n" lines).</summary>
+		/// <summary>Converts a document offset ("\n" lines) to a text box offset (lines end in "\r\n", or "\n" where Enter was typed).</summary>
 		internal int ToTextBoxOffset(int offset) {
-			offset = Math.Max(0, Math.Min(offset, document.Length));
-			return offset + document.Lines.IndexOf(offset);
+			string text = textBox.Text;
+			int index = 0;
+			for (int count = 0; (index < text.Length) && (count < offset); index++) {
+				if (text[index] != '\r') count++;
+			}
+			return index;
 		}
 
 		internal int ToDocumentOffset(int textBoxOffset) {
@@ -327,18 +395,52 @@ namespace QuaneniaSoftware.SyntaxEditor {
 			pendingKeyChar = e.KeyChar;
 		}
 
-		private void textBox_MouseDown(object sender, MouseEventArgs e) {
-			if (ViewMouseDown != null) ViewMouseDown(this, new EditorViewMouseEventArgs(SelectedView, e, HitTest(e.Location)));
+		/// <summary>Raises ViewMouseDown over the text or the user margin.</summary>
+		private void view_MouseDown(object sender, MouseEventArgs e) {
+			if (ViewMouseDown != null) ViewMouseDown(this, new EditorViewMouseEventArgs(SelectedView, e, (sender == userMargin) ? HitTestUserMargin(e.Location) : HitTest(e.Location)));
 		}
 
-		/// <summary>Raises ViewMouseHover (and the language's hook) and shows the tip text they set, without markup.</summary>
-		private void textBox_MouseHover(object sender, EventArgs e) {
-			Point location = textBox.PointToClient(MousePosition);
-			EditorViewMouseEventArgs args = new EditorViewMouseEventArgs(SelectedView, new MouseEventArgs(MouseButtons.None, 0, location.X, location.Y, 0), HitTest(location));
+		/// <summary>Raises ViewMouseHover (and the language's hook) over the text or the user margin and shows the tip text they set, without markup.</summary>
+		private void view_MouseHover(object sender, EventArgs e) {
+			Control control = (Control)sender;
+			Point location = control.PointToClient(MousePosition);
+			EditorViewMouseEventArgs args = new EditorViewMouseEventArgs(SelectedView, new MouseEventArgs(MouseButtons.None, 0, location.X, location.Y, 0), (control == userMargin) ? HitTestUserMargin(location) : HitTest(location));
 			if (ViewMouseHover != null) ViewMouseHover(this, args);
 			document.Language.OnSyntaxEditorViewMouseHover(this, args);
 			if (args.ToolTipText != null)
-				toolTip.Show(System.Text.RegularExpressions.Regex.Replace(args.ToolTipText.Replace("<br/>", "\n"), "<[^>]*>", string.Empty), textBox, location.X, location.Y + Font.Height + 4, 5000);
+				toolTip.Show(System.Text.RegularExpressions.Regex.Replace(args.ToolTipText.Replace("<br/>", "\n"), "<[^>]*>", string.Empty), control, location.X, location.Y + Font.Height + 4, 5000);
+		}
+
+		/// <summary>The top of the first line shown, in user margin coordinates.</summary>
+		private int UserMarginTextTop {
+			get { return userMargin.PointToClient(textBox.PointToScreen(new Point(0, 1))).Y; }
+		}
+
+		/// <summary>Fills the user margin and raises UserMarginPaint for each line shown beside it, drawing the text handlers set.</summary>
+		private void userMargin_Paint(object sender, PaintEventArgs e) {
+			VisualStudio2005SyntaxEditorRenderer renderer = (VisualStudio2005SyntaxEditorRenderer)RendererResolved;
+			Rectangle bounds = userMargin.ClientRectangle;
+			if (renderer.UserMarginBackgroundFill != null) renderer.UserMarginBackgroundFill.Draw(e.Graphics, bounds, bounds, QuaneniaSoftware.Drawing.Sides.All);
+			using (Pen pen = new Pen(renderer.UserMarginBorderColor))
+				e.Graphics.DrawLine(pen, bounds.Right - 1, 0, bounds.Right - 1, bounds.Bottom);
+			int lineHeight = textBox.Font.Height;
+			for (int row = 0, top = UserMarginTextTop; top < bounds.Bottom; row++, top += lineHeight) {
+				int index = textBox.GetFirstCharIndexFromLine(FirstVisibleLine + row);
+				if (index < 0) break;
+				int offset = ToDocumentOffset(index);
+				int lineIndex = document.Lines.IndexOf(offset);
+				UserMarginPaintEventArgs args = new UserMarginPaintEventArgs(e.Graphics, new Rectangle(0, top, bounds.Width - 1, lineHeight), lineIndex, document.Lines[lineIndex].StartOffset == offset);
+				if (UserMarginPaint != null) UserMarginPaint(this, args);
+				if (args.Text != null)
+					TextRenderer.DrawText(e.Graphics, args.Text, UserMarginFont ?? Font, args.DisplayLineBounds, args.ForeColor.IsEmpty ? ForeColor : args.ForeColor, TextFormatFlags.VerticalCenter);
+			}
+		}
+
+		/// <summary>The user margin beside the line shown at a point of it (offset -1 below the last line).</summary>
+		private HitTestResult HitTestUserMargin(Point location) {
+			int row = (location.Y - UserMarginTextTop) / textBox.Font.Height;
+			int index = (location.Y >= UserMarginTextTop) ? textBox.GetFirstCharIndexFromLine(FirstVisibleLine + row) : -1;
+			return new HitTestResult(this, SyntaxEditorHitTestTarget.UserMargin, (index < 0) ? -1 : ToDocumentOffset(index));
 		}
 
 		/// <summary>Pastes through PasteFromClipboard so PasteDragDrop handlers see the text.</summary>
@@ -383,7 +485,32 @@ namespace QuaneniaSoftware.SyntaxEditor {
 			}
 		}
 
+		/// <summary>
+		/// The first text box line shown. Mono reports the first character lower by the distance scrolled, Windows
+		/// higher: either way that distance, in lines, is the first line shown.
+		/// </summary>
+		internal int FirstVisibleLine {
+			get { return textBox.IsHandleCreated ? (Math.Abs(textBox.GetPositionFromCharIndex(0).Y - 1) + textBox.Font.Height / 2) / textBox.Font.Height : 0; }
+		}
+
+		/// <summary>Scrolls the text box so the line is the first shown (to the end, then back up to the line); the caret goes to it.</summary>
+		internal void ScrollToLine(int line) {
+			int index = textBox.GetFirstCharIndexFromLine(line);
+			if (index < 0) return;
+			textBox.Select(textBox.TextLength, 0);
+			textBox.ScrollToCaret();
+			textBox.Select(index, 0);
+			textBox.ScrollToCaret();
+		}
+
+		/// <summary>Raises ViewVerticalScroll when the user has scrolled the text box.</summary>
+		private void scrollTimer_Tick(object sender, EventArgs e) {
+			if (FirstVisibleLine != shownFirstLine) OnViewVerticalScroll();
+		}
+
 		internal void OnViewVerticalScroll() {
+			shownFirstLine = FirstVisibleLine;
+			userMargin.Invalidate();
 			if (ViewVerticalScroll != null) ViewVerticalScroll(this, new EditorViewEventArgs(SelectedView));
 		}
 
@@ -416,6 +543,56 @@ namespace QuaneniaSoftware.SyntaxEditor {
 			if (args.Text != null) SelectedView.SelectedText = args.Text;
 		}
 
+		/// <summary>Drags the selected text, with RTF and HTML as CutCopyDragWithRtf and CutCopyDragWithHtml say, unless a CutCopyDrag handler cancels.</summary>
+		private void DragSelection() {
+			string text = SelectedView.SelectedText;
+			DataObject dataObject = new DataObject(DataFormats.Text, text.Replace("\n", Environment.NewLine));
+			if (CutCopyDragWithRtf) dataObject.SetData(DataFormats.Rtf, Document.ToRtf(text, Font));
+			if (CutCopyDragWithHtml) dataObject.SetData(DataFormats.Html, Document.ToHtml(text));
+			if (OnCutCopyDrag(dataObject)) textBox.DoDragDrop(dataObject, DragDropEffects.Copy);
+		}
+
+		/// <summary>
+		/// The text box inside. When dragging is allowed, a left press inside the selection is held back: moving the
+		/// mouse then drags the selection, releasing it passes the press on as a plain click.
+		/// </summary>
+		private class EditorTextBox : TextBox {
+			private const int WM_MOUSEMOVE = 0x200, WM_LBUTTONDOWN = 0x201, WM_LBUTTONUP = 0x202;
+			private readonly SyntaxEditor editor;
+			private Message? heldPress;
+
+			public EditorTextBox(SyntaxEditor editor) { this.editor = editor; }
+
+			private static Point GetLocation(Message m) {
+				return new Point((short)(m.LParam.ToInt64() & 0xFFFF), (short)((m.LParam.ToInt64() >> 16) & 0xFFFF));
+			}
+
+			protected override void WndProc(ref Message m) {
+				if ((m.Msg == WM_LBUTTONDOWN) && editor.AllowDrag && (editor.SelectedView.Selection.Length > 0)) {
+					int offset = editor.HitTest(GetLocation(m)).Offset;
+					if ((offset >= editor.SelectedView.Selection.FirstOffset) && (offset < editor.SelectedView.Selection.LastOffset)) {
+						heldPress = m;
+						return;
+					}
+				}
+				if (heldPress.HasValue && (m.Msg == WM_MOUSEMOVE)) {
+					Point start = GetLocation(heldPress.Value);
+					Rectangle dragBox = new Rectangle(start.X - SystemInformation.DragSize.Width / 2, start.Y - SystemInformation.DragSize.Height / 2, SystemInformation.DragSize.Width, SystemInformation.DragSize.Height);
+					if (!dragBox.Contains(GetLocation(m))) {
+						heldPress = null;
+						editor.DragSelection();
+					}
+					return;
+				}
+				if (heldPress.HasValue && (m.Msg == WM_LBUTTONUP)) {
+					Message press = heldPress.Value;
+					heldPress = null;
+					base.WndProc(ref press);
+				}
+				base.WndProc(ref m);
+			}
+		}
+
 		/// <summary>Lets CutCopyDrag handlers see the data before it goes to the clipboard; returns false when cancelled.</summary>
 		internal bool OnCutCopyDrag(IDataObject dataObject) {
 			CutCopyDragEventArgs args = new CutCopyDragEventArgs(dataObject);
@@ -425,6 +602,7 @@ namespace QuaneniaSoftware.SyntaxEditor {
 
 		private void document_TextChanged(object sender, DocumentModificationEventArgs e) {
 			if (!updatingTextBox) UpdateTextBox();
+			userMargin.Invalidate();
 			if (DocumentTextChanged != null) DocumentTextChanged(this, e);
 		}
 		private void document_ModifiedChanged(object sender, EventArgs e) {
