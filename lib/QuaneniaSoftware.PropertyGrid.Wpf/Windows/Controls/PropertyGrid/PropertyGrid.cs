@@ -7,6 +7,8 @@ namespace QuaneniaSoftware.Windows.Controls.PropertyGrid {
 	using System.Linq;
 	using System.Windows;
 	using System.Windows.Controls;
+	using System.Windows.Controls.Primitives;
+	using System.Windows.Data;
 	using System.Windows.Input;
 	using QuaneniaSoftware.Windows.Controls.PropertyGrid.Primitives;
 
@@ -27,10 +29,37 @@ namespace QuaneniaSoftware.Windows.Controls.PropertyGrid {
 			new FrameworkPropertyMetadata(null, (d, e) => ((PropertyGrid)d).RefreshItems()));
 
 		private readonly ObservableCollection<PropertyGridPropertyItem> properties = new ObservableCollection<PropertyGridPropertyItem>();
+		private readonly ControlTemplate categoryTemplate = CreateItemTemplate(null);
+		private readonly Style propertyStyle = new Style(typeof(PropertyGridDataAccessorItem));
 		private int updateDepth;
 
 		public PropertyGrid() {
 			this.properties.CollectionChanged += (sender, e) => this.RefreshItems();
+			this.propertyStyle.Setters.Add(new Setter(TemplateProperty, CreateItemTemplate(new ValueTemplateSelector(this))));
+		}
+
+		/// <summary>
+		/// Creates the template of an item: its display name (beside its value, shown through the selector, for a property) over its children.
+		/// </summary>
+		private static ControlTemplate CreateItemTemplate(ValueTemplateSelector valueTemplateSelector) {
+			FrameworkElementFactory header = new FrameworkElementFactory(typeof(TextBlock));
+			header.SetBinding(TextBlock.TextProperty, new Binding("DisplayName") { RelativeSource = RelativeSource.TemplatedParent });
+			if (valueTemplateSelector == null)
+				header.SetValue(TextBlock.FontWeightProperty, FontWeights.Bold);
+			else {
+				FrameworkElementFactory value = new FrameworkElementFactory(typeof(ContentPresenter));
+				value.SetBinding(ContentPresenter.ContentProperty, new Binding());
+				value.SetValue(ContentPresenter.ContentTemplateSelectorProperty, valueTemplateSelector);
+				FrameworkElementFactory row = new FrameworkElementFactory(typeof(UniformGrid));
+				row.SetValue(UniformGrid.RowsProperty, 1);
+				row.AppendChild(header);
+				row.AppendChild(value);
+				header = row;
+			}
+			FrameworkElementFactory panel = new FrameworkElementFactory(typeof(StackPanel));
+			panel.AppendChild(header);
+			panel.AppendChild(new FrameworkElementFactory(typeof(ItemsPresenter)));
+			return new ControlTemplate(typeof(PropertyGridDataAccessorItem)) { VisualTree = panel };
 		}
 
 		/// <summary>
@@ -97,8 +126,11 @@ namespace QuaneniaSoftware.Windows.Controls.PropertyGrid {
 		protected override void PrepareContainerForItemOverride(DependencyObject element, object item) {
 			base.PrepareContainerForItemOverride(element, item);
 			var category = item as CategoryDataAccessor;
-			if (category != null)
+			if (category != null) {
 				((ItemsControl)element).ItemsSource = category.Items;
+				((ItemsControl)element).Template = this.categoryTemplate;
+				((ItemsControl)element).ItemContainerStyle = this.propertyStyle;
+			}
 		}
 
 		/// <summary>
