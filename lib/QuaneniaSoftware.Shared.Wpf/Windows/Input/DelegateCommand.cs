@@ -10,6 +10,7 @@ namespace QuaneniaSoftware.Windows.Input {
 	public class DelegateCommand<T> : ICommand {
 
 		private Func<T, bool> canExecuteFunc;
+		private EventHandler canExecuteChanged;
 		private Action<T> executeAction;
 
 		/// <summary>
@@ -29,9 +30,19 @@ namespace QuaneniaSoftware.Windows.Input {
 		}
 
 		/// <summary>
-		/// Occurs when the result of <see cref="CanExecute"/> may have changed.
+		/// Occurs when the result of <see cref="CanExecute"/> may have changed: on <see cref="RaiseCanExecuteChanged"/>
+		/// and whenever <see cref="CommandManager.RequerySuggested"/> occurs.
 		/// </summary>
-		public event EventHandler CanExecuteChanged;
+		public event EventHandler CanExecuteChanged {
+			add {
+				this.canExecuteChanged += value;
+				CommandManager.RequerySuggested += value;
+			}
+			remove {
+				this.canExecuteChanged -= value;
+				CommandManager.RequerySuggested -= value;
+			}
+		}
 
 		/// <summary>
 		/// Returns whether the command can execute with the parameter.
@@ -51,7 +62,7 @@ namespace QuaneniaSoftware.Windows.Input {
 		/// Raises the <see cref="CanExecuteChanged"/> event.
 		/// </summary>
 		public void RaiseCanExecuteChanged() {
-			EventHandler handler = this.CanExecuteChanged;
+			EventHandler handler = this.canExecuteChanged;
 			if (handler != null)
 				handler(this, EventArgs.Empty);
 		}
