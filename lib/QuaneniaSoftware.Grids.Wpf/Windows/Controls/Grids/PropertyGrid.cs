@@ -7,6 +7,9 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Data;
+using System.Windows.Input;
 using System.Windows.Media;
 using QuaneniaSoftware.Windows.Controls.Grids.PropertyData;
 using QuaneniaSoftware.Windows.Controls.Grids.PropertyEditors;
@@ -14,10 +17,16 @@ using QuaneniaSoftware.Windows.Controls.Grids.PropertyEditors;
 namespace QuaneniaSoftware.Windows.Controls.Grids {
 
 	/// <summary>
-	/// Lists the properties of its data object, as its data factory (by default the type descriptor) reports them.
+	/// Lists the properties of its data object, as its data factory (by default the type descriptor) reports them: each
+	/// category row is followed by its property rows, which show the display name and the value (edited through the
+	/// value template selector, else the property editors, else a text box); Copy and Paste go through the item adapter.
 	/// </summary>
 	public class PropertyGrid : TreeListView {
 		private readonly ObservableCollection<PropertyEditor> propertyEditors = new ObservableCollection<PropertyEditor>();
+		private readonly DataTemplate categoryTemplate;
+		private readonly DataTemplate propertyTemplate;
+		private readonly DataTemplate defaultValueTemplate = new DataTemplate() { VisualTree = PropertyEditor.CreateValueTextBox() };
+		private readonly PropertyGridValueTemplateSelector editorTemplateSelector = new PropertyGridValueTemplateSelector();
 
 		/// <summary>Identifies the <see cref="DataObject"/> dependency property.</summary>
 		public static readonly DependencyProperty DataObjectProperty = DependencyProperty.Register(nameof(DataObject), typeof(object), typeof(PropertyGrid),
@@ -43,6 +52,28 @@ namespace QuaneniaSoftware.Windows.Controls.Grids {
 		public PropertyGrid() {
 			this.Columns.Add(new TreeListViewColumn() { Header = "Name" });
 			this.Columns.Add(new TreeListViewColumn() { Header = "Value" });
+
+			// The plainest rows: a category's name; a property's display name beside its value template.
+			var categoryName = new FrameworkElementFactory(typeof(TextBlock));
+			categoryName.SetBinding(TextBlock.TextProperty, new Binding("DisplayName"));
+			categoryName.SetValue(TextBlock.FontWeightProperty, FontWeights.Bold);
+			categoryTemplate = new DataTemplate() { VisualTree = categoryName };
+			var propertyName = new FrameworkElementFactory(typeof(TextBlock));
+			propertyName.SetBinding(TextBlock.TextProperty, new Binding("DisplayName"));
+			var value = new FrameworkElementFactory(typeof(ContentPresenter));
+			value.SetBinding(ContentPresenter.ContentProperty, new Binding());
+			value.SetValue(ContentPresenter.ContentTemplateSelectorProperty, new TemplateSelector(this.SelectValueTemplate));
+			var row = new FrameworkElementFactory(typeof(UniformGrid));
+			row.SetValue(UniformGrid.ColumnsProperty, 2);
+			row.AppendChild(propertyName);
+			row.AppendChild(value);
+			propertyTemplate = new DataTemplate() { VisualTree = row };
+			this.ItemTemplateSelector = new TemplateSelector(this.SelectItemTemplate);
+			this.HorizontalContentAlignment = HorizontalAlignment.Stretch;
+			ScrollViewer.SetHorizontalScrollBarVisibility(this, ScrollBarVisibility.Disabled);
+
+			this.CommandBindings.Add(new CommandBinding(ApplicationCommands.Copy, this.OnCopyExecuted));
+			this.CommandBindings.Add(new CommandBinding(ApplicationCommands.Paste, this.OnPasteExecuted));
 		}
 
 		/// <summary>Gets or sets the object whose properties are shown.</summary>
@@ -108,7 +139,28 @@ namespace QuaneniaSoftware.Windows.Controls.Grids {
 				foreach (var model in models.OfType<PropertyModel>().Concat(models.OfType<ICategoryModel>().SelectMany(c => c.Children).OfType<PropertyModel>()))
 					model.ValueChanged += this.OnPropertyModelValueChanged;
 			}
-			this.ItemsSource = models;
+			this.ItemsSource = models?.SelectMany(m => (m is ICategoryModel category ? new[] { m }.Concat(category.Children) : new[] { m })).ToList();
+		}
+
+		private DataTemplate SelectItemTemplate(object item, DependencyObject container) {
+			return (item is ICategoryModel ? categoryTemplate : (item is IPropertyModel ? propertyTemplate : null));
+		}
+
+		private DataTemplate SelectValueTemplate(object item, DependencyObject container) {
+			return this.ValueTemplateSelector?.SelectTemplate(item, container) ?? editorTemplateSelector.SelectTemplate(item, container) ?? defaultValueTemplate;
+		}
+
+		private void OnCopyExecuted(object sender, ExecutedRoutedEventArgs e) {
+			var propertyModel = this.SelectedItem as IPropertyModel;
+			var dataObject = new System.Windows.DataObject();
+			if ((propertyModel != null) && (this.ItemAdapter ?? new PropertyGridItemAdapter()).InitializeDataObjectWithPropertyValue(this, dataObject, propertyModel))
+				Clipboard.SetDataObject(dataObject, true);
+		}
+
+		private void OnPasteExecuted(object sender, ExecutedRoutedEventArgs e) {
+			var propertyModel = this.SelectedItem as IPropertyModel;
+			if (propertyModel != null)
+				(this.ItemAdapter ?? new PropertyGridItemAdapter()).SetPropertyValueFromDataObject(this, Clipboard.GetDataObject(), propertyModel);
 		}
 
 		private void OnPropertyModelValueChanged(object sender, EventArgs e) {
@@ -131,6 +183,21 @@ namespace QuaneniaSoftware.Windows.Controls.Grids {
 
 		private void OnDataObjectsCollectionChanged(object sender, NotifyCollectionChangedEventArgs e) {
 			this.RefreshItems();
+		}
+	}
+
+	/// <summary>Selects a template through a method of its owner.</summary>
+	internal class TemplateSelector : DataTemplateSelector {
+		private readonly Func<object, DependencyObject, DataTemplate> select;
+
+		/// <summary>Initializes a new instance over the method that selects.</summary>
+		public TemplateSelector(Func<object, DependencyObject, DataTemplate> select) {
+			this.select = select;
+		}
+
+		/// <inheritdoc/>
+		public override DataTemplate SelectTemplate(object item, DependencyObject container) {
+			return select(item, container);
 		}
 	}
 

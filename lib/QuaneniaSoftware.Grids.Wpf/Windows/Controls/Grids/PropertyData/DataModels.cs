@@ -106,6 +106,9 @@ namespace QuaneniaSoftware.Windows.Controls.Grids.PropertyData {
 		public object Value {
 			get { return descriptor.GetValue(this.Target); }
 			set {
+				// Text (from the grid's text box) for a property of another type goes through the property's converter.
+				if ((value is string text) && !this.ValueType.IsInstanceOfType(text))
+					value = descriptor.Converter.ConvertFromInvariantString(text);
 				descriptor.SetValue(this.Target, value);
 				if (this.ValueChanged != null)
 					this.ValueChanged(this, EventArgs.Empty);
