@@ -91,16 +91,22 @@ namespace SyntaxEditorSamples.WinForms.Tests {
 		}
 
 		[Fact]
-		public void ClickingTheUserMarginReachesTheSampleWithTheDisplayLine() {
+		public void ClickingTheUserMarginReachesTheSampleAndSelectsTheLineUnlessLineSelectionIsCleared() {
 			using (Form form = CreateSample("/ProductSamples/SyntaxEditorSamples/QuickStart/UserMargin/")) {
 				form.Show();
 				Application.DoEvents();
 				QuaneniaSoftware.SyntaxEditor.SyntaxEditor editor = AllControls(form).OfType<QuaneniaSoftware.SyntaxEditor.SyntaxEditor>().First();
 				Control margin = editor.GetChildAtPoint(new Point(5, 5));
-				MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, 10, 2 * editor.Font.Height + 5, 0);
-				typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(margin, new object[] { click });
+				MethodInfo onMouseDown = typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic);
+				onMouseDown.Invoke(margin, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 10, 2 * editor.Font.Height + 5, 0) });
 				ListBox events = AllControls(form).OfType<ListBox>().Single();
 				Assert.StartsWith("ViewMouseDown: 1 user margin clicks on display line 3 ", (string)events.SelectedItem);
+				Assert.Equal(editor.Document.Lines[2].Text, editor.SelectedView.SelectedText);
+				// With "Line selection enabled" cleared the sample cancels the press: the selection stays on line 3.
+				AllControls(form).OfType<CheckBox>().Single(c => c.Text == "Line selection enabled").Checked = false;
+				onMouseDown.Invoke(margin, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 10, editor.Font.Height + 5, 0) });
+				Assert.StartsWith("ViewMouseDown: 1 user margin clicks on display line 2 ", (string)events.SelectedItem);
+				Assert.Equal(editor.Document.Lines[2].Text, editor.SelectedView.SelectedText);
 				form.Close();
 			}
 		}

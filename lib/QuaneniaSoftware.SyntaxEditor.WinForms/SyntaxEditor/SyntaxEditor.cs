@@ -395,9 +395,11 @@ namespace QuaneniaSoftware.SyntaxEditor {
 			pendingKeyChar = e.KeyChar;
 		}
 
-		/// <summary>Raises ViewMouseDown over the text or the user margin.</summary>
+		/// <summary>Raises ViewMouseDown over the text or the user margin; a user margin press no handler cancels selects the line.</summary>
 		private void view_MouseDown(object sender, MouseEventArgs e) {
-			if (ViewMouseDown != null) ViewMouseDown(this, new EditorViewMouseEventArgs(SelectedView, e, (sender == userMargin) ? HitTestUserMargin(e.Location) : HitTest(e.Location)));
+			EditorViewMouseEventArgs args = new EditorViewMouseEventArgs(SelectedView, e, (sender == userMargin) ? HitTestUserMargin(e.Location) : HitTest(e.Location));
+			if (ViewMouseDown != null) ViewMouseDown(this, args);
+			if ((sender == userMargin) && !args.Cancel && (args.HitTestResult.DocumentLine != null)) SelectedView.Selection.SelectRange(args.HitTestResult.DocumentLine.TextRange);
 		}
 
 		/// <summary>Raises ViewMouseHover (and the language's hook) over the text or the user margin and shows the tip text they set, without markup.</summary>
