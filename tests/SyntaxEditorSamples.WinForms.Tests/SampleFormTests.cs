@@ -111,6 +111,16 @@ namespace SyntaxEditorSamples.WinForms.Tests {
 			}
 		}
 
+		[Fact]
+		public void DragAndDropSelectsWholeDocCommentLines() {
+			using (Form form = CreateSample("/ProductSamples/SyntaxEditorSamples/QuickStart/DragDrop/")) {
+				form.Show();
+				var editor = (QuaneniaSoftware.SyntaxEditor.SyntaxEditor)form.GetType().GetField("editor", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+				// The selection spans line breaks, which Mono's SelectionLength counts twice.
+				Assert.Equal("\t/// <summary>\n\t/// A control that paints a swatch and can find text.\n\t/// </summary>\n", editor.SelectedView.SelectedText);
+			}
+		}
+
 		private static Control[] AllControls(Control parent) {
 			return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(AllControls(c))).ToArray();
 		}

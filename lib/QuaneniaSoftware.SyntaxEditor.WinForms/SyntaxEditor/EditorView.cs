@@ -263,7 +263,8 @@ namespace QuaneniaSoftware.SyntaxEditor {
 		internal Selection(SyntaxEditor editor) { this.editor = editor; }
 
 		private int TextBoxStart { get { return editor.ToDocumentOffset(editor.TextBox.SelectionStart); } }
-		private int TextBoxEnd { get { return editor.ToDocumentOffset(editor.TextBox.SelectionStart + editor.TextBox.SelectionLength); } }
+		// SelectedText.Length, not SelectionLength: Mono's SelectionLength counts each line break inside the selection twice.
+		private int TextBoxEnd { get { return editor.ToDocumentOffset(editor.TextBox.SelectionStart + editor.TextBox.SelectedText.Length); } }
 
 		/// <summary>The anchor of the selection; the end offset is where the caret is.</summary>
 		public int StartOffset {

@@ -661,7 +661,7 @@ namespace QuaneniaSoftware.SyntaxEditor {
 		private readonly SyntaxEditor editor;
 		internal Caret(SyntaxEditor editor) { this.editor = editor; }
 		public int Offset {
-			get { return editor.ToDocumentOffset(editor.TextBox.SelectionStart + editor.TextBox.SelectionLength); }
+			get { return editor.ToDocumentOffset(editor.TextBox.SelectionStart + editor.TextBox.SelectedText.Length); }
 			set { editor.SelectedView.Selection.SelectRange(value, 0); }
 		}
 		public DocumentPosition DocumentPosition {
