@@ -714,7 +714,7 @@ namespace QuaneniaSoftware.Internal
             }
 
             // Handle the end of the character range
-            if ((lastRange != null) && (lastRange.End < '\uffff'))
+            if ((lastRange == null) || (lastRange.End < '\uffff'))
                 result.Add(Convert.ToChar(lastEnd + 1), Convert.ToChar('\uffff'));
 
             // Copy the result in
