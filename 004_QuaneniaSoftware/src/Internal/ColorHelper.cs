@@ -217,11 +217,12 @@ namespace QuaneniaSoftware.Internal {
 				returnValue.Append("(");
 				// Alpha is written only when includeSeparators is true; R, G and B are always
 				// appended in that order.
-				if (includeSeparators) { returnValue.AppendFormat(CultureInfo.CurrentCulture, "{0}", color.A); }
+				if (includeSeparators) { returnValue.AppendFormat(CultureInfo.CurrentCulture, "{0}, ", color.A); }
 
-				returnValue.AppendFormat(CultureInfo.CurrentCulture, "{0}", color.R);
-				returnValue.AppendFormat(CultureInfo.CurrentCulture, "{0}", color.G);
+				returnValue.AppendFormat(CultureInfo.CurrentCulture, "{0}, ", color.R);
+				returnValue.AppendFormat(CultureInfo.CurrentCulture, "{0}, ", color.G);
 				returnValue.AppendFormat(CultureInfo.CurrentCulture, "{0}", color.B);
+				returnValue.Append(")");
 
 				return returnValue.ToString();
 			}
@@ -348,6 +349,8 @@ namespace QuaneniaSoftware.Internal {
 			return FormatKind.Default;
 		}
 		private static string FormatPartDefaultNotation(string part, string components) {
+			if (part == ResourceStrings.GetString("ColorFormat_Alpha", CultureInfo.InvariantCulture))
+				return FormatGroupPattern(components, ResourceStrings.GetString("ColorFormat_Alpha", CultureInfo.InvariantCulture));
 			if (part == ResourceStrings.GetString("ColorFormat_Red", CultureInfo.InvariantCulture))
 				return FormatGroupPattern(components, ResourceStrings.GetString("ColorFormat_Red", CultureInfo.InvariantCulture));
 			if (part == ResourceStrings.GetString("ColorFormat_Green", CultureInfo.InvariantCulture))
