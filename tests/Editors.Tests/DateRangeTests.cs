@@ -99,6 +99,15 @@ namespace Editors.Tests {
 		}
 
 		[Fact]
+		public void RemoveTrimsEveryRangeItSpans() {
+			var items = new DateRangeCollection2(new[] { R(1, 3), R(5, 7), R(10, 12) });
+			var actions = Record(items);
+			Assert.True(items.Remove(R(2, 6)));
+			Assert.Equal(new[] { R(1, 1), R(7, 7), R(10, 12) }, items);
+			Assert.Equal(new[] { NotifyCollectionChangedAction.Reset }, actions);
+		}
+
+		[Fact]
 		public void UpdateDefersNotifications() {
 			var items = new DateRangeCollection2();
 			var actions = Record(items);

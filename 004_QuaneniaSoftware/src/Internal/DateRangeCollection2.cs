@@ -176,6 +176,7 @@ namespace QuaneniaSoftware.Internal {
 		/// <param name="item">The <see cref="DateRange"/> to remove.</param>
 		/// <returns><see langword="true"/> if the item was successfully removed; otherwise, <see langword="false"/>.</returns>
 		public bool Remove(DateRange item) {
+			bool removed = false;
 			// Look in reverse order since we're probably removing at or near the end
 			for (int i = this.innerList.Count - 1; i >= 0; i--) {
 				// Get the current range we're looking at
@@ -183,8 +184,8 @@ namespace QuaneniaSoftware.Internal {
 				// Every earlier range ends earlier still, so nothing before this point can overlap
 				// the item.
 				if (currentRange.LastDate < item.FirstDate)
-					// The entire range of dates falls outside of this collection
-					return false;
+					// No remaining range of this collection overlaps the item
+					break;
 
 				// An exact match is reported as a plain Remove at its old index.
 				if (currentRange.Equals(item)) {
@@ -208,15 +209,14 @@ namespace QuaneniaSoftware.Internal {
 					if (currentRange.FirstDate < item.FirstDate)
 						this.innerList.Insert(i, DateRange.FromRange(currentRange.FirstDate, item.FirstDate.AddDays(-1)));
 					// The trimmed range may become none, one or two ranges, so Reset is raised.
-					// The method returns here, so each call trims only the first intersecting
-					// range found from the end.
-					this.OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset));
-					return true;
+					// The scan continues, so every intersecting range is trimmed.
+					removed = true;
 				}
 			}
 
-			// Nothing was found
-			return false;
+			if (removed)
+				this.OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset));
+			return removed;
 		}
 
 		#endregion
