@@ -123,8 +123,9 @@ namespace QuaneniaSoftware.Internal
 
           foreach (string enumMember in enumMembers) {
             Enum eEnum = GetEnumFromSingleValue(enumType, enumMember.Trim());
-            if (eEnum != null)
-              totalValue |= ((IConvertible)eEnum).ToInt32(null);
+            if (eEnum == null)
+              return null;
+            totalValue |= ((IConvertible)eEnum).ToInt32(null);
           }
 
           return Enum.ToObject(enumType, totalValue) as Enum;
