@@ -88,6 +88,14 @@ namespace Editors.Tests {
 		}
 
 		[Fact]
+		public void DoubleMaskReadsPlainSpecifiersOfEitherCase() {
+			NumberFormatHelper.ParseNumberFormat("P1", true, false, false, out string mask, out PercentageMode mode);
+			Assert.Equal(PercentageMode.Percentage, mode);
+			NumberFormatHelper.ParseNumberFormat("p", true, false, false, out mask, out mode);
+			Assert.Equal(PercentageMode.Percentage, mode);
+		}
+
+		[Fact]
 		public void DoubleSpinStopsByDefaultAndOtherwiseWraps() {
 			Assert.Equal(10.0, NumberFormatHelper.SpinUp(10.0, 0.0, 10.0, 1.0, default(SpinBehavior)));
 			Assert.Equal(0.0, NumberFormatHelper.SpinUp(10.0, 0.0, 10.0, 1.0, SpinBehavior.Wrap));

@@ -13,21 +13,21 @@ namespace QuaneniaSoftware.Internal
   internal static class NumberFormatHelper
   {
     /// <summary>
-    /// Matches only empty or whitespace text, or a colon followed by one lowercase specifier, at
-    /// most two precision digits and at most one more non-space character. Any other text fails the
-    /// match. No IgnoreCase option is set, so an uppercase letter is never captured here.
+    /// Matches only empty or whitespace text, or an optional colon followed by one specifier of
+    /// either case, at most two precision digits and at most one more non-space character. Any
+    /// other text fails the match.
     /// </summary>
     private static readonly Regex _numberFormatRegex = new Regex(
         @"^
              (?:
                 # Matches a myriad of formatting options.
-                : \s*
+                :? \s*
                 (?<formatSpecifier> [cdefgnpr]) \s*
                 (?<formatPrecision>\d{0,2})
                 (?<formatDetail>[^\s]{0,1})
              )?
              \s*$",
-        RegexOptions.IgnorePatternWhitespace | RegexOptions.Compiled | RegexOptions.CultureInvariant | RegexOptions.ExplicitCapture | RegexOptions.Singleline
+        RegexOptions.IgnorePatternWhitespace | RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.CultureInvariant | RegexOptions.ExplicitCapture | RegexOptions.Singleline
     );
 
     /// <summary>
