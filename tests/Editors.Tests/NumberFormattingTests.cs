@@ -40,6 +40,14 @@ namespace Editors.Tests {
 		}
 
 		[Fact]
+		public void Int32NegativeCurrencyAndPercentMasksKeepTheNumber() {
+			NumberFormatter.ParseFormatSpecifier("C", true, out string format, out NumericFormatKind kind);
+			Assert.EndsWith(@",2\.", format);
+			NumberFormatter.ParseFormatSpecifier("P1", true, out format, out kind);
+			Assert.EndsWith(@",1\.", format);
+		}
+
+		[Fact]
 		public void Int32SpinStopsOrWrapsAtBounds() {
 			Assert.Equal(10, NumberFormatter.ComputeSpinUp(8, 0, 10, 5, SpinBehavior.NoWrap));
 			Assert.Equal(10, NumberFormatter.ComputeSpinUp(10, 0, 10, 5, SpinBehavior.NoWrap));

@@ -97,7 +97,7 @@ namespace QuaneniaSoftware.Internal {
 							case 11:	// $ n-
 							case 12:	// $ -n
 							case 14:	// ($ n)
-							 	parsedFormat = parsedFormat + "{3}";
+							 	parsedFormat = parsedFormat + "{0}";
 								break;
 							case 4:	// (n$)
 							case 5:	// -n$
@@ -107,7 +107,7 @@ namespace QuaneniaSoftware.Internal {
 							case 10:	// n $-
 							case 13:	// n- $
 							case 15:	// (n $)
-								parsedFormat = parsedFormat + "{3}";
+								parsedFormat = parsedFormat + "{0}";
 								break;
 							}
 						}
@@ -183,7 +183,7 @@ namespace QuaneniaSoftware.Internal {
 							case 6:
 							case 8:
 							case 11:
-								parsedFormat = parsedFormat + "{3}";
+								parsedFormat = parsedFormat + "{0}";
 								break;
 							case 2:
 							case 3:
@@ -191,7 +191,7 @@ namespace QuaneniaSoftware.Internal {
 							case 7:
 							case 9:
 							case 10:
-								parsedFormat = parsedFormat + "{3}";
+								parsedFormat = parsedFormat + "{0}";
 								break;
 							}
 						}
