@@ -75,6 +75,21 @@ namespace Editors.Tests {
 		}
 
 		[Fact]
+		public void Int64ZeroDecimalAndCurrencyMasks() {
+			var culture = (CultureInfo)CultureInfo.GetCultureInfo("en-US").Clone();
+			culture.NumberFormat.NumberDecimalDigits = 0;   // "F" then takes zero decimals
+			CultureInfo.CurrentCulture = culture;
+			NumericFormatter.ResolveFormat("D", false, out string plain, out FormatStyle style);
+			NumericFormatter.ResolveFormat("F", false, out string display, out style);
+			Assert.Equal(plain, display);
+			foreach (int pattern in new[] { 0, 3 }) {   // $n and n $
+				culture.NumberFormat.CurrencyPositivePattern = pattern;
+				NumericFormatter.ResolveFormat("C0", false, out display, out style);
+				Assert.Contains(@"\$", display);   // the escaped symbol, not an end anchor
+			}
+		}
+
+		[Fact]
 		public void Int64SpinStopsOnlyWithStopAtMinMax() {
 			Assert.Equal(10, NumericFormatter.ComputeSpinUp(8, 0, 10, 5, SpinBehavior.StopAtMinMax));
 			Assert.Equal(10, NumericFormatter.ComputeSpinUp(10, 0, 10, 5, SpinBehavior.StopAtMinMax));

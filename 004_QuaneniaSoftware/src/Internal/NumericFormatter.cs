@@ -98,11 +98,11 @@ namespace QuaneniaSoftware.Internal
 							{
 								case 0:
 								case 2:
-									formatMask = "$";
+									formatMask = "{1}";
 									break;
 								case 1:
 								case 3:
-									formatMask = "{0}$";
+									formatMask = "{0}{1}";
 									break;
 							}
 							if (wantNegative)
@@ -192,7 +192,7 @@ namespace QuaneniaSoftware.Internal
 								}
 								else
 								{
-									formatMask = String.Format(CultureInfo.InvariantCulture, "{0}{{0}}");
+									formatMask = "{0}";
 								}
 							}
 							else if (wantNegative)
