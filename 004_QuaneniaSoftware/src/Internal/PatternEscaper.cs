@@ -14,12 +14,12 @@ namespace QuaneniaSoftware.Internal
 	internal static class PatternEscaper
 	{
 		/// <summary>
-		/// Prefixes a backslash to each character in the set. Closing brackets, parentheses and
+		/// Prefixes a backslash to each character in the set. Closing brackets and
 		/// braces pass through unescaped.
 		/// </summary>
 		public static string EscapePattern(string charToEscape)
 		{
-			const string charactersRequiringEscape = @"[\^$.|?*+({";
+			const string charactersRequiringEscape = @"[\^$.|?*+(){";
 
 			StringBuilder sb = new StringBuilder();
 
