@@ -20,6 +20,9 @@ namespace Editors.Tests {
 		[InlineData("(ab)*c", "ababc", "Complete")]
 		[InlineData("x{2}", "xx", "Complete")]
 		[InlineData("[0-9]+", "123", "Succeed")]
+		[InlineData("([0-9]+-?)+", "1-2", "Succeed")]
+		[InlineData("([0-9]+-?)+", "12-34-5", "Succeed")]
+		[InlineData("[a-]x", "-x", "Complete")]
 		public void MatchStates(string pattern, string text, string expected) {
 			Assert.Equal(expected, MatcherCache.GetMatcher(pattern).Match(text, true).ToString());
 		}
@@ -43,6 +46,7 @@ namespace Editors.Tests {
 			var normalized = new MaskedText("[a-c]x").CreateInstance("B", true, true, "B");
 			Assert.Equal("bx", normalized.Text);
 			Assert.Equal(MaskMatchState.Fail, new MaskedText("[a-c]x").CreateInstance("B", true, false, "B").GetStatus());
+			Assert.Equal("B", new MaskedText("[A-C]|[a-c]x").CreateInstance("B", true, true, "B").Text);
 		}
 
 		[Fact]

@@ -83,6 +83,7 @@ namespace QuaneniaSoftware.Internal {
 			try {
 				bool foundCompletePath = false;
 				CharacterSet charMap = null;
+				char? chosenChar = textChar;
 				int transitionState = -1;
 
 				Dictionary<CharacterSet, int> transitions;
@@ -96,16 +97,17 @@ namespace QuaneniaSoftware.Internal {
 
 						System.Collections.Generic.List<MatchNode> innerPaths;
 						bool isMatch;
+						char? matchedChar = textChar;
 						if (textChar.HasValue) {
 							// Invert mode tries the exact case first, then the swapped case. A
-							// swapped match replaces textChar, so the node added below records the
-							// swapped character.
+							// swapped match is kept for this transition, so the node added below
+							// records the swapped character.
 							if (isInvertMatchEnabled) {
 								isMatch = transitionItem.Key.ContainsIgnoreCase(textChar.Value, true);
 								if (!isMatch) {
 									char invertedChar = CharCaseHelper.SwapCharCase(textChar.Value);
 									if ((invertedChar != textChar.Value) && transitionItem.Key.ContainsIgnoreCase(invertedChar, true)) {
-										textChar = invertedChar;
+										matchedChar = invertedChar;
 										isMatch = true;
 									}
 								}
@@ -123,12 +125,14 @@ namespace QuaneniaSoftware.Internal {
 							// If there are paths that match but are longer, remember the shorter ones found
 							if ((paths == null) || (innerPaths == null)) {
 								paths = innerPaths;
+								chosenChar = matchedChar;
 								charMap = transitionItem.Key;
 								transitionState = transitionItem.Value;
 							}
 							else if (innerPaths.Count < paths.Count) {
 								// Mark all potentially consecutive literals as edited
 								MarkEditedCharacters(innerPaths, paths);
+								chosenChar = matchedChar;
                                 
 								paths = innerPaths;
 								charMap = transitionItem.Key;
@@ -158,7 +162,7 @@ namespace QuaneniaSoftware.Internal {
 								paths.Add(new MatchNode(this, state, charMap.GetInterval(0).Start, isEditable, charMap));
 							}
 							else {
-								paths.Add(new MatchNode(this, state, textChar.Value, true, charMap));
+								paths.Add(new MatchNode(this, state, chosenChar.Value, true, charMap));
 							}
 						}
 						else {
@@ -224,7 +228,7 @@ namespace QuaneniaSoftware.Internal {
 					// Each pair is tested once. The key of equivalentStates survives, while its
 					// value state is removed and the transitions into it are redirected to the
 					// key.
-					if (otherState > state) {
+					if ((otherState > state) && !equivalentStates.ContainsValue(state)) {
 						if (AreSameState(acceptStates, state, mergedMap[state], otherState, mergedMap[otherState])) {
 							int targetState = otherState;
 							// If otherState is already mapped, its mapped target is used instead.
