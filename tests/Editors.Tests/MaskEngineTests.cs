@@ -1,5 +1,6 @@
 using System.Linq;
 using QuaneniaSoftware.Internal;
+using QuaneniaSoftware.Windows.Controls.Editors.Primitives.RegularExpressions;
 using Xunit;
 
 namespace Editors.Tests {
@@ -62,6 +63,13 @@ namespace Editors.Tests {
 			var partial = mask.InsertText(0, 0, "1a", false, false, out caret);
 			Assert.Equal("1", partial.Text);
 			Assert.Null(new MaskedText("abc").InsertText(0, 0, "x", false, false, out caret));
+		}
+
+		[Theory]
+		[InlineData(@"a\")]
+		[InlineData("x{2")]
+		public void UnfinishedPatternIsReportedAsInvalid(string pattern) {
+			Assert.Throws<InvalidRegexPatternException>(() => MatcherCache.GetMatcher(pattern));
 		}
 
 		[Fact]

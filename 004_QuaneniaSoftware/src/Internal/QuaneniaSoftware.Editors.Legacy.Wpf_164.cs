@@ -58,6 +58,10 @@ namespace QuaneniaSoftware.Internal
             ch = this.NextChar();
             if (ch == '\\')
             {
+                if (this.IsAtEnd())
+                {
+                    throw new InvalidRegexPatternException(ResourceStrings.oHi(36298));
+                }
                 // The escaped flag tells callers that ch came from a backslash sequence, so
                 // characters such as ']' and '}' lose their syntax meaning when escaped.
                 escaped = true;
@@ -269,8 +273,8 @@ namespace QuaneniaSoftware.Internal
                     continue;
                 }
                 // A '-' after a member makes a range, and its upper end is read with escapes
-                // decoded.
-                if (!this.IsAtEnd() && (this.PeekChar() == '-'))
+                // decoded. A '-' right before the closing ']' is a plain member.
+                if (!this.IsAtEnd() && (this.PeekChar() == '-') && (this.PeekString(2) != "-]"))
                 {
                     this.NextChar();
                     char end;
@@ -509,8 +513,7 @@ namespace QuaneniaSoftware.Internal
 
                 // "{3}" repeats exactly 3 times, "{3,}" from 3 to int.MaxValue, and "{3,5}" from 3
                 // to 5. An empty minimum such as "{,5}" is rejected, as is any character other
-                // than a digit, ',' or '}'. Characters are read with NextChar, which has no end
-                // check.
+                // than a digit, ',' or '}', and so is a pattern that ends before the '}'.
                 case '{':
                 {
                     string str = string.Empty;
@@ -519,6 +522,10 @@ namespace QuaneniaSoftware.Internal
                     bool flag2 = false;
                     while (!flag2)
                     {
+                        if (this.IsAtEnd())
+                        {
+                            throw new InvalidRegexPatternException(ResourceStrings.oHi(36528));
+                        }
                         ch = this.NextChar();
                         if (ch == '}')
                         {
