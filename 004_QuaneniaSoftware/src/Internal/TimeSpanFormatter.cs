@@ -312,7 +312,11 @@ namespace QuaneniaSoftware.Internal {
 					format = ResolveFormatToken(format);
 
 					// The pattern is not anchored, so it may match anywhere inside the input.
-					var regex = new Regex(ConvertFormatToRegularExpression(format), RegexOptions.ExplicitCapture | RegexOptions.Singleline);
+					string pattern = ConvertFormatToRegularExpression(format);
+					// An empty pattern would match any input, so such a format cannot parse anything.
+					if (pattern.Length == 0)
+						return false;
+					var regex = new Regex(pattern, RegexOptions.ExplicitCapture | RegexOptions.Singleline);
 					var matches = regex.Matches(value.ToString());
 					if (matches.Count > 0) {
 						int days = 0, hours = 0, minutes = 0, seconds = 0, milliseconds = 0, ticks = 0;
@@ -356,9 +360,9 @@ namespace QuaneniaSoftware.Internal {
 											break;
 										case "Ticks":
 										case "TTTTTRemoveTrailingZeros":
-											// The digits are taken as a raw tick count and added
-											// below, so "5" means 5 ticks.
-											ticks = int.Parse(group.Value, CultureInfo.CurrentCulture);
+											// The digits are fraction-of-second digits scaled to
+											// ticks and added below, so "5" means 0.5 s.
+											ticks = int.Parse(group.Value, CultureInfo.CurrentCulture) * (int)Math.Pow(10, 7 - group.Value.Length);
 											break;
 									}
 								}
