@@ -201,11 +201,11 @@ namespace QuaneniaSoftware.Internal
 			// so with crossed bounds a value below the minimum returns the minimum.
 			if ((comparableValue != null) &&
 				(minimum != null) &&
-				(-1 == comparableValue.CompareTo(minimum)))
+				(comparableValue.CompareTo(minimum) < 0))
 				return minimum;
 			if ((comparableValue != null) &&
 				(maximum != null) &&
-				(1 == comparableValue.CompareTo(maximum)))
+				(comparableValue.CompareTo(maximum) > 0))
 				return maximum;
 
 			return value;
