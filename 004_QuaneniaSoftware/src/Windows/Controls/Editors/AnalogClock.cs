@@ -215,7 +215,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors {
                     // Past the half hour the hand rests nearer the next number. At 2:45, dropping
                     // on 3 therefore keeps the hour at 2.
                     if (time.Minute > 30)
-                        hour = (1 == hour) ? 12 : hour - 1;
+                        hour = (0 == hour % 12) ? hour + 11 : hour - 1;
                     // Shifting by the difference keeps the date and the minute, second and
                     // millisecond parts.
                     this.Time = time.AddHours(hour - time.Hour);
