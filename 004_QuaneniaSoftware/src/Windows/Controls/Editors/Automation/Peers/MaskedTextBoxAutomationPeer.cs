@@ -62,7 +62,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Automation.Peers {
 				// The inner scroll viewer's own peer is handed out as the scroll provider. Setting
 				// EventsSource makes its scroll events appear to come from this editor instead of
 				// from the viewer.
-				AutomationPeer peer = UIElementAutomationPeer.FromElement((UIElement)owner.GetScrollViewer());
+				AutomationPeer peer = UIElementAutomationPeer.CreatePeerForElement((UIElement)owner.GetScrollViewer());
 				peer.EventsSource = (AutomationPeer)this;
 				return peer;
 			}
@@ -101,6 +101,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Automation.Peers {
 			// The enabled check runs first, so a disabled editor reports not-enabled even when the
 			// value is null.
 			if (IsEnabled() == false) throw new ElementNotEnabledException();
+			if (((MaskedTextBox)Owner).IsReadOnly) throw new ElementNotEnabledException();
 			if (value == null) throw new ArgumentNullException("value");
 
 			((MaskedTextBox)Owner).Text = value;

@@ -101,6 +101,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Automation.Peers {
 			// The enabled check runs first, so a disabled box reports not-enabled even for a null
 			// value.
 			if (IsEnabled() == false) throw new ElementNotEnabledException();
+			if (((PasswordBox)Owner).IsReadOnly) throw new ElementNotEnabledException();
 			if (value == null) throw new ArgumentNullException("value");
 
 			((PasswordBox)Owner).Password = value;

@@ -97,6 +97,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Automation.Peers {
 			// The enabled check runs first, so a disabled text box reports not-enabled even when
 			// the value is null.
 			if (IsEnabled() == false) throw new ElementNotEnabledException();
+			if (((TextBox)Owner).IsReadOnly) throw new ElementNotEnabledException();
 			if (value == null) throw new ArgumentNullException("value");
 
 			((TextBox)Owner).Text = value;
