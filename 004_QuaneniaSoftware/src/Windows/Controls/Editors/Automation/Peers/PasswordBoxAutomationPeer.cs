@@ -66,7 +66,8 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Automation.Peers {
 
 			PasswordBox owner = (PasswordBox)Owner;
 			if (owner.GetScrollViewer() != null) {
-				AutomationPeer peer = UIElementAutomationPeer.FromElement((UIElement)owner.GetScrollViewer());
+				AutomationPeer peer = UIElementAutomationPeer.CreatePeerForElement((UIElement)owner.GetScrollViewer());
+				if (peer == null) return null;
 				// Scroll events from the inner viewer are reported as coming from this password
 				// box.
 				peer.EventsSource = (AutomationPeer)this;
