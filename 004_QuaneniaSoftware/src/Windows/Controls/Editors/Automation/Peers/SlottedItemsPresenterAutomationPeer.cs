@@ -46,7 +46,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Automation.Peers {
 			if (patternInterface == PatternInterface.Scroll) {
 				SlottedItemsPresenter owner = (SlottedItemsPresenter)Owner;
 				if (owner.GetScrollViewer() != null) {
-					AutomationPeer peer = UIElementAutomationPeer.FromElement((UIElement)owner.GetScrollViewer());
+					AutomationPeer peer = UIElementAutomationPeer.CreatePeerForElement((UIElement)owner.GetScrollViewer());
 					// Scroll events from the inner viewer are reported as coming from this
 					// presenter.
 					peer.EventsSource = (AutomationPeer)this;
