@@ -75,8 +75,8 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Automation.Peers {
 			if (owner.GetScrollViewer() != null) {
 				// The inner scroll viewer's peer serves as the scroll provider. Setting
 				// EventsSource makes its scroll events appear to come from this text box.
-				AutomationPeer peer = UIElementAutomationPeer.FromElement((UIElement)owner.GetScrollViewer());
-				peer.EventsSource = (AutomationPeer)this;
+				AutomationPeer peer = UIElementAutomationPeer.CreatePeerForElement((UIElement)owner.GetScrollViewer());
+				if (peer != null) peer.EventsSource = (AutomationPeer)this;
 				return peer;
 			}
 
