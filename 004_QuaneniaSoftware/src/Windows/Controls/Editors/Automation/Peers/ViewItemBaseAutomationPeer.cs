@@ -59,7 +59,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Automation.Peers {
 
 			DayOfWeekItem dayOfWeekItem = viewItem as DayOfWeekItem;
 			if (dayOfWeekItem != null)
-				return String.Format(CultureInfo.CurrentCulture, "Day of week {0:dddd} {0:d}", dayOfWeekItem.DayOfWeek, dayOfWeekItem.Date);
+				return String.Format(CultureInfo.CurrentCulture, "Day of week {0} {1:d}", dayOfWeekItem.DayOfWeek, dayOfWeekItem.Date);
 
 			DecadeItem decadeItem = viewItem as DecadeItem;
 			if (decadeItem != null)
