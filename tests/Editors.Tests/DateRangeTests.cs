@@ -39,6 +39,19 @@ namespace Editors.Tests {
 		}
 
 		[Fact]
+		public void SameFirstDateOrdersByLastDate() {
+			Assert.True(R(1, 5) < R(1, 9) && R(1, 9) > R(1, 5));
+			Assert.False(R(1, 5) > R(1, 9) || R(1, 9) < R(1, 5));
+		}
+
+		[Fact]
+		public void ReversedRangeAdjoinsTheDaysOutsideIt() {
+			var range = DateRange.FromRange(D(10), D(5));
+			Assert.True(range.Adjoins(D(4)) && range.Adjoins(D(11)));
+			Assert.False(range.Adjoins(D(9)) || range.Adjoins(D(6)));
+		}
+
+		[Fact]
 		public void MonthYearAndDecadeRanges() {
 			Assert.Equal(DateRange.FromRange(new DateTime(2024, 2, 1), new DateTime(2024, 2, 29)), DateRange.FromMonth(new DateTime(2024, 2, 17)));
 			Assert.Equal(366, DateRange.FromYear(D(3)).Count);

@@ -51,7 +51,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors {
 				if (this.LastDate == other.LastDate) {
 					return 0;
 				}
-				return 1;
+				return this.LastDate < other.LastDate ? -1 : 1;
 			}
 			if (this.FirstDate < other.FirstDate) {
 				return -1;
@@ -104,7 +104,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors {
 				case QuaneniaSoftware.Windows.Controls.Editors.CalendarUnit.Day:
 					// A Day match means the date lies just outside the range with no gap. For
 					// example, a range of Jan 5 to Jan 10 adjoins Jan 4 and Jan 11.
-					return (date == this.StartDate.AddDays(-1)) || (date == this.EndDate.AddDays(1));
+					return (date == this.FirstDate.AddDays(-1)) || (date == this.LastDate.AddDays(1));
 				case QuaneniaSoftware.Windows.Controls.Editors.CalendarUnit.Month:
 					// The whole month, year or decade containing the date must touch the range
 					// with no gap and no overlap.
