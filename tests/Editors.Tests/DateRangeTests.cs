@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
+using System.Globalization;
 using System.Linq;
 using QuaneniaSoftware.Internal;
 using QuaneniaSoftware.Windows.Controls.Editors;
@@ -118,6 +119,30 @@ namespace Editors.Tests {
 			Assert.True(items.Remove(R(2, 6)));
 			Assert.Equal(new[] { R(1, 1), R(7, 7), R(10, 12) }, items);
 			Assert.Equal(new[] { NotifyCollectionChangedAction.Reset }, actions);
+		}
+
+		private sealed class JapaneseEraCulture : CultureInfo {
+			public JapaneseEraCulture() : base("ja-JP") { }
+			public override Calendar Calendar { get { return new JapaneseCalendar(); } }
+		}
+
+		[Fact]
+		public void MonthSelectionsFollowTheCultureCalendar() {
+			var saved = CultureInfo.CurrentCulture;
+			try {
+				// Heisei 30 (2018) is not the current era.
+				CultureInfo.CurrentCulture = new JapaneseEraCulture();
+				var thursdays = DateRangeCollection.FromMonthAndDayOfWeek(new DateTime(2018, 2, 14), DayOfWeek.Thursday);
+				Assert.Equal(new[] { 1, 8, 15, 22 }.Select(d => new DateTime(2018, 2, d)), thursdays.Days);
+				// Thai Buddhist years run 543 ahead: the week of 29 February 2024 keeps that day.
+				CultureInfo.CurrentCulture = new CultureInfo("th-TH");
+				int week = CultureInfo.CurrentCulture.Calendar.GetWeekOfYear(new DateTime(2024, 2, 29), CalendarWeekRule.FirstDay, DayOfWeek.Sunday);
+				var days = DateRangeCollection.FromMonthAndWeek(new DateTime(2024, 2, 1), week, CalendarWeekRule.FirstDay, DayOfWeek.Sunday);
+				Assert.Equal(new[] { 25, 26, 27, 28, 29 }.Select(d => new DateTime(2024, 2, d)), days.Days);
+			}
+			finally {
+				CultureInfo.CurrentCulture = saved;
+			}
 		}
 
 		[Fact]

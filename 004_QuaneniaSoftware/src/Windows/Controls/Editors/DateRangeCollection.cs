@@ -741,13 +741,14 @@ namespace QuaneniaSoftware.Windows.Controls.Editors {
 			var cal = CultureInfo.CurrentCulture.Calendar;
 			int year = cal.GetYear(date);
 			int month = cal.GetMonth(date);
+			int era = cal.GetEra(date);
 			var result = new DateRangeCollection2();
 
-			int daysInMonth = cal.GetDaysInMonth(year, month);
+			int daysInMonth = cal.GetDaysInMonth(year, month, era);
 			// Every day of the month is tested, so the result always holds four or five dates. For
 			// example, a 31-day month that starts on a Monday has five Mondays.
 			for (int day = 1; day <= daysInMonth; day++) {
-				var useDate = new DateTime(year, month, day);
+				var useDate = cal.ToDateTime(year, month, day, 0, 0, 0, 0, era);
 				if (cal.GetDayOfWeek(useDate) == dayOfWeek)
 					result.Add(useDate);
 			}
@@ -766,7 +767,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors {
 		public static IDateRangeCollection FromMonthAndWeek(DateTime date, int week, CalendarWeekRule calendarWeekRule, DayOfWeek firstDayOfWeek) {
 			var result = new DateRangeCollection2();
 
-			int daysInMonth = CultureInfo.CurrentCulture.Calendar.GetDaysInMonth(date.Year, date.Month);
+			int daysInMonth = DateTime.DaysInMonth(date.Year, date.Month);
 			for (int day = 1; day <= daysInMonth; day++) {
 				var useDate = new DateTime(date.Year, date.Month, day);
 				// week is compared with the week of the year, not the week of the month. A week
