@@ -504,6 +504,10 @@ namespace QuaneniaSoftware.Windows.Controls.Editors {
 				if (i + selectionLength >= s.Length) s = s.Substring(i);
 				else s = s.Substring(i, selectionLength);
 			}
+			else {
+				text = null;
+				return false;
+			}
 
 			text = s;
 			return true;
