@@ -567,15 +567,15 @@ namespace QuaneniaSoftware.Windows.Controls.Editors {
         return true;
       
       // Inside a disabled range, the skip distance is the number of days to the end of that range
-      // in the search direction. Searching forward, a range ending January 15 seen from January 12
-      // gives 3.
+      // in the search direction, plus one to leave it. Searching forward, a range ending January 15
+      // seen from January 12 gives 4.
       DateRange dateRange = this.activeDates[index];
 
       // How many days to end of current DateRange in specified direction
       if (readInDirection)
-        daysToDifferentRange = (int)(dateRange.LastDate - date).TotalDays;
+        daysToDifferentRange = (int)(dateRange.LastDate - date).TotalDays + 1;
       else
-        daysToDifferentRange = (int)(date - dateRange.FirstDate).TotalDays;
+        daysToDifferentRange = (int)(date - dateRange.FirstDate).TotalDays + 1;
 
       return false;
     }
