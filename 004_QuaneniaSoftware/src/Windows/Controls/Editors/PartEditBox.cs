@@ -386,6 +386,10 @@ namespace QuaneniaSoftware.Windows.Controls.Editors {
 					}
 					currentAncestor = preAncestor;
 				}
+				else if (currentAncestor is System.Windows.Media.Media3D.Visual3D)
+					currentAncestor = System.Windows.Media.VisualTreeHelper.GetParent(currentAncestor);
+				else
+					currentAncestor = null;
 			}
 			return false;
 		}
@@ -1122,7 +1126,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors {
 					// There is a bug with ContextMenu. A child context menu can have focus, but not its parent context menu.
 					// And, the EditMask is a child of a context menu previously contained within the Popup.Child.
 					ContextMenu contextMenu = Keyboard.FocusedElement as ContextMenu;
-					if ((contextMenu == null) || (contextMenu.PlacementTarget == null) || (this.Popup.Child == null) || !(this.Popup.Child.IsAncestorOf(contextMenu.PlacementTarget)))
+					if ((contextMenu == null) || (contextMenu.PlacementTarget == null) || (this.Popup == null) || (this.Popup.Child == null) || !(this.Popup.Child.IsAncestorOf(contextMenu.PlacementTarget)))
 						if (!this.DropDownStaysOpen)
 							this.ClosePopupInternal();
 				}
