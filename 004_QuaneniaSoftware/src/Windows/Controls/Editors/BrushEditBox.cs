@@ -255,7 +255,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors {
 					// into the current brush color, so typing cannot change the alpha the box
 					// already holds. The parsed color is null when the text can't be read as a
 					// color.
-					var value = ColorHelper.MergeEditableChannels((this.IsAlphaComponentEditable ? ColorEditableParts.Argb : ColorEditableParts.Rgb), colorValue, ColorHelper.ParseColor(text, Array.Empty<string>()));
+					var value = ColorHelper.MergeEditableChannels((this.IsAlphaComponentEditable && this.IsAlphaComponentVisible ? ColorEditableParts.Argb : ColorEditableParts.Rgb), colorValue, ColorHelper.ParseColor(text, Array.Empty<string>()));
 					// A null merge result falls through to the final return null, which callers
 					// read as "could not convert".
 					if (value != null)

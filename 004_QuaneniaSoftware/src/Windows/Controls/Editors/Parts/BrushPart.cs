@@ -159,11 +159,11 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts {
 
 				// Channels that are not editable come from the current color. With alpha locked,
 				// typed text cannot change alpha.
-				Color? newColor = ColorHelper.MergeEditableChannels(this.IsAlphaComponentEditable ? ColorEditableParts.AlphaRGB : ColorEditableParts.RGB, currentValue, ColorHelper.ParseColor(stringValue));
+				Color? newColor = ColorHelper.MergeEditableChannels(this.IsAlphaComponentEditable && this.IsAlphaComponentVisible ? ColorEditableParts.AlphaRGB : ColorEditableParts.RGB, currentValue, ColorHelper.ParseColor(stringValue));
 				if (newColor.HasValue)
 					value = BrushHelper.CreateFrozenSolidBrush(newColor.Value);
-				// Reports success even when the merge gives no color, leaving value null.
-				return true;
+				// Reports success only when the merge gives a color.
+				return newColor.HasValue;
 			}
 			catch (FormatException) {
 				// Only a FormatException is treated as invalid input. Other exceptions propagate.

@@ -57,7 +57,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts {
 
 				// Same merge as BrushPart. Channels that are not editable keep their values from
 				// the current brush color.
-				Color? newColor = ColorHelper.MergeEditableChannels(this.IsAlphaComponentEditable ? ColorEditableParts.AlphaRGB : ColorEditableParts.RGB, currentValue, ColorHelper.ParseColor(text));
+				Color? newColor = ColorHelper.MergeEditableChannels(this.IsAlphaComponentEditable && this.IsAlphaComponentVisible ? ColorEditableParts.AlphaRGB : ColorEditableParts.RGB, currentValue, ColorHelper.ParseColor(text));
 				if (newColor.HasValue)
 					return BrushHelper.CreateFrozenSolidBrush(newColor.Value);
 			}
