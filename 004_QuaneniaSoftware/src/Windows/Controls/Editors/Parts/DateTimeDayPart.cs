@@ -172,12 +172,12 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts {
 				// Day 1 wraps to the last day of the month for any behaviour except None. The
 				// month length comes from DisplayValue, while the move itself is applied to
 				// EffectiveValue.
-				if (1 == this.DisplayValue.Value.Day) {
+				if (1 == CultureInfo.CurrentCulture.Calendar.GetDayOfMonth(this.DisplayValue.Value)) {
 					if (this.SpinBehavior != SpinBehavior.None)
 						return GetDay(GetDay());
 				}
 				else {
-					var tempValue = GetDay(this.DisplayValue.Value.Day - 1);
+					var tempValue = GetDay(CultureInfo.CurrentCulture.Calendar.GetDayOfMonth(this.DisplayValue.Value) - 1);
 					if (tempValue != this.DisplayValue.GetValueOrDefault()) {
 						return tempValue;
 					}
@@ -206,7 +206,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts {
 			var month = calendar.GetMonth(value);
 			var lastDay = calendar.GetDaysInMonth(year, month);
 
-			return this.Range(value.AddDays(MathHelper.Range(day, 1, lastDay) - value.Day));
+			return this.Range(value.AddDays(MathHelper.Range(day, 1, lastDay) - calendar.GetDayOfMonth(value)));
 		}
 		#endregion
 
@@ -227,12 +227,12 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts {
 			}
 			else {
 				// On the month's last day, increment wraps to day 1 unless the behaviour is None.
-				if (this.GetDay() == this.DisplayValue.Value.Day) {
+				if (this.GetDay() == CultureInfo.CurrentCulture.Calendar.GetDayOfMonth(this.DisplayValue.Value)) {
 					if (this.SpinBehavior != SpinBehavior.None)
 						return GetDay(1);
 				}
 				else {
-					var tempValue = GetDay(this.DisplayValue.Value.Day+ 1);
+					var tempValue = GetDay(CultureInfo.CurrentCulture.Calendar.GetDayOfMonth(this.DisplayValue.Value)+ 1);
 					if (tempValue != this.DisplayValue.GetValueOrDefault()) {
 						return tempValue; 
 					}

@@ -134,11 +134,11 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts {
 			// Other modes stay within the year. Unless NoWrap, January goes to the year's last
 			// month. Under NoWrap it stays at January, which CanDecrement reports as not
 			// spinnable.
-			if (this.DisplayValue.Value.Month == 1) {
+			if (CultureInfo.CurrentCulture.Calendar.GetMonth(this.DisplayValue.Value) == 1) {
 				if (this.SpinBehavior != SpinBehavior.NoWrap) return this.ComputeDateTimeFromMonth(this.GetMonthCount());
 			}
 			else {
-				DateTime value = this.ComputeDateTimeFromMonth(this.DisplayValue.Value.Month - 1);
+				DateTime value = this.ComputeDateTimeFromMonth(CultureInfo.CurrentCulture.Calendar.GetMonth(this.DisplayValue.Value) - 1);
 				// Range can clamp the step back onto the current value. If that happens at Minimum
 				// and wrapping is allowed, jump to the last month instead of getting stuck.
 				if (value != this.DisplayValue) return value;
@@ -165,11 +165,11 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts {
 				}
 			}
 
-			if (this.GetMonthCount() == this.DisplayValue.Value.Month) {
+			if (this.GetMonthCount() == CultureInfo.CurrentCulture.Calendar.GetMonth(this.DisplayValue.Value)) {
 				if (this.SpinBehavior != SpinBehavior.NoWrap) return this.ComputeDateTimeFromMonth(1);
 			}
 			else {
-				DateTime value = this.ComputeDateTimeFromMonth(this.DisplayValue.Value.Month + 1);
+				DateTime value = this.ComputeDateTimeFromMonth(CultureInfo.CurrentCulture.Calendar.GetMonth(this.DisplayValue.Value) + 1);
 				if (value != this.DisplayValue) return value;
 				if ((this.SpinBehavior != SpinBehavior.NoWrap) && (value == this.Maximum)) return this.ComputeDateTimeFromMonth(1);
 			}
@@ -189,7 +189,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts {
 			// calendar), and only the difference is added, so year, day and time carry over.
 			// Example: effective 31 January with month 2 gives AddMonths(1), which lands on 28 or
 			// 29 February.
-			return this.Range(dateTime.AddMonths(MathHelper.Range(month, 1, GetMonthsInYear(dateTime)) - dateTime.Month));
+			return this.Range(CultureInfo.CurrentCulture.Calendar.AddMonths(dateTime, MathHelper.Range(month, 1, GetMonthsInYear(dateTime)) - CultureInfo.CurrentCulture.Calendar.GetMonth(dateTime)));
 		}
 
 		/// <summary>
@@ -230,7 +230,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts {
 			// Non-numeric text is matched as an abbreviated or full month name of the current
 			// culture, with surrounding whitespace allowed.
 			if (!DateTime.TryParseExact(text, new string[] { "M", "MMM", "MM", "MMMM" }, CultureInfo.CurrentCulture.DateTimeFormat, DateTimeStyles.AllowWhiteSpaces, out dateTime)) return false;
-			month = dateTime.Month;
+			month = CultureInfo.CurrentCulture.Calendar.GetMonth(dateTime);
 			return true;
 		}
 		
