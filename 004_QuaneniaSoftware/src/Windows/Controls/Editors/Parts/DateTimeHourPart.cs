@@ -348,11 +348,11 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts {
 
 			int hour;
 			// Empty text and "?" pass without parsing. In 12-hour mode the exact text "12" is
-			// refused here, although TryGetEffectiveValue accepts hour 12.
+			// accepted, matching TryGetEffectiveValue.
 			if (text == "?")
 				return true;
 			else if (this.Is12HourClock && (text == "12"))
-				return false;
+				return true;
 			return this.ParseTimePart(text, out hour);
 		}
 
