@@ -176,9 +176,9 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts {
 		/// <param name="value">The format value being set.</param>
 		/// <returns>A value indicating what modifications should be made to the specified format.</returns>
 		protected override string CoerceFormat(string value) {
-			// The comparison is ordinal and case-sensitive: "hhmm" becomes "hh", while "HH", null
+			// The comparison is ordinal and case-sensitive: "%s" is kept, while "%S", null
 			// and everything else become "ss".
-			if ((value != null) && value.StartsWith("hh", System.StringComparison.Ordinal)) return "hh";
+			if ((value != null) && value.StartsWith("%s", System.StringComparison.Ordinal)) return "%s";
 			return "ss";
 		}
 		
