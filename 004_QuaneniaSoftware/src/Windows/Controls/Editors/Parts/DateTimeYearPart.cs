@@ -108,7 +108,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts {
 		private bool TryParseYear(string text, out int year) {
 			year = 0;
 			if (text == null) return false;
-			if ((text == "kk") && (this.yearDigitCount > 3)) return true;
+			if ((text == "kk") && (this.yearDigitCount > 3)) return false;
 
 			if (int.TryParse(text, out year) == false) return false;
 
@@ -140,7 +140,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts {
 				}
 			}
 
-			this.Mask = string.Format(CultureInfo.InvariantCulture, "0000{0}", this.yearDigitCount);
+			this.Mask = string.Format(CultureInfo.InvariantCulture, "[0-9]{{{0}}}", this.yearDigitCount);
 			
 			this.BeginStringValueUpdate();
 			try {
