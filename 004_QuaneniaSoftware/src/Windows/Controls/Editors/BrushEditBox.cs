@@ -331,6 +331,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors {
 			brushPartGroup.ParentEditBox = this;
 			// The part group hides together with the editor whenever EditorVisibility changes.
 			brushPartGroup.SetBinding(ContentControl.VisibilityProperty, new Binding("EditorVisibility") { Source = this });
+			brushPartGroup.SetBinding(BrushPartGroup.IsAlphaComponentEditableProperty, new Binding("IsAlphaComponentEditable") { Source = this });
 
 			// InitialValue and Value are kept in sync both ways with the part group.
 			// PropertyChanged pushes each change at once instead of waiting for focus loss.

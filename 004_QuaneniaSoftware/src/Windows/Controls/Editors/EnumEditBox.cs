@@ -164,6 +164,9 @@ namespace QuaneniaSoftware.Windows.Controls.Editors {
       // The part group follows this box's Visibility, so hiding the box hides the editing parts.
       partGroup.ParentEditBox = this;
       partGroup.SetBinding(VisibilityProperty, new Binding("Visibility") { Source = this });
+      partGroup.SetBinding(EnumPartGroup.EnumTypeProperty, new Binding("EnumType") { Source = this });
+      partGroup.SetBinding(EnumPartGroup.IsEditableProperty, new Binding("IsEditable") { Source = this });
+      partGroup.SetBinding(EnumPartGroup.UseDescriptionAttributesProperty, new Binding("UseDescriptionAttributes") { Source = this });
       // UpdateSourceTrigger.PropertyChanged passes each edit on as it happens rather than on focus
       // loss.
       SyncBinding.CreateBinding(this, InitialValueProperty, partGroup, TypeSpecificPartGroupBase<Enum>.InitialValueProperty, UpdateSourceTrigger.PropertyChanged);

@@ -129,6 +129,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts {
 			// PropertyChanged pushes every edit back at once, not on focus loss.
 			SyncBinding.CreateBinding(this, InitialValueProperty, part, TypeSpecificPartBase<Brush>.InitialValueProperty, UpdateSourceTrigger.PropertyChanged);
 			SyncBinding.CreateBinding(this, ValueProperty, part, TypeSpecificPartBase<Brush>.ValueProperty, UpdateSourceTrigger.PropertyChanged);
+			part.SetBinding(BrushPart.IsAlphaComponentEditableProperty, new Binding("IsAlphaComponentEditable") { Source = this });
 			defaultItems.Add(part);
 		}
 	}

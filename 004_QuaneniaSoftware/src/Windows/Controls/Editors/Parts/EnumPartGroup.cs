@@ -134,6 +134,9 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts
 			// property change.
 			SyncBinding.CreateBinding(this, InitialValueProperty, enumPart, EnumPart.InitialValueProperty, UpdateSourceTrigger.PropertyChanged);
 			SyncBinding.CreateBinding(this, ValueProperty, enumPart, EnumPart.ValueProperty, UpdateSourceTrigger.PropertyChanged);
+			enumPart.SetBinding(EnumPart.EnumTypeProperty, new Binding("EnumType") { Source = this });
+			enumPart.SetBinding(Part.IsEditableProperty, new Binding("IsEditable") { Source = this });
+			enumPart.SetBinding(EnumPart.UseDescriptionAttributesProperty, new Binding("UseDescriptionAttributes") { Source = this });
 
 			defaultItems.Add(enumPart);
 		}
