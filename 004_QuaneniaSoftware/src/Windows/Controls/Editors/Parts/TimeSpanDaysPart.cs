@@ -72,7 +72,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts {
 		}
 
 		private void UpdateMinDigits() {
-			digitsFormat = string.Format(CultureInfo.InvariantCulture, "{0}0", this.MinDigits);
+			digitsFormat = string.Format(CultureInfo.InvariantCulture, "D{0}", this.MinDigits);
 
 			BeginStringValueUpdate();
 			try {
