@@ -232,7 +232,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts {
 		}
 
 		private void UpdateMinDigits() {
-			digitsFormat = string.Format(CultureInfo.InvariantCulture, "{0}", Math.Min(this.MinDigits, 2));
+			digitsFormat = string.Format(CultureInfo.InvariantCulture, "D{0}", Math.Min(this.MinDigits, 2));
 
 			BeginStringValueUpdate();
 			try {
