@@ -196,7 +196,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts {
 			}
 			else {
 				displayValue = this.DisplayValue;
-				TimeSpan newValue = GetEffectiveValue(displayValue.Value.Days - 1);
+				TimeSpan newValue = GetEffectiveValue(Math.Abs(displayValue.Value.Days) - 1);
 				if (!this.DisplayValue.HasValue || newValue != this.DisplayValue.Value)
 					return newValue;
 
@@ -217,7 +217,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts {
 		private TimeSpan GetEffectiveValue(int days) {
 			TimeSpan baseValue = EffectiveValue.Value;
 
-			return this.Range(TimeSpanFormatter.AddDaysKeepingSign(baseValue, Math.Max(days, 0) - baseValue.Days));
+			return this.Range(TimeSpanFormatter.AddDaysKeepingSign(baseValue, (Math.Max(days, 0) - Math.Abs(baseValue.Days)) * (baseValue < TimeSpan.Zero ? -1 : 1)));
 		}
 
 		/// <summary>
@@ -234,13 +234,13 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts {
 
 			int maxDaysValue = Int32.MaxValue;
 			displayValue = this.DisplayValue;
-			if (maxDaysValue == displayValue.Value.Days) {
+			if (maxDaysValue == Math.Abs(displayValue.Value.Days)) {
 				if (this.SpinBehavior != SpinBehavior.Standard)
 					return this.GetEffectiveValue(0);
 			}
 			else {
 				displayValue = this.DisplayValue;
-				TimeSpan newValue = GetEffectiveValue(displayValue.Value.Days + 1);
+				TimeSpan newValue = GetEffectiveValue(Math.Abs(displayValue.Value.Days) + 1);
 				if (!this.DisplayValue.HasValue || newValue != this.DisplayValue.Value)
 					return newValue;
 

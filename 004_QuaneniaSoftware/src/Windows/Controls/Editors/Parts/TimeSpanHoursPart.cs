@@ -154,7 +154,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts {
 			}
 			else {
 				displayValue = this.DisplayValue;
-				TimeSpan newValue = GetEffectiveValue(displayValue.Value.Hours - 1);
+				TimeSpan newValue = GetEffectiveValue(Math.Abs(displayValue.Value.Hours) - 1);
 				if (!this.DisplayValue.HasValue || newValue != this.DisplayValue.Value)
 					return newValue;
 
@@ -175,7 +175,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts {
 		private TimeSpan GetEffectiveValue(int hours) {
 			TimeSpan baseValue = EffectiveValue.Value;
 
-			return this.Range(TimeSpanFormatter.AddHoursKeepingSign(baseValue, MathHelper.Range(hours, 0, 23) - baseValue.Hours));
+			return this.Range(TimeSpanFormatter.AddHoursKeepingSign(baseValue, (MathHelper.Range(hours, 0, 23) - Math.Abs(baseValue.Hours)) * (baseValue < TimeSpan.Zero ? -1 : 1)));
 		}
 
 		/// <summary>
@@ -192,13 +192,13 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts {
 
 			int maxHoursValue = 23;
 			displayValue = this.DisplayValue;
-			if (maxHoursValue == displayValue.Value.Hours) {
+			if (maxHoursValue == Math.Abs(displayValue.Value.Hours)) {
 				if (this.SpinBehavior != SpinBehavior.Standard)
 					return this.GetEffectiveValue(0);
 			}
 			else {
 				displayValue = this.DisplayValue;
-				TimeSpan newValue = GetEffectiveValue(displayValue.Value.Hours + 1);
+				TimeSpan newValue = GetEffectiveValue(Math.Abs(displayValue.Value.Hours) + 1);
 				if (!this.DisplayValue.HasValue || newValue != this.DisplayValue.Value)
 					return newValue;
 

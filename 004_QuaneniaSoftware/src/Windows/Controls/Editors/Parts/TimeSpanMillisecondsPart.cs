@@ -173,7 +173,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts {
 
 			// Other behaviors keep the step inside the milliseconds field: Stop stays at 999, and
 			// any other behavior returns to 0 in the same second.
-			if (999 == timespan.Milliseconds) {
+			if (999 == Math.Abs(timespan.Milliseconds)) {
 				if (this.SpinBehavior == SpinBehavior.Stop)
 					return this.DisplayValue;
 
@@ -181,7 +181,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts {
 			}
 			else {
 				timespan = this.DisplayValue.Value;
-				TimeSpan result = GetTime(timespan.Milliseconds + 1);
+				TimeSpan result = GetTime(Math.Abs(timespan.Milliseconds) + 1);
 				// Range may clamp the stepped value back to the current one at Maximum; only then
 				// is the roll to 0 tried.
 				if (result != this.DisplayValue)
@@ -207,7 +207,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts {
 			// value or .Value throws. The target is clamped to 0..999 and only the difference is
 			// added, so 1.250 s with target 999 adds 749 ms and gives 1.999 s.
 			TimeSpan displayValue = this.EffectiveValue.Value;
-			return this.Range(TimeSpanFormatter.AddMillisecondsKeepingSign(displayValue, MathHelper.Range(milliseconds, 0, 999) - displayValue.Milliseconds));
+			return this.Range(TimeSpanFormatter.AddMillisecondsKeepingSign(displayValue, (MathHelper.Range(milliseconds, 0, 999) - Math.Abs(displayValue.Milliseconds)) * (displayValue < TimeSpan.Zero ? -1 : 1)));
 		}
 
 		/// <summary>
@@ -234,7 +234,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts {
 			else {
 				timeSpan = this.DisplayValue.Value;
 
-				TimeSpan result = GetTime(timeSpan.Milliseconds - 1);
+				TimeSpan result = GetTime(Math.Abs(timeSpan.Milliseconds) - 1);
 				if (result != this.DisplayValue)
 					return result;
 

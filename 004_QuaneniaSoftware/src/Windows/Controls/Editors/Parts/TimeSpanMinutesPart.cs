@@ -171,7 +171,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts {
 
 			// Other behaviors keep the step inside the minutes field: Stop stays at 59, and any
 			// other behavior returns to 0 in the same hour.
-			if (59 == timespan.Minutes) {
+			if (59 == Math.Abs(timespan.Minutes)) {
 				if (this.SpinBehavior == SpinBehavior.Stop)
 					return this.DisplayValue;
 
@@ -179,7 +179,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts {
 			}
 			else {
 				timespan = this.DisplayValue.Value;
-				TimeSpan result = GetTime(timespan.Minutes + 1);
+				TimeSpan result = GetTime(Math.Abs(timespan.Minutes) + 1);
 				// Range may clamp the stepped value back to the current one at Maximum; only then
 				// is the roll to 0 tried.
 				if (result != this.DisplayValue)
@@ -205,7 +205,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts {
 			// The target is clamped to 0..59 and only the difference is added, so 2:15 with target
 			// 59 adds 44 minutes and gives 2:59.
 			TimeSpan displayValue = this.EffectiveValue.Value;
-			return this.Range(TimeSpanFormatter.AddMinutesKeepingSign(displayValue, MathHelper.Range(minutes, 0, 59) - displayValue.Minutes));
+			return this.Range(TimeSpanFormatter.AddMinutesKeepingSign(displayValue, (MathHelper.Range(minutes, 0, 59) - Math.Abs(displayValue.Minutes)) * (displayValue < TimeSpan.Zero ? -1 : 1)));
 		}
 
 		/// <summary>
@@ -231,7 +231,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts {
 			}
 			else {
 				timespan = this.DisplayValue.Value;
-				TimeSpan result = GetTime(timespan.Minutes - 1);
+				TimeSpan result = GetTime(Math.Abs(timespan.Minutes) - 1);
 				if (result != this.DisplayValue)
 					return result;
 

@@ -119,9 +119,9 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts {
 			// This is the highest fraction reachable at this step. Example: MaxDigits 3 gives
 			// 9,990,000 ticks, or 0.999 s.
 			int max = (int)(TimeSpan.TicksPerSecond - change);
-			// The result is the ticks within the current second. It is negative for negative
-			// spans, because % takes the sign of the dividend. It always fits in an int.
-			int currentTicks = (int)(this.DisplayValue.Value.Ticks % TimeSpan.TicksPerSecond);
+			// The result is the ticks within the current second, without the span's sign. It
+			// always fits in an int.
+			int currentTicks = (int)System.Math.Abs(this.DisplayValue.Value.Ticks % TimeSpan.TicksPerSecond);
 			if (currentTicks == 0) {
 				if (this.SpinBehavior != SpinBehavior.None)
 					return this.GetTicks(max);
@@ -143,7 +143,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts {
 		/// </summary>
 		private TimeSpan GetTicks(int ticks) {
 			TimeSpan effectiveValue = this.EffectiveValue.Value;
-			return this.Range(TimeSpanFormatter.AddTicksKeepingSign(effectiveValue, ticks - (int)(effectiveValue.Ticks % TimeSpan.TicksPerSecond)));
+			return this.Range(TimeSpanFormatter.AddTicksKeepingSign(effectiveValue, (ticks - (int)System.Math.Abs(effectiveValue.Ticks % TimeSpan.TicksPerSecond)) * (effectiveValue < TimeSpan.Zero ? -1 : 1)));
 		}
 		private TimeSpan? GetIncrementDisplayValue() {
 			// If there is no display value, make it reflect the effective value
@@ -157,7 +157,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts {
 				return this.Range(TimeSpanFormatter.AddTicksKeepingSign(this.DisplayValue.Value, change));
 
 			int max2 = (int)(TimeSpan.TicksPerSecond - change);
-			int currentTicks = (int)(this.DisplayValue.Value.Ticks % TimeSpan.TicksPerSecond);
+			int currentTicks = (int)System.Math.Abs(this.DisplayValue.Value.Ticks % TimeSpan.TicksPerSecond);
 			if (max2 == currentTicks) {
 				if (this.SpinBehavior != SpinBehavior.None)
 					return this.GetTicks(0);
