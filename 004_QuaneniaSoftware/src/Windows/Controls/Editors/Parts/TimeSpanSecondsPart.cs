@@ -125,7 +125,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts {
 					return this.GetSeconds(59);
 			}
 			else {
-				TimeSpan updatedDisplayValue = this.GetSeconds(this.DisplayValue.Value.Seconds - 1);
+				TimeSpan updatedDisplayValue = this.GetSeconds(System.Math.Abs(this.DisplayValue.Value.Seconds) - 1);
 				// Range returned the same value, so the step was clamped away. Only when that
 				// clamp is at Minimum does a non-None spin roll over to 59.
 				if (updatedDisplayValue != this.DisplayValue.GetValueOrDefault()) return updatedDisplayValue;
@@ -144,7 +144,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts {
 		/// </summary>
 		private TimeSpan GetSeconds(int seconds) {
 			TimeSpan effectiveValue = this.EffectiveValue.Value;
-			return this.Range(TimeSpanFormatter.AddSecondsKeepingSign(effectiveValue, QuaneniaSoftware.Windows.Data.MathHelper.Range(seconds, 0, 59) - effectiveValue.Seconds));
+			return this.Range(TimeSpanFormatter.AddSecondsKeepingSign(effectiveValue, (QuaneniaSoftware.Windows.Data.MathHelper.Range(seconds, 0, 59) - System.Math.Abs(effectiveValue.Seconds)) * (effectiveValue < TimeSpan.Zero ? -1 : 1)));
 		}
 		private TimeSpan? GetIncrementDisplayValue() {
 			// If there is no display value, make it reflect the effective value
@@ -155,12 +155,12 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts {
 				return this.Range(TimeSpanFormatter.AddSecondsKeepingSign(this.DisplayValue.Value, 1));
 
 			const int max = 59;
-			if (max == this.DisplayValue.Value.Seconds) {
+			if (max == System.Math.Abs(this.DisplayValue.Value.Seconds)) {
 				if (this.SpinBehavior != SpinBehavior.None)
 					return this.GetSeconds(0);
 			}
 			else {
-				TimeSpan updatedDisplayValue = this.GetSeconds(this.DisplayValue.Value.Seconds + 1);
+				TimeSpan updatedDisplayValue = this.GetSeconds(System.Math.Abs(this.DisplayValue.Value.Seconds) + 1);
 				if (updatedDisplayValue != this.DisplayValue.GetValueOrDefault()) return updatedDisplayValue;
 				if (this.SpinBehavior != SpinBehavior.None)
 					if (updatedDisplayValue == this.Maximum)
