@@ -163,6 +163,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors
             // A copy is stored, so callers may dispose the instance they passed in as soon as this
             // returns; the Password setter and ReplaceText both do. A null new value stores an
             // empty password rather than null.
+            var oldSecurePassword = this.actualSecurePassword;
             this.actualSecurePassword = e.NewValue?.Copy() ?? new SecureString();
 
             // HasContent and the view are updated before PasswordChanged is raised, so its
@@ -172,6 +173,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors
             UpdateTextView();
 
             OnPasswordChanged(new SecureStringPropertyChangedRoutedEventArgs(PasswordChangedEvent, e.OldValue, e.NewValue) { Source = this });
+            oldSecurePassword?.Dispose();
             return true;
         }
 
