@@ -196,6 +196,8 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Primitives.Calendar {
 						// Example: with firstYear 1890, index 11 gives 2000, the trailing overflow
 						// decade.
 						int decadeNum = firstYear + (index * 10);
+						if ((decadeNum < DateTime.MinValue.Year) || (decadeNum > DateTime.MaxValue.Year))
+							continue;
 						
 						// Create a date for the decade
 						date = new DateTime(decadeNum, 1, 1);
