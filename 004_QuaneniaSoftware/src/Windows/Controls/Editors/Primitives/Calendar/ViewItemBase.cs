@@ -210,7 +210,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Primitives.Calendar {
 					return;
 				
 				// Space activates on key down and leaves the item pressed and capturing the mouse.
-				// That state ends on lost capture or on the next other key.
+				// That state ends on the Space release, on lost capture or on the next other key.
 				this.IsMouseLeftButtonDown = true;
 				this.SetPressedState(true);
 				
@@ -233,6 +233,24 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Primitives.Calendar {
 				// Any other key cancels a pressed state left by Space.
 				this.IsMouseLeftButtonDown = false;
 				this.SetPressedState(false);
+			}
+		}
+		
+		/// <summary>
+		/// Handles the processing for when a key is released.
+		/// </summary>
+		/// <param name="e">A <see cref="KeyEventArgs"/> that contains the event data.</param>
+		protected override void OnKeyUp(KeyEventArgs e) {
+			if (e == null)
+				throw new ArgumentNullException("e");
+			
+			base.OnKeyUp(e);
+			
+			// Releasing Space ends the pressed state it left behind.
+			if ((e.Key == Key.Space) && (this.IsMouseLeftButtonDown)) {
+				this.IsMouseLeftButtonDown = false;
+				this.SetPressedState(false);
+				e.Handled = true;
 			}
 		}
 		
