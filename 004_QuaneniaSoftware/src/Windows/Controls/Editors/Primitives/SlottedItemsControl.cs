@@ -247,13 +247,13 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Primitives {
       // been replaced.
       INotifyCollectionChanged oldObservable = e.OldValue as INotifyCollectionChanged;
       if (oldObservable != null)
-        oldObservable.CollectionChanged -= ownerState.LogicalItemsChanged;
+        CollectionChangedEventManager.RemoveHandler(oldObservable, ownerState.LogicalItemsChanged);
 
       // A source that does not implement INotifyCollectionChanged is read only once. Its later
       // changes appear only when ItemsSource is set again or another rebuild re-copies it.
       INotifyCollectionChanged newObservable = e.NewValue as INotifyCollectionChanged;
       if (newObservable != null)
-        newObservable.CollectionChanged += ownerState.LogicalItemsChanged;
+        CollectionChangedEventManager.AddHandler(newObservable, ownerState.LogicalItemsChanged);
 
       // The source copy must be refreshed before consolidating, because the rebuild reads
       // itemsSourceItems.
