@@ -94,12 +94,12 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Primitives {
 			} else {
 				if (y != null) {
 					IComparable xComparable = x as IComparable;
-					// When either value implements IComparable, a CompareTo result of zero decides
+					// When the first value implements IComparable, a CompareTo result of zero decides
 					// equality in place of Equals. Two nulls are equal, and one null is never
 					// equal to a non-null value.
 					if (x is IComparable || (y is IComparable)) {
 						if (xComparable == null)
-							xComparable = y as IComparable;
+							return x.Equals(y);
 						return xComparable.CompareTo(y) == 0;
 					} else {
 						return x.Equals(y);		
