@@ -757,8 +757,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Primitives {
 			// Both formats are set so that readers of either format get the text.
 			dataObject.SetData(DataFormats.UnicodeText, text, true);
 			dataObject.SetData(DataFormats.Text, text, true);
-			ClipboardHelper.TrySetClipboard(dataObject);
-			return true;
+			return ClipboardHelper.TrySetClipboard(dataObject);
 		}
 
 		/// <summary>

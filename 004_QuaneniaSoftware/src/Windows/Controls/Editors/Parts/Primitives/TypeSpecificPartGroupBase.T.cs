@@ -143,8 +143,8 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts.Primitives {
 		/// <c>true</c> if the copy was successful; otherwise <c>false</c>.
 		/// </returns>
 		internal override bool Copy() {
-			// A null Value copies nothing. Copy returns true once a data object exists, even if it
-			// got no text and no serialized value. The TrySetClipboard result is not checked.
+			// A null Value copies nothing. Copy returns the TrySetClipboard result once a data
+			// object exists, even if it got no text and no serialized value.
 			if ((this.Value != null)) {
 				ClipboardDataObject data = ClipboardHelper.CreateDataObject();
 				if ((data != null)) {
@@ -158,9 +158,7 @@ namespace QuaneniaSoftware.Windows.Controls.Editors.Parts.Primitives {
 					}
 					if (this.IsSerializable)
 						data.SetData(DataFormats.Serializable, this.Value, false);
-					ClipboardHelper.TrySetClipboard(data);
-
-					return true;
+					return ClipboardHelper.TrySetClipboard(data);
 				}
 			}
 			return false;
