@@ -356,8 +356,8 @@ namespace QuaneniaSoftware.Windows.Controls.Editors {
 		/// <param name="e">Event data for the event.</param>
 		protected override void OnMouseLeave(MouseEventArgs e) {
 			base.OnMouseLeave(e);
-			// Read-only mode never starts a preview, so there is none to end here.
-			if (this.IsReadOnly) return;
+			// Read-only mode never starts a preview, so unless one began before, there is none to end here.
+			if (this.IsReadOnly && !this.isPreviewingValueOnMouseOver) return;
 			this.isPreviewingValueOnMouseOver = false;
 			this.SetSelectedRatingItemValues();
 		}
