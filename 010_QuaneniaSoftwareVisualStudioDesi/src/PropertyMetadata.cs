@@ -68,6 +68,10 @@ namespace QuaneniaSoftware.VisualStudio.DesignTools.Extensibility {
 				if (otherPropertyMetadata.Name != Name)
 					throw new ArgumentException("Can only merge property metadata with the same property name.", nameof(otherPropertyMetadata));
 
+				// Update the category, if not empty
+				if (!string.IsNullOrEmpty(otherPropertyMetadata.Category))
+					this.Category = otherPropertyMetadata.Category;
+
 				// Update the description, if not empty
 				if (!string.IsNullOrEmpty(otherPropertyMetadata.Description))
 					this.Description = otherPropertyMetadata.Description;

@@ -63,6 +63,16 @@ namespace Designers.Tests {
 		}
 
 		[Fact]
+		public void CustomCategoryIsMergedIntoReflectedProperty() {
+			var table = new Provider {
+				Reflected = new[] { new TypeMetadata(Control) { Properties = { new PropertyMetadata("Width") { Description = "width" } } } },
+				Custom = new[] { new TypeMetadata(Control) { Properties = { new PropertyMetadata("Width") { Category = "Layout" } } } },
+			}.AttributeTable;
+
+			Assert.Equal("Layout", table.GetCustomAttributes(Control.Name, "Width").OfType<CategoryAttribute>().Single().Category);
+		}
+
+		[Fact]
 		public void NullSequencesGiveAnEmptyTable() {
 			Assert.Empty(new Provider().AttributeTable.AttributedTypeNames);
 		}
