@@ -37,8 +37,9 @@ namespace QuaneniaSoftware.Products.Ribbon.Design {
 		/// An instance of <see cref="MoveTarget"/> describing the target item, collection, and index; or, null, if the <see cref="ModelItem"/> cannot be moved to the specified <see cref="MoveTarget"/>.
 		/// </returns>
 		protected override MoveTarget CanMoveTo(MoveTarget target, ModelItem sourceItem) {
-			// Only one case produces a target here: a drop on a Tab other than the one holding the
-			// source, when that tab has at least one item. Every other target gets null.
+			// A drop on a Tab other than the one holding the source, when that tab has at least one
+			// item, is redirected. Any other Tab target gets null; all other targets are checked by
+			// the base class.
 			if (target == null) throw new ArgumentNullException("target");
 			if (sourceItem == null) throw new ArgumentNullException("sourceItem");
 
@@ -62,7 +63,8 @@ namespace QuaneniaSoftware.Products.Ribbon.Design {
 				}
 			}
 
-			return null;
+			if ((target.TargetItem != null) && typeof(Tab).IsAssignableFrom(target.TargetItem.ItemType)) return null;
+			return base.CanMoveTo(target, sourceItem);
 		}
 
 		/// <summary>Checks whether a <see cref="ModelItem"/> can be moved to a specified <see cref="ModelItem"/>.</summary>

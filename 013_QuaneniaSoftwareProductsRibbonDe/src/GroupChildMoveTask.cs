@@ -29,8 +29,8 @@ namespace QuaneniaSoftware.Products.Ribbon.Design {
 		/// </returns>
 		protected override MoveTarget CanMoveTo(MoveTarget target, ModelItem sourceItem) {
 			// This matches the tab redirect in ControlBaseMoveTask. A drop onto a different,
-			// non-empty Tab selects that tab and targets its first item at index 0. All other
-			// targets return null.
+			// non-empty Tab selects that tab and targets its first item at index 0. Any other Tab
+			// target is refused; all other targets are checked by the base class.
 			if (target == null) throw new ArgumentNullException("target");
 			if (sourceItem == null) throw new ArgumentNullException("sourceItem");
 
@@ -52,7 +52,8 @@ namespace QuaneniaSoftware.Products.Ribbon.Design {
 				}
 			}
 
-			return null;
+			if ((target.TargetItem != null) && typeof(Tab).IsAssignableFrom(target.TargetItem.ItemType)) return null;
+			return base.CanMoveTo(target, sourceItem);
 		}
 
 		/// <summary>Checks whether a <see cref="ModelItem"/> can be moved to a specified <see cref="ModelItem"/>.</summary>
