@@ -93,5 +93,22 @@ namespace QuaneniaSoftware.ThemeDesigner.Tests {
 			Assert.Equal("\t<SolidColorBrush Color=\"#123456\" />" + System.Environment.NewLine,
 				ResourceDefinitionLibrary.GetXamlForThemeValue(library.Single(d => d.TintGroup == "Accent"), KnownThemeNames.OfficeSilver));
 		}
+
+		[Fact]
+		public void XamlNumbersAreInvariantUnderACommaCulture() {
+			var culture = System.Globalization.CultureInfo.CurrentCulture;
+			System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+			try {
+				var opacity = new ResourceDefinition { ControlType = "Window", Description = "Opacity" };
+				opacity.SetThemeValues(ResourceKind.Double, 0.5, 0.5, 0.5, 0.5);
+				Assert.Contains(">0.5</system:Double>", ResourceDefinitionLibrary.GetXamlForThemeValue(opacity, KnownThemeNames.Aero));
+				var border = new ResourceDefinition { ControlType = "Button", Description = "Border" };
+				border.SetThemeValues(ResourceKind.Thickness, new Thickness(1.5, 0.5, 1.5, 0.5), new Thickness(), new Thickness(), new Thickness());
+				Assert.Contains(">1.5,0.5</Thickness>", ResourceDefinitionLibrary.GetXamlForThemeValue(border, KnownThemeNames.Aero));
+			}
+			finally {
+				System.Globalization.CultureInfo.CurrentCulture = culture;
+			}
+		}
 	}
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Diagnostics;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Text.Encodings.Web;
@@ -149,7 +150,7 @@ namespace QuaneniaSoftware.ThemeDesigner.Models {
 					if ((thickness.Left == thickness.Top) && (thickness.Left == thickness.Right) && (thickness.Left == thickness.Bottom))
 						value = thickness.Left;
 					else if ((thickness.Left == thickness.Right) && (thickness.Top == thickness.Bottom))
-						value = $"{thickness.Left},{thickness.Top}";
+						value = FormattableString.Invariant($"{thickness.Left},{thickness.Top}");
 					break;
 
 			}
@@ -174,7 +175,7 @@ namespace QuaneniaSoftware.ThemeDesigner.Models {
 					text.Append("\t<" + xmlnsPrefix + "LinearGradientBrush");
 					if (!valueOnly)
 						text.Append(" x:Key=\"{x:Static themes:AssetResourceKeys." + definition.Key + "}\"");
-					text.Append($" StartPoint=\"{linearGradientBrush.StartPoint}\" EndPoint=\"{linearGradientBrush.EndPoint}\"");
+					text.Append(FormattableString.Invariant($" StartPoint=\"{linearGradientBrush.StartPoint}\" EndPoint=\"{linearGradientBrush.EndPoint}\""));
 					if (!valueOnly) {
 						if (!String.IsNullOrEmpty(definition.TintGroup))
 							text.Append(" localThemes:TintGroup.Name=\"" + definition.TintGroup + "\"");
@@ -183,7 +184,7 @@ namespace QuaneniaSoftware.ThemeDesigner.Models {
 					text.AppendLine(">");
 					text.AppendLine("\t\t<LinearGradientBrush.GradientStops>");
 					foreach (var gradientStop in linearGradientBrush.GradientStops)
-						text.AppendLine(String.Format("\t\t\t<GradientStop Color=\"{0}\" Offset=\"{1}\" />", QuaneniaSoftware.Windows.Media.UIColor.FromColor(gradientStop.Color).ToWebColor(), gradientStop.Offset));
+						text.AppendLine(String.Format(CultureInfo.InvariantCulture, "\t\t\t<GradientStop Color=\"{0}\" Offset=\"{1}\" />", QuaneniaSoftware.Windows.Media.UIColor.FromColor(gradientStop.Color).ToWebColor(), gradientStop.Offset));
 					text.AppendLine("\t\t</LinearGradientBrush.GradientStops>");
 					text.AppendLine("\t</" + xmlnsPrefix + "LinearGradientBrush>");
 				}
@@ -191,7 +192,7 @@ namespace QuaneniaSoftware.ThemeDesigner.Models {
 					text.Append("\t<" + xmlnsPrefix + "RadialGradientBrush");
 					if (!valueOnly)
 						text.Append(" x:Key=\"{x:Static themes:AssetResourceKeys." + definition.Key + "}\"");
-					text.Append($" RadiusX=\"{radialGradientBrush.RadiusX}\" RadiusY=\"{radialGradientBrush.RadiusY}\" Center=\"{radialGradientBrush.Center}\" GradientOrigin=\"{radialGradientBrush.GradientOrigin}\"");
+					text.Append(FormattableString.Invariant($" RadiusX=\"{radialGradientBrush.RadiusX}\" RadiusY=\"{radialGradientBrush.RadiusY}\" Center=\"{radialGradientBrush.Center}\" GradientOrigin=\"{radialGradientBrush.GradientOrigin}\""));
 					if (!valueOnly) {
 						if (!String.IsNullOrEmpty(definition.TintGroup))
 							text.Append(" localThemes:TintGroup.Name=\"" + definition.TintGroup + "\"");
@@ -200,7 +201,7 @@ namespace QuaneniaSoftware.ThemeDesigner.Models {
 					text.AppendLine(">");
 					text.AppendLine("\t\t<RadialGradientBrush.GradientStops>");
 					foreach (var gradientStop in radialGradientBrush.GradientStops)
-						text.AppendLine(String.Format("\t\t\t<GradientStop Color=\"{0}\" Offset=\"{1}\" />", QuaneniaSoftware.Windows.Media.UIColor.FromColor(gradientStop.Color).ToWebColor(), gradientStop.Offset));
+						text.AppendLine(String.Format(CultureInfo.InvariantCulture, "\t\t\t<GradientStop Color=\"{0}\" Offset=\"{1}\" />", QuaneniaSoftware.Windows.Media.UIColor.FromColor(gradientStop.Color).ToWebColor(), gradientStop.Offset));
 					text.AppendLine("\t\t</RadialGradientBrush.GradientStops>");
 					text.AppendLine("\t</" + xmlnsPrefix + "RadialGradientBrush>");
 				}
@@ -212,7 +213,7 @@ namespace QuaneniaSoftware.ThemeDesigner.Models {
 				text.Append(String.Format("\t<{0}{1}", xmlnsPrefix, definition.ResourceKind));
 				if (!valueOnly)
 					text.Append(" x:Key=\"{x:Static themes:AssetResourceKeys." + definition.Key + "}\"");
-				text.AppendLine($">{value}</{xmlnsPrefix}{definition.ResourceKind}>");
+				text.AppendLine(FormattableString.Invariant($">{value}</{xmlnsPrefix}{definition.ResourceKind}>"));
 			}
 		}
 
