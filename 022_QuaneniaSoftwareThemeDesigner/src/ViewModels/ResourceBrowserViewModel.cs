@@ -262,6 +262,7 @@ namespace QuaneniaSoftware.ThemeDesigner.ViewModels
 
           copyResourceKeyCommand?.RaiseCanExecuteChanged();
           copyResourceKeyAsDynamicResourceCommand?.RaiseCanExecuteChanged();
+          copyResourceColorValueCommand?.RaiseCanExecuteChanged();
         }
       }
     }
