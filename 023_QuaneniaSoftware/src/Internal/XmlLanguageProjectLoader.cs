@@ -87,6 +87,10 @@ namespace QuaneniaSoftware.Internal
       {
         this.namespaceName = string.Empty;
       }
+      else
+      {
+        this.namespaceName = "http://www.quaneniasoftware.com/2009/06/Text.LanguageProject";
+      }
 
       this.LoadProjectMetadata(context);
       this.LoadClassificationTypes(context);
