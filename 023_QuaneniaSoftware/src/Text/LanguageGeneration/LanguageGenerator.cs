@@ -1833,7 +1833,7 @@ namespace QuaneniaSoftware.Text.LanguageGeneration {
         .OrderBy(key => key);
       if (classificationTypeKeys != null) {
         foreach (var classificationTypeKey in classificationTypeKeys) {
-          var classifiedTokens = tokenDeclarations.Where(t => t.ClassificationTypeKey == classificationTypeKey).OrderBy(t => t.Id.Value);
+          var classifiedTokens = tokenDeclarations.Where(t => t.ClassificationTypeKey == classificationTypeKey && t.Id.HasValue).OrderBy(t => t.Id.Value);
           var ranges = new List<TokenRange>();
           // This loop groups the tokens of one classification key into runs of consecutive ids.
           // For example, ids 3, 4, 5 and 9 give two ranges: [3..5] and [9..9]. The generated test
