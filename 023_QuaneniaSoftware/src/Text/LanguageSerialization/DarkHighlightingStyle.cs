@@ -362,7 +362,7 @@ namespace QuaneniaSoftware.Text.LanguageSerialization
 			if (this.m_Foreground != null)
 				return this.m_Foreground.GetHashCode();
 			else
-				return base.GetHashCode();
+				return this.m_Background.GetHashCode();
 		}
 
 		/// <summary>
