@@ -122,7 +122,7 @@ namespace QuaneniaSoftware.Text.LanguageSerialization
 			// their hashes equal when it is set.
 			if (this.foreground.HasValue)
 				return this.foreground.GetHashCode();
-			return base.GetHashCode();
+			return this.background.GetHashCode() ^ this.bold.GetHashCode() ^ this.italic.GetHashCode();
 		}
 
 		/// <summary>
