@@ -72,6 +72,17 @@ namespace Python.Tests
 		}
 
 		[Fact]
+		public void MethodAskedForBeforeItsClassIsTheClassesOwnMethod()
+		{
+			FunctionDeclaration area = Def("area", new[] { Param("self") }, new PassStatement());
+			Module(Class("Shape", new Expression[0], area));
+			ModuleLoader2 loader = new ModuleLoader2();
+
+			IFunctionDefinition function = loader.GetFunctionDefinition("shapes", area);
+			Assert.Same(loader.GetClassDefinition("shapes", area.DeclaringClass).Methods["area"], function);
+		}
+
+		[Fact]
 		public void FirstAssignmentDefinesANameAndEmptyNamesAreSkipped()
 		{
 			CompilationUnit unit = Module(

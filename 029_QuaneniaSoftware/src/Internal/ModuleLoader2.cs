@@ -861,6 +861,11 @@ namespace QuaneniaSoftware.Internal
 					// OwnerType comes from LoadClass on the declaring class, which builds that
 					// class definition or reuses it from the cache.
 					functionDefinition.OwnerType = this.LoadClass(moduleReference, functionDeclaration.DeclaringClass);
+					// Loading the class may already have cached this declaration as a method.
+					if (this.nodeDefinitions.TryGetValue(functionDeclaration, out definition))
+					{
+						return definition as IFunctionDefinition;
+					}
 					functionDefinition.DocstringText = GetDocstring(functionDeclaration.Body);
 					if (functionDeclaration.IsMethod)
 					{
