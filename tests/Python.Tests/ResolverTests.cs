@@ -95,6 +95,14 @@ namespace Python.Tests
 		}
 
 		[Fact]
+		public void StrMembersAreNotFloats()
+		{
+			IResolverResult[] members = Resolve(Name("t"), PythonContextKind.SelfAndSiblings).Results.ToArray();
+			Assert.Contains(members, m => m.Kind == ResolverResultKind.Function && ((IFunctionResolverResult)m).Function.ReturnType == ModuleLoader.GetTypeRegistry().GetStrType());
+			Assert.DoesNotContain(members, m => m.Kind == ResolverResultKind.Function && ((IFunctionResolverResult)m).Function.DeclaringType == ModuleLoader.GetTypeRegistry().GetFloatType());
+		}
+
+		[Fact]
 		public void ImportedNamesResolveToModulesOnTheSearchPaths()
 		{
 			string root = Path.Combine(Path.GetTempPath(), "pyresolve_" + Guid.NewGuid().ToString("N"));

@@ -564,7 +564,7 @@ namespace QuaneniaSoftware.Internal {
 			dictType = new ClassDefinition(GetText(39492), null, GetText(39516));
 			None = new ClassDefinition(GetText(39612), null, GetText(39630));
 
-			// Each class here takes objectClass as its base, except strClass. Because
+			// Each class here takes objectClass as its base. Because
 			// CreateDefinitions follows that base chain, a subclass's generated list omits names
 			// its base already holds.
 			ClassDefinition floatClass = new ClassDefinition(GetText(39766), objectClass, GetText(39776));
@@ -595,10 +595,10 @@ namespace QuaneniaSoftware.Internal {
 			listType = listClass;
 			ClassDefinition bytesClass = new ClassDefinition(GetText(106), objectClass, GetText(40796));
 			bytesType = bytesClass;
-			// strClass's first base is floatClass, not objectClass. CreateStrFunctions therefore
-			// skips every name already held by floatClass or objectClass, and only its explicit
+			// strClass's first base is objectClass. CreateStrFunctions therefore
+			// skips every name already held by objectClass, and only its explicit
 			// entry and any remaining names are created.
-			ClassDefinition strClass = new ClassDefinition(GetText(40830), floatClass, GetText(40842));
+			ClassDefinition strClass = new ClassDefinition(GetText(40830), objectClass, GetText(40842));
 			strType = strClass;
 
 			// This order is the order GetBuiltinTypes and the first part of GetAllTypes enumerate.
@@ -672,7 +672,7 @@ namespace QuaneniaSoftware.Internal {
 				new FieldDefinition(GetText(42096), string.Empty, GetFloatType())
 			});
 
-			// Registered last, but still lazy. Its base floatClass is not consulted until the
+			// Registered last, but still lazy. Its base objectClass is not consulted until the
 			// factory runs.
 			strClass.SetLazyFunctions(new Lazy<IEnumerable<FunctionDefinition>>(CreateStrFunctions));
 		}
@@ -1260,8 +1260,8 @@ namespace QuaneniaSoftware.Internal {
 		}
 
 		/// <summary>
-		/// Shares its name list with floatClass. Since floatClass is strClass's base, every such
-		/// name floatClass or objectClass already holds is skipped here.
+		/// Shares its name list with floatClass. Since objectClass is strClass's base, every such
+		/// name objectClass already holds is skipped here.
 		/// </summary>
 		private IEnumerable<FunctionDefinition> CreateStrFunctions() {
 			return new FunctionDefinition[] {
