@@ -89,6 +89,17 @@ namespace Python.Tests
 		}
 
 		[Fact]
+		public void BaseTypeDefinedLaterInTheFileSurvivesSaveAndLoad()
+		{
+			TypeDefinition shape = new TypeDefinition { typeName = "Shape" };
+			TypeDefinition square = new TypeDefinition { typeName = "Square", baseTypes = TypeReferenceCollection.FromItems(new ITypeReference[] { shape }) };
+			ModuleDefinition module = new ModuleDefinition("/pkg/shapes.py") { types = TypeDefinitionCollection.FromItems(new ITypeDefinition[] { square, shape }) };
+
+			IModuleDefinition loaded = new PythonPackageSerializer().LoadPackage(Save(new PackageDefinition("/pkg") { modules = ModuleCollection.FromIterable(new IModuleDefinition[] { module }) }, 0)).Modules.Single();
+			Assert.Same(loaded.Types["Shape"], loaded.Types["Square"].BaseTypes.Single());
+		}
+
+		[Fact]
 		public void HeaderGivesPathAndFilesHashCode()
 		{
 			PackageDefinitionHeader header = new PythonPackageSerializer().LoadPackageHeader(Save(BuildPackage(), 77));

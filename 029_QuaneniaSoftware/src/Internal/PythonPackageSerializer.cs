@@ -458,14 +458,22 @@ namespace QuaneniaSoftware.Internal
 
 		private static ITypeReference DeserializeTypeReference(BinaryReader reader, SerializationContext aggregatedData)
 		{
+			return DeserializeDeferredTypeReference(reader, aggregatedData)();
+		}
+
+		private static Func<ITypeReference> DeserializeDeferredTypeReference(BinaryReader reader, SerializationContext aggregatedData)
+		{
 			int refIndex = reader.ReadInt32();
 			var package = DeserializeModuleReference(reader);
 			var name = aggregatedData.Intern(reader.ReadString());
-			if (refIndex != -1)
-				return aggregatedData.GetTypeByIndex(refIndex);
-			if ((package != null) && package.IsBuiltin)
-				return ModuleLoader.GetTypeRegistry().GetTypes()[name];
-			return new TypeReference() { declaringModule = package, typeName = name };
+			return () =>
+			{
+				if (refIndex != -1)
+					return aggregatedData.GetTypeByIndex(refIndex);
+				if ((package != null) && package.IsBuiltin)
+					return ModuleLoader.GetTypeRegistry().GetTypes()[name];
+				return new TypeReference() { declaringModule = package, typeName = name };
+			};
 		}
 
 		private static TypeReferenceCollection DeserializeTypeReferences(BinaryReader reader, SerializationContext aggregatedData)
@@ -475,13 +483,20 @@ namespace QuaneniaSoftware.Internal
 			if (count > 0)
 			{
 				types = new TypeReferenceCollection();
+				var resolvers = new List<Func<ITypeReference>>();
 				while (count-- > 0)
+					resolvers.Add(DeserializeDeferredTypeReference(reader, aggregatedData));
+				var collection = types;
+				aggregatedData.AddDeferredAction(() =>
 				{
-					var d = DeserializeTypeReference(reader, aggregatedData);
-					if (d != null)
-						types.Add(d);
-				}
-				types.SetIsReadOnly(true);
+					foreach (var resolve in resolvers)
+					{
+						var d = resolve();
+						if (d != null)
+							collection.Add(d);
+					}
+					collection.SetIsReadOnly(true);
+				});
 			}
 			return types;
 		}
