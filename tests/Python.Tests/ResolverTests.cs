@@ -103,6 +103,14 @@ namespace Python.Tests
 		}
 
 		[Fact]
+		public void CallingAClassInvokesItsConstructor()
+		{
+			IResolverResult created = Assert.Single(Resolve(Name("Shape"), PythonContextKind.ContainingInvocation).Results);
+			Assert.Equal("Shape", created.Type.Name);
+			Assert.True(created.TypeIsInstance);
+		}
+
+		[Fact]
 		public void ImportedNamesResolveToModulesOnTheSearchPaths()
 		{
 			string root = Path.Combine(Path.GetTempPath(), "pyresolve_" + Guid.NewGuid().ToString("N"));

@@ -2233,6 +2233,7 @@ internal class PythonResolver : IResolver
 
 						scope.ClearCaches();
 						scope.AddType(typeResult.Type, null, true);
+						found = true;
 						break;
 
 					default:
