@@ -696,8 +696,8 @@ namespace QuaneniaSoftware.Internal
         }
         public override int GetHashCode()
         {
-            TextSnapshotOffset textSnapshotOffset = SnapshotOffset;
-            return textSnapshotOffset.GetHashCode();
+            TextSnapshotRange? initializationSnapshotRange = InitializationSnapshotRange;
+            return initializationSnapshotRange.GetHashCode();
         }
 
         public TextSnapshotRange? InitializationSnapshotRange
