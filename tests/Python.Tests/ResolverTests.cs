@@ -140,5 +140,20 @@ namespace Python.Tests
 			Assert.Equal("Shape", narrowed.Type.Name);
 			Assert.True(narrowed.TypeIsInstance);
 		}
+
+		[Fact]
+		public void AssertTypeIsNarrowsAParameterAfterIt()
+		{
+			// def h(y):
+			//     assert type(y) is Shape
+			//     y
+			SimpleName y = Name("y");
+			Append(module, Def("h", new[] { Param("y") },
+				new AssertStatement { ConditionExpression = new BinaryOperatorExpression { LeftExpression = Call(Name("type"), Name("y")), Operator = OperatorKind.ReferenceEquality, RightExpression = Name("Shape") } },
+				Stmt(y)));
+
+			ITypeResolverResult narrowed = Assert.IsAssignableFrom<ITypeResolverResult>(ResolveOne(y));
+			Assert.Equal("Shape", narrowed.Type.Name);
+		}
 	}
 }

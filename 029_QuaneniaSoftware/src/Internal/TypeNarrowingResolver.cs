@@ -68,7 +68,7 @@ namespace QuaneniaSoftware.Internal {
                                                 if (leftFirstArgumentText != null && leftFirstArgumentText.Text == _name && PythonResolver.IsParameterOfEnclosingFunction(leftFirstArgumentText))
                                                 {
                                                     var invocationFunction = invocationExpression.TargetExpression as SimpleName;
-                                                    if (invocationFunction != null && invocationFunction.Text == "isinstance")
+                                                    if (invocationFunction != null && invocationFunction.Text == "type")
                                                     {
                                                         // Right expression should be a class
                                                         var rightExpression = exp.RightExpression as SimpleName;
