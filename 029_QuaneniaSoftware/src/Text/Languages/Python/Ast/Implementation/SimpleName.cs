@@ -47,6 +47,6 @@ public class SimpleName: Expression
 	public override string Value
 	{ 
 		get
-		{ return string.Format(System.Globalization.CultureInfo.CurrentCulture,  "The value of ast type '{0}', word '{1}' cannot be set.", this.GetType().Name, this.ToString()); }
+		{ return this.Text; }
 	}
 }
