@@ -798,10 +798,10 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 			}
 			else {
 				expression = ParseCompleteExpression(expressionText);
-				// The retry keeps the text before the opener and appends closingText. For example,
-				// with startOffset 100 and the opener at 103, the first 3 characters are kept.
+				// The retry keeps the text through the opener and appends closingText. For example,
+				// with startOffset 100 and the opener at 103, the first 4 characters are kept.
 				if (expression == null && openParenOffset.HasValue && !string.IsNullOrEmpty(closingText)) {
-					text = text.Substring(0, Math.Max(0, openParenOffset.Value - startOffset)) + closingText;
+					text = text.Substring(0, Math.Max(0, openParenOffset.Value - startOffset + 1)) + closingText;
 					expression = ParseCompleteExpression(text);
 				}
 			}
