@@ -579,7 +579,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 																}
 															}
 														}
-														return subscriptionExpression; 
+														firstExpression=subscriptionExpression; 
 													}
 												}
 											}
