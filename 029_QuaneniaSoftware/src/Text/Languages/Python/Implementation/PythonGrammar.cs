@@ -154,7 +154,7 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 											// error moves one character further. Example: a name
 											// ending at offset 10 with '(' there puts the
 											// one-character error at offset 11.
-											int openParanOffset=(state.Snapshot[function.Name.EndOffset.Value]=='(' ? 1 : 0); 
+											int openParanOffset=(((function.Name.EndOffset.Value<state.Snapshot.Length) && (state.Snapshot[function.Name.EndOffset.Value]=='(')) ? 1 : 0); 
 											TextPosition position=state.Snapshot.OffsetToPosition(function.Name.EndOffset.Value+openParanOffset); 
 											TextPositionRange positionRange=new TextPositionRange(position.Line, position.Character, position.Line, position.Character+1); 
 											string methodParameterType=(function.IsClassMethod ? "cls" : "self"); 
