@@ -57,6 +57,7 @@ namespace Python.Tests
 		[InlineData("f\"{a}\"", T.LiteralDoubleQuoteString)]
 		[InlineData("__init__", T.SystemIdentifier)]
 		[InlineData("x.True", T.Identifier)]
+		[InlineData("True", T.KeywordTrue)]
 		[InlineData(">>=", T.OperatorRightShiftAssignment)]
 		[InlineData(":=", T.OperatorWalrus)]
 		public void LiteralsNamesAndOperatorsGetTheirKinds(string text, int id)

@@ -179,9 +179,9 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
 			}
 
 			int id;
-			// Only text starting with a lowercase ASCII letter is looked up, and the lookup is
+			// Only text starting with an ASCII letter is looked up, and the lookup is
 			// case-sensitive.
-			if (firstLowerCaseCharacter >= 'a' && firstLowerCaseCharacter <= 'z' && keywords.TryGetValue(reader.GetSubstring(iStartOffset, reader.Offset - iStartOffset), out id)) {
+			if (((firstLowerCaseCharacter >= 'a' && firstLowerCaseCharacter <= 'z') || (firstLowerCaseCharacter >= 'A' && firstLowerCaseCharacter <= 'Z')) && keywords.TryGetValue(reader.GetSubstring(iStartOffset, reader.Offset - iStartOffset), out id)) {
 				if ((id == PythonTokenId.True || id == PythonTokenId.False) && iStartOffset > 0 && reader.GetSubstring(iStartOffset - 1, 1) == ".")
 					return PythonTokenId.Identifier;
 				return id;
