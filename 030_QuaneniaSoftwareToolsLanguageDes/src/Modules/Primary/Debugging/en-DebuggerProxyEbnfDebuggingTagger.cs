@@ -490,18 +490,18 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Debugging {
 			public override IEnumerable<TagSnapshotRange<IClassificationTag>> GetTags(NormalizedTextSnapshotRangeCollection snapshotRanges, object parameter) {
 				if (snapshotRanges != null) {
 					foreach (TextSnapshotRange snapshotRange in snapshotRanges) {
-						// The current term wins over breakpoints: once it intersects a requested
-						// range, breakpoint tags for that range are skipped, so the two highlights
-						// never stack.
+						// The current term wins over breakpoints: a breakpoint whose range
+						// intersects the current term is skipped, so the two highlights never
+						// stack.
 						if ((currentTermTextRange.HasValue) && (currentTermTextRange.Value.IntersectsWith(snapshotRange.TextRange))) {
 							ClassificationTag tag = new ClassificationTag();
 							tag.ClassificationType = (currentTermIsCanMatch ? currentTermCanMatchClassificationType : currentTermParsingClassificationType);
 							yield return new TagSnapshotRange<IClassificationTag>(new TextSnapshotRange(snapshotRange.Snapshot, currentTermTextRange.Value), tag);
-							continue;
 						}
 
 						foreach (TextRange breakpointTextRange in breakpointTextRanges) {
-							if (breakpointTextRange.IntersectsWith(snapshotRange.TextRange)) {
+							if ((breakpointTextRange.IntersectsWith(snapshotRange.TextRange)) &&
+								(!((currentTermTextRange.HasValue) && (currentTermTextRange.Value.IntersectsWith(breakpointTextRange))))) {
 								ClassificationTag tag = new ClassificationTag();
 								tag.ClassificationType = breakpointClassificationType;
 								yield return new TagSnapshotRange<IClassificationTag>(new TextSnapshotRange(snapshotRange.Snapshot, breakpointTextRange), tag);
