@@ -45,7 +45,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Dialogs {
 					string trimmedPattern = pattern.Trim();
 					// Duplicates are compared case-sensitively after trimming, and the first
 					// occurrence wins.
-					if (!lexicalPatternGroup.Patterns.Contains(trimmedPattern))
+					if ((!String.IsNullOrEmpty(trimmedPattern)) && (!lexicalPatternGroup.Patterns.Contains(trimmedPattern)))
 						lexicalPatternGroup.Patterns.Add(trimmedPattern);
 				}
 			}
