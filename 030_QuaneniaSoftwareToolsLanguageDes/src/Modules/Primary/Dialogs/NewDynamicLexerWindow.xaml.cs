@@ -58,9 +58,8 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Dialogs {
 					keywordCaseSensitivity = CaseSensitivity.Sensitive;
 					break;
 				default:
-					// Any choice other than case-sensitive leaves the value null here. The keyword
-					// sort below then treats null as insensitive.
-					keywordCaseSensitivity = null;
+					// Any choice other than case-sensitive sets insensitive matching.
+					keywordCaseSensitivity = CaseSensitivity.Insensitive;
 					break;
 			}
 
