@@ -465,6 +465,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.ViewModels {
 		/// </summary>
 		private void OnDocumentOpenedClosedEvent(object parameter) {
 			this.CloseAllCodeDocumentsCommand.RaiseCanExecuteChanged();
+			this.CloseDocumentCommand.RaiseCanExecuteChanged();
 		}
 
 		/// <summary>
@@ -472,6 +473,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.ViewModels {
 		/// </summary>
 		private void OnLanguageProjectChangedEvent(object parameter) {
 			this.BuildProjectCommand.RaiseCanExecuteChanged();
+			this.CloseLanguageProjectCommand.RaiseCanExecuteChanged();
 			this.OpenViewModelCommand.RaiseCanExecuteChanged();
 			this.SaveAsLanguageProjectCommand.RaiseCanExecuteChanged();
 			this.SaveLanguageProjectCommand.RaiseCanExecuteChanged();

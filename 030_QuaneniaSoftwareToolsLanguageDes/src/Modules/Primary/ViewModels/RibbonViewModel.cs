@@ -507,6 +507,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.ViewModels {
 		/// <param name="parameter">The event parameter.</param>
 		private void OnDocumentOpenedClosedEvent(object parameter) {
 			this.CloseAllCodeDocumentsCommand.RaiseCanExecuteChanged();
+			this.CloseDocumentCommand.RaiseCanExecuteChanged();
 		}
 		
 		/// <summary>
