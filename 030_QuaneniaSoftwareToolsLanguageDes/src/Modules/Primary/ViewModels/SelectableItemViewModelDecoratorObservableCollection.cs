@@ -179,6 +179,13 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.ViewModels
           if (hasSelectionChanged)
             this.OnSelectionChanged();
         }
+        else if (e.Action == NotifyCollectionChangedAction.Move)
+        {
+          // The existing wrapper is moved so that it keeps its selection; it is left alone when it
+          // already sits at the new index.
+          if (!object.Equals(this[e.NewStartingIndex].Item, e.NewItems[0]))
+            this.Move(e.OldStartingIndex, e.NewStartingIndex);
+        }
         else
         {
           // Add/Insert items
@@ -357,8 +364,8 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.ViewModels
           (item.Item != null) &&
           (item.Item.Equals(this.wrappedCollection[index])))
       {
-        this.wrappedCollection.Move(index, index + 1);
         this.Move(index, index + 1);
+        this.wrappedCollection.Move(index, index + 1);
       }
     }
 
@@ -375,8 +382,8 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.ViewModels
           (item.Item != null) &&
           (item.Item.Equals(this.wrappedCollection[index])))
       {
-        this.wrappedCollection.Move(index, index - 1);
         this.Move(index, index - 1);
+        this.wrappedCollection.Move(index, index - 1);
       }
     }
 
