@@ -170,6 +170,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views {
             // collection changes SelectedItems while the loop runs.
             object[] items = new object[listBox.SelectedItems.Count];
             listBox.SelectedItems.CopyTo(items, 0);
+            Array.Sort(items, (a, b) => listBox.Items.IndexOf(a).CompareTo(listBox.Items.IndexOf(b)));
             // When moving down, the lowest item is processed first so that a moved item does not
             // swap with another selected item still to be moved. For example, with items 2 and 3
             // selected, 3 moves to 4 before 2 moves to 3.
@@ -196,7 +197,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views {
                     }
                 }
             }
-            // The array is reversed back so that items[0] is the first selected item again; only
+            // The array is reversed back so that items[0] is the topmost selected item again; only
             // that item stays selected after the move, and the rest of the multi-selection is
             // lost.
             if (moveDown) Array.Reverse(items);

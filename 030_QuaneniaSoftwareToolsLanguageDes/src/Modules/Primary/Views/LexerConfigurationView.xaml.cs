@@ -192,6 +192,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views
 
 			object[] selectedItems = new object[listBox.SelectedItems.Count];
 			listBox.SelectedItems.CopyTo(selectedItems, 0);
+			Array.Sort(selectedItems, (a, b) => listBox.Items.IndexOf(a).CompareTo(listBox.Items.IndexOf(b)));
 			// When moving down, items are processed in reverse. If items 1 and 2 are selected top
 			// to bottom in a list of 4, item 2 moves to 3 first and item 1 then moves to 2, so the
 			// two do not swap. An item already at the edge stays where it is.
@@ -222,7 +223,7 @@ namespace QuaneniaSoftware.Tools.LanguageDesigner.Modules.Primary.Views
 				}
 			}
 
-			// Restores the original order so that element 0 is again the first selected item.
+			// Restores the list order so that element 0 is again the topmost selected item.
 			if (moveDown)
 				Array.Reverse(selectedItems);
 
