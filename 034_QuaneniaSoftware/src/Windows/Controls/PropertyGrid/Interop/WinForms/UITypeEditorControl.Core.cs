@@ -301,7 +301,9 @@ namespace QuaneniaSoftware.Windows.Controls.PropertyGrid.Interop.WinForms
 					this.ValuePreviewHost.Visibility = Visibility.Collapsed;
 				}
 
-				(this.ValuePreviewHost.Child as ValuePreviewPanel).Invalidate(false);
+				ValuePreviewPanel previewPanel = this.ValuePreviewHost.Child as ValuePreviewPanel;
+				if (previewPanel != null)
+					previewPanel.Invalidate(false);
 			}
 		}
 
@@ -329,8 +331,20 @@ namespace QuaneniaSoftware.Windows.Controls.PropertyGrid.Interop.WinForms
 		/// <summary>Disposes of the object.</summary>
 		/// <param name="disposing"><b>true</b> if unmanaged resources should be disposed; otherwise <b>false</b>.</param>
 		protected virtual void Dispose(bool disposing) {
-			// Only the preview panel is released. It is detached from its host before being
-			// disposed. Dispose(false) does nothing.
+			// The accessor, popup and Windows Forms control handlers are unhooked, and the
+			// preview panel is detached from its host before being disposed. Dispose(false)
+			// does nothing.
+			if (disposing) {
+				PropertyDescriptorDataAccessor dataAccessor = this.PropertyDataAccessor as PropertyDescriptorDataAccessor;
+				if (dataAccessor != null)
+					dataAccessor.PropertyChanged -= this.OnPropertyDataAccessorChanged;
+				if (this.Popup != null)
+					this.Popup.IsKeyboardFocusWithinChanged -= OnIsKeyboardFocusWithinChanged;
+				if (this.controlWithFocus != null) {
+					this.controlWithFocus.LostFocus -= OnControlWithFocusLostFocus;
+					this.controlWithFocus = null;
+				}
+			}
 			if ((disposing) && (this.ValuePreviewHost != null)) {
 				ValuePreviewPanel previewPanel = this.ValuePreviewHost.Child as ValuePreviewPanel;
 				this.ValuePreviewHost.Child = null;
