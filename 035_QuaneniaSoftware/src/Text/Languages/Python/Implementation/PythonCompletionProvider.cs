@@ -458,9 +458,9 @@ namespace QuaneniaSoftware.Text.Languages.Python.Implementation {
       CompletionSession session = new CompletionSession();
       session.CanCommitWithoutPopup = canCommitWithoutPopup;
       session.CanFilterUnmatchedItems = true;
-      // The leading "^" negates the set. Any character outside the listed lowercase letters and
-      // digits commits the selection.
-      session.CommitCharacters = new CharClass("^abcdefghijklmnopqrstuvwxyz0123456789");
+      // The leading "^" negates the set. Any character outside the listed letters, digits and
+      // underscore commits the selection.
+      session.CommitCharacters = new CharClass("^abcdefghijklmnopqrstuvwxyzABCDEFGHIJKLMNOPQRSTUVWXYZ0123456789_");
       session.Context = context;
       // Typed text may match by acronym or shorthand, not only by prefix.
       session.MatchOptions = CompletionMatchOptions.UseAcronyms | CompletionMatchOptions.UseShorthand;
