@@ -36,7 +36,7 @@ namespace QuaneniaSoftware.ProductSamples.RibbonSamples.Demo.DocumentEditor {
 
 					// Apply custom theme
 					if (QuaneniaSoftware.Windows.Themes.ThemeManager.GetTheme(this) == QuaneniaSoftware.Windows.Themes.ThemeName.Custom.ToString())
-						QuaneniaSoftware.Windows.Themes.ThemeManager.ApplyTheme(this);
+						QuaneniaSoftware.Windows.Themes.ThemeManager.ApplyTheme(rootContainer);
 					else QuaneniaSoftware.Windows.Themes.ThemeManager.CurrentTheme = QuaneniaSoftware.Windows.Themes.ThemeName.Custom.ToString();
 				}
 			}
