@@ -37,7 +37,7 @@ namespace QuaneniaSoftware.SampleBrowser {
 
 			// Arrange each child horizontally
 			double x = 0;
-			double itemWidthLeftOver = width - requiredWidth;
+			double itemWidthLeftOver = Math.Max(0, width - requiredWidth);
 			for (int index = 0; index < this.Children.Count; index++) {
 				UIElement child = this.Children[index];
 
@@ -70,7 +70,7 @@ namespace QuaneniaSoftware.SampleBrowser {
 			}
 
 			// Measure each child horizontally
-			double itemWidthLeftOver = availableSize.Width - requiredWidth;
+			double itemWidthLeftOver = Math.Max(0, availableSize.Width - requiredWidth);
 			for (int index = 0; index < this.Children.Count; index++) {
 				UIElement child = this.Children[index];
 
