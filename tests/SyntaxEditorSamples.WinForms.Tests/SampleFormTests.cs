@@ -112,6 +112,20 @@ namespace SyntaxEditorSamples.WinForms.Tests {
 		}
 
 		[Fact]
+		public void PastingAClipboardWithoutTextAfterTheStartKeepsTheDocument() {
+			using (Form form = CreateSample("/ProductSamples/SyntaxEditorSamples/Demo/SdiEditor/")) {
+				form.Show();
+				var editor = (QuaneniaSoftware.SyntaxEditor.SyntaxEditor)form.GetType().GetField("editor", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+				editor.Document.Text = "abc";
+				editor.Caret.Offset = 3;
+				Clipboard.Clear();
+				editor.SelectedView.PasteFromClipboard();
+				Assert.Equal("abc", editor.Document.Text);
+				form.Close();
+			}
+		}
+
+		[Fact]
 		public void DragAndDropSelectsWholeDocCommentLines() {
 			using (Form form = CreateSample("/ProductSamples/SyntaxEditorSamples/QuickStart/DragDrop/")) {
 				form.Show();

@@ -308,7 +308,7 @@ namespace QuaneniaSoftware.Windows.ProductSamples.SyntaxEditorSamples.Demo.SdiEd
 
 			// No smart tag is added when the caret is at offset 0, which happens when nothing
 			// precedes the caret after the paste.
-			if ((e.Source == PasteDragDropSource.Paste) && (editor.Caret.Offset > 0)) {
+			if ((e.Source == PasteDragDropSource.Paste) && (editor.Caret.Offset > 0) && (e.Text != null)) {
 				editor.IntelliPrompt.SmartTag.Add(
 					new SmartTag("Paste", imageList.Images[editPasteButton.ImageIndex], "Options for <b>post-paste</b> operations."),
 					new QuaneniaSoftware.SyntaxEditor.TextRange(Math.Max(0, editor.Caret.Offset - e.Text.Length), editor.Caret.Offset)
