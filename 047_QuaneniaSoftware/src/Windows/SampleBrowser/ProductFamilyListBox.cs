@@ -124,9 +124,11 @@ namespace QuaneniaSoftware.Windows.SampleBrowser {
 		/// <returns>The text associated with this control.</returns>
 		public override string Text {
 			get { 
-				// Text returns the selected family's Title. It has no setter, so assigning Text is
-				// rejected.
+				// Text returns the selected family's Title, or an empty string when none is
+				// selected. It has no setter, so assigning Text is rejected.
 				ProductFamilyInfo item = (ProductFamilyInfo)SelectedItem;
+				if (item == null)
+					return String.Empty;
 				return item.Title;
 			}
 		}
