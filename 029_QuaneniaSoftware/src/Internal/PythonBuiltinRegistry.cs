@@ -157,23 +157,6 @@ namespace QuaneniaSoftware.Internal {
 			return bytesType;
 		}
 
-		// The names the resolver and the serializer call these getters by, worked out from their
-		// use: the built-in types by name, str, bytes, int, float, complex, bool, dict, list, set,
-		// the unknown-type placeholder (None) and object.
-		internal ITypeDefinitionCollection GetTypes() { return GetAllTypes(); }
-		internal ITypeDefinitionCollection t0f() { return GetBuiltinTypes(); }
-		internal ITypeDefinition U6B() { return GetStrType(); }
-		internal ITypeDefinition j0P() { return GetBytesType(); }
-		internal ITypeDefinition c0z() { return GetIntType(); }
-		internal ITypeDefinition G04() { return GetFloatType(); }
-		internal ITypeDefinition f0k() { return GetNumberType(); }
-		internal ITypeDefinition p0e() { return GetBoolType(); }
-		internal ITypeDefinition W09() { return GetDictType(); }
-		internal ITypeDefinition G6Z() { return GetListType(); }
-		internal ITypeDefinition b6h() { return GetSetType(); }
-		internal ITypeDefinition m0Q() { return None; }
-		internal ITypeDefinition P6y() { return GetObjectType(); }
-
 		#endregion
 
 		#region Helpers

@@ -148,7 +148,7 @@ namespace QuaneniaSoftware.Internal
 					if (typeName == ModuleLoader.GetTypeRegistry().GetModuleType().Name)
 						aggregatedData.SetTypeAt(index, ModuleLoader.GetTypeRegistry().GetModuleType());
 					else
-						aggregatedData.SetTypeAt(index, ModuleLoader.GetTypeRegistry().GetTypes()[typeName]);
+						aggregatedData.SetTypeAt(index, ModuleLoader.GetTypeRegistry().GetAllTypes()[typeName]);
 				}
 
 				// Mapping a type to a non builtin module isn't currently supported, so this is ignored and type mappings for other modules are left null
@@ -471,7 +471,7 @@ namespace QuaneniaSoftware.Internal
 				if (refIndex != -1)
 					return aggregatedData.GetTypeByIndex(refIndex);
 				if ((package != null) && package.IsBuiltin)
-					return ModuleLoader.GetTypeRegistry().GetTypes()[name];
+					return ModuleLoader.GetTypeRegistry().GetAllTypes()[name];
 				return new TypeReference() { declaringModule = package, typeName = name };
 			};
 		}

@@ -891,7 +891,7 @@ internal class PythonResolver : IResolver
 	private static Boolean AddBuiltinTypes(ResolutionScope scope, String name)
 	{
 		Boolean found = false;
-		foreach (ClassDefinition type in (IEnumerable<ITypeDefinition>)ModuleLoader.GetTypeRegistry().t0f())
+		foreach (ClassDefinition type in (IEnumerable<ITypeDefinition>)ModuleLoader.GetTypeRegistry().GetBuiltinTypes())
 		{
 			if ((name == null) || (type.Name == name))
 			{
@@ -1271,31 +1271,31 @@ internal class PythonResolver : IResolver
 					if (rightType == null)
 						return false;
 
-					// The order of these checks matters. Two U6B or two j0P operands are handled
-					// first. Then numeric operands follow the order c0z, G04, f0k, and the later
-					// type wins. Examples: c0z * G04 gives G04, G04 + f0k gives f0k, c0z + U6B
+					// The order of these checks matters. Two str or two bytes operands are handled
+					// first. Then numeric operands follow the order int, float, number, and the later
+					// type wins. Examples: int * float gives float, float + number gives number, int + str
 					// gives nothing.
-					if ((leftType == ModuleLoader.GetTypeRegistry().U6B()) && (rightType == ModuleLoader.GetTypeRegistry().U6B()))
+					if ((leftType == ModuleLoader.GetTypeRegistry().GetStrType()) && (rightType == ModuleLoader.GetTypeRegistry().GetStrType()))
 					{
-						// For a pair of U6B operands only addition yields a type, so a subtraction
+						// For a pair of str operands only addition yields a type, so a subtraction
 						// of two of them resolves to nothing.
 						if (expression.Operator != OperatorKind.Addition)
 							return false;
-						scope.AddType(ModuleLoader.GetTypeRegistry().U6B(), null, true);
+						scope.AddType(ModuleLoader.GetTypeRegistry().GetStrType(), null, true);
 						return true;
 					}
 
-					if ((leftType == ModuleLoader.GetTypeRegistry().j0P()) && (rightType == ModuleLoader.GetTypeRegistry().j0P()))
+					if ((leftType == ModuleLoader.GetTypeRegistry().GetBytesType()) && (rightType == ModuleLoader.GetTypeRegistry().GetBytesType()))
 					{
 						if (expression.Operator != OperatorKind.Addition)
 							return false;
-						scope.AddType(ModuleLoader.GetTypeRegistry().j0P(), null, true);
+						scope.AddType(ModuleLoader.GetTypeRegistry().GetBytesType(), null, true);
 						return true;
 					}
 
-					if (leftType == ModuleLoader.GetTypeRegistry().c0z())
+					if (leftType == ModuleLoader.GetTypeRegistry().GetIntType())
 					{
-						if ((rightType == ModuleLoader.GetTypeRegistry().c0z()) || (rightType == ModuleLoader.GetTypeRegistry().G04()) || (rightType == ModuleLoader.GetTypeRegistry().f0k()))
+						if ((rightType == ModuleLoader.GetTypeRegistry().GetIntType()) || (rightType == ModuleLoader.GetTypeRegistry().GetFloatType()) || (rightType == ModuleLoader.GetTypeRegistry().GetNumberType()))
 						{
 							scope.AddType(rightType, null, true);
 							return true;
@@ -1303,9 +1303,9 @@ internal class PythonResolver : IResolver
 						return false;
 					}
 
-					if (rightType == ModuleLoader.GetTypeRegistry().c0z())
+					if (rightType == ModuleLoader.GetTypeRegistry().GetIntType())
 					{
-						if ((leftType == ModuleLoader.GetTypeRegistry().G04()) || (leftType == ModuleLoader.GetTypeRegistry().f0k()))
+						if ((leftType == ModuleLoader.GetTypeRegistry().GetFloatType()) || (leftType == ModuleLoader.GetTypeRegistry().GetNumberType()))
 						{
 							scope.AddType(leftType, null, true);
 							return true;
@@ -1313,9 +1313,9 @@ internal class PythonResolver : IResolver
 						return false;
 					}
 
-					if (leftType == ModuleLoader.GetTypeRegistry().G04())
+					if (leftType == ModuleLoader.GetTypeRegistry().GetFloatType())
 					{
-						if ((rightType == ModuleLoader.GetTypeRegistry().G04()) || (rightType == ModuleLoader.GetTypeRegistry().f0k()))
+						if ((rightType == ModuleLoader.GetTypeRegistry().GetFloatType()) || (rightType == ModuleLoader.GetTypeRegistry().GetNumberType()))
 						{
 							scope.AddType(rightType, null, true);
 							return true;
@@ -1323,9 +1323,9 @@ internal class PythonResolver : IResolver
 						return false;
 					}
 
-					if (rightType == ModuleLoader.GetTypeRegistry().G04())
+					if (rightType == ModuleLoader.GetTypeRegistry().GetFloatType())
 					{
-						if (leftType == ModuleLoader.GetTypeRegistry().f0k())
+						if (leftType == ModuleLoader.GetTypeRegistry().GetNumberType())
 						{
 							scope.AddType(leftType, null, true);
 							return true;
@@ -1333,9 +1333,9 @@ internal class PythonResolver : IResolver
 						return false;
 					}
 
-					if ((leftType == ModuleLoader.GetTypeRegistry().f0k()) && (rightType == ModuleLoader.GetTypeRegistry().f0k()))
+					if ((leftType == ModuleLoader.GetTypeRegistry().GetNumberType()) && (rightType == ModuleLoader.GetTypeRegistry().GetNumberType()))
 					{
-						scope.AddType(ModuleLoader.GetTypeRegistry().f0k(), null, true);
+						scope.AddType(ModuleLoader.GetTypeRegistry().GetNumberType(), null, true);
 						return true;
 					}
 					return false;
@@ -1359,9 +1359,9 @@ internal class PythonResolver : IResolver
 				case OperatorKind.In:
 				case OperatorKind.NotIn:
 				{
-					// Comparisons, membership tests, "and" and "or" always yield p0e, whatever the
+					// Comparisons, membership tests, "and" and "or" always yield bool, whatever the
 					// operands are.
-					scope.AddType(ModuleLoader.GetTypeRegistry().p0e(), null, true);
+					scope.AddType(ModuleLoader.GetTypeRegistry().GetBoolType(), null, true);
 					return true;
 				}
 			}
@@ -1400,7 +1400,7 @@ internal class PythonResolver : IResolver
 	{
 		if (expression != null)
 		{
-			scope.AddType(ModuleLoader.GetTypeRegistry().W09(), null, true);
+			scope.AddType(ModuleLoader.GetTypeRegistry().GetDictType(), null, true);
 			return true;
 		}
 
@@ -1491,9 +1491,9 @@ internal class PythonResolver : IResolver
 									case FunctionReferenceKind.FunctionReference:
 									{
 										// A function result without a stored type starts as the
-										// m0Q placeholder, so EvaluateType resolves its return
+										// None placeholder, so EvaluateType resolves its return
 										// annotation. A null return type leaves found false.
-										ITypeDefinition returnType = EvaluateType(scope, functionResult.Type ?? ModuleLoader.GetTypeRegistry().m0Q(), functionResult.Function, expression.Arguments);
+										ITypeDefinition returnType = EvaluateType(scope, functionResult.Type ?? ModuleLoader.GetTypeRegistry().None, functionResult.Function, expression.Arguments);
 										if (returnType != null)
 										{
 											scope.AddFunction(functionResult.Function, null, FunctionReferenceKind.FunctionInvocation, returnType, expression.Arguments);
@@ -1504,7 +1504,7 @@ internal class PythonResolver : IResolver
 
 									case FunctionReferenceKind.MethodReference:
 									{
-										ITypeDefinition returnType = EvaluateType(scope, functionResult.Type ?? ModuleLoader.GetTypeRegistry().m0Q(), functionResult.Function, expression.Arguments);
+										ITypeDefinition returnType = EvaluateType(scope, functionResult.Type ?? ModuleLoader.GetTypeRegistry().None, functionResult.Function, expression.Arguments);
 										if (returnType != null)
 										{
 											scope.AddFunction(functionResult.Function, null, FunctionReferenceKind.MethodInvocation, returnType, expression.Arguments);
@@ -1604,7 +1604,7 @@ internal class PythonResolver : IResolver
 	{
 		if (expression != null)
 		{
-			scope.AddType(ModuleLoader.GetTypeRegistry().G6Z(), null, true);
+			scope.AddType(ModuleLoader.GetTypeRegistry().GetListType(), null, true);
 			return true;
 		}
 		return false;
@@ -1625,13 +1625,13 @@ internal class PythonResolver : IResolver
 				case LiteralExpressionKind.HexadecimalInteger:
 				case LiteralExpressionKind.OctalInteger:
 				{
-					scope.AddType(ModuleLoader.GetTypeRegistry().c0z(), null, true);
+					scope.AddType(ModuleLoader.GetTypeRegistry().GetIntType(), null, true);
 					return true;
 				}
 
 				case LiteralExpressionKind.Bytes:
 				{
-					scope.AddType(ModuleLoader.GetTypeRegistry().j0P(), null, true);
+					scope.AddType(ModuleLoader.GetTypeRegistry().GetBytesType(), null, true);
 					return true;
 				}
 
@@ -1641,19 +1641,19 @@ internal class PythonResolver : IResolver
 				case LiteralExpressionKind.SingleQuoteLongString:
 				case LiteralExpressionKind.SingleQuoteString:
 				{
-					scope.AddType(ModuleLoader.GetTypeRegistry().U6B(), null, true);
+					scope.AddType(ModuleLoader.GetTypeRegistry().GetStrType(), null, true);
 					return true;
 				}
 
 				case LiteralExpressionKind.Imaginary:
 				{
-					scope.AddType(ModuleLoader.GetTypeRegistry().f0k(), null, true);
+					scope.AddType(ModuleLoader.GetTypeRegistry().GetNumberType(), null, true);
 					return true;
 				}
 
 				case LiteralExpressionKind.Real:
 				{
-					scope.AddType(ModuleLoader.GetTypeRegistry().G04(), null, true);
+					scope.AddType(ModuleLoader.GetTypeRegistry().GetFloatType(), null, true);
 					return true;
 				}
 			}
@@ -1684,7 +1684,7 @@ internal class PythonResolver : IResolver
 	{
 		if (expression != null)
 		{
-			scope.AddType(ModuleLoader.GetTypeRegistry().b6h(), null, true);
+			scope.AddType(ModuleLoader.GetTypeRegistry().GetSetType(), null, true);
 			return true;
 		}
 
@@ -1724,7 +1724,7 @@ internal class PythonResolver : IResolver
 	{
 		if (expression != null)
 		{
-			scope.AddType(ModuleLoader.GetTypeRegistry().U6B(), null, true);
+			scope.AddType(ModuleLoader.GetTypeRegistry().GetStrType(), null, true);
 			return true;
 		}
 
@@ -2265,7 +2265,7 @@ internal class PythonResolver : IResolver
 						type = module.Types[typeReference.Name];
 				}
 				else
-					type = ModuleLoader.GetTypeRegistry().t0f()[typeReference.Name];
+					type = ModuleLoader.GetTypeRegistry().GetBuiltinTypes()[typeReference.Name];
 			}
 			return type;
 		}
@@ -2299,10 +2299,10 @@ internal class PythonResolver : IResolver
 	{
 		List<ITypeDefinition> types = new List<ITypeDefinition>();
 		CollectBaseTypes(scope, types, type);
-		// P6y always ends the hierarchy, so its members are offered for every type, after the
+		// object always ends the hierarchy, so its members are offered for every type, after the
 		// type's own members and its bases'.
-		if (!types.Contains(ModuleLoader.GetTypeRegistry().P6y()))
-			types.Add(ModuleLoader.GetTypeRegistry().P6y());
+		if (!types.Contains(ModuleLoader.GetTypeRegistry().GetObjectType()))
+			types.Add(ModuleLoader.GetTypeRegistry().GetObjectType());
 		return types;
 	}
 
@@ -2315,7 +2315,7 @@ internal class PythonResolver : IResolver
 		{
 			// The list doubles as the visited set. Cyclic bases stop, and a base shared by two
 			// parents keeps its first position. Example: C(A, B) with A(Base) and B(Base) gives C,
-			// A, Base, B, and GetTypeHierarchy then appends P6y.
+			// A, Base, B, and GetTypeHierarchy then appends object.
 			if (!types.Contains(type))
 			{
 				types.Add(type);
@@ -2424,9 +2424,9 @@ internal class PythonResolver : IResolver
 	/// </summary>
 	private ITypeDefinition EvaluateType(ResolutionScope scope, ITypeDefinition type, IReflectionDefinition definition, IList<Argument> arguments)
 	{
-		// Only the m0Q placeholder is evaluated, and only while resolution into other modules is
+		// Only the None placeholder is evaluated, and only while resolution into other modules is
 		// enabled. Any other type is returned unchanged.
-		if ((type == ModuleLoader.GetTypeRegistry().m0Q()) && (scope.IsEnabled()))
+		if ((type == ModuleLoader.GetTypeRegistry().None) && (scope.IsEnabled()))
 		{
 			String path = null;
 			TextRange typeExpressionRange = TextRange.Deleted;
@@ -2499,9 +2499,9 @@ internal class PythonResolver : IResolver
 			if (type != null)
 				return type;
 
-			// P6y is the last resort. An unresolved placeholder therefore gives null only for a
+			// object is the last resort. An unresolved placeholder therefore gives null only for a
 			// None annotation.
-			return ModuleLoader.GetTypeRegistry().P6y();
+			return ModuleLoader.GetTypeRegistry().GetObjectType();
 		}
 
 		return type;
@@ -2517,7 +2517,7 @@ internal class PythonResolver : IResolver
 			if (UnknownReturnTypeReferenceCallback != null)
 			{
 				ITypeDefinition type = ResolveExpressionType(scope, expression, true);
-				if ((type != null) && (type != ModuleLoader.GetTypeRegistry().m0Q()))
+				if ((type != null) && (type != ModuleLoader.GetTypeRegistry().None))
 				{
 					// A synthetic function owned by the value's type, named by StringTable entry
 					// 820, is handed to the callback, so the callback alone decides the result
@@ -2633,10 +2633,10 @@ internal class PythonResolver : IResolver
 				if ((childScope.GetPendingResult() != null) && (childScope.GetPendingResult().TypeIsInstance == isInstance))
 				{
 					ITypeDefinition resultType = childScope.GetPendingResult().Type;
-					// A result without a type is recorded as m0Q. EvaluateType treats m0Q as the
+					// A result without a type is recorded as None. EvaluateType treats None as the
 					// placeholder it may later resolve from the declaration's annotation.
 					if (resultType == null)
-						resultType = ModuleLoader.GetTypeRegistry().m0Q();
+						resultType = ModuleLoader.GetTypeRegistry().None;
 					type = resultType;
 
 					scope.GetExpressionTypes()[expression] = type;
@@ -2656,10 +2656,10 @@ internal class PythonResolver : IResolver
 	{
 		Func<ITypeDefinition> resolveValueType = delegate ()
 			{
-				// A tuple target gets P6y, since one value type cannot be split over several
+				// A tuple target gets object, since one value type cannot be split over several
 				// names.
 				if ((targetExpression != null) && (targetExpression.Id == TupleExpressionId))
-					return ModuleLoader.GetTypeRegistry().P6y();
+					return ModuleLoader.GetTypeRegistry().GetObjectType();
 				return ResolveExpressionType(scope, valueExpression);
 			};
 
@@ -2756,7 +2756,7 @@ internal class PythonResolver : IResolver
 					IFieldResolverResult fieldResult = (result as IFieldResolverResult);
 					if (fieldResult != null)
 					{
-						ITypeDefinition fieldType = EvaluateType(scope, fieldResult.Type ?? ModuleLoader.GetTypeRegistry().m0Q(), fieldResult.Field, null);
+						ITypeDefinition fieldType = EvaluateType(scope, fieldResult.Type ?? ModuleLoader.GetTypeRegistry().None, fieldResult.Field, null);
 						if (fieldType != null)
 						{
 							// The field's type is evaluated, and then the recursion at depth 0
@@ -2786,7 +2786,7 @@ internal class PythonResolver : IResolver
 						// Deeper levels follow it only for an unnamed lookup or a matching name.
 						if ((depth == 0) || (name == null) || (functionResult.Function.Name == name))
 						{
-							ITypeDefinition returnType = EvaluateType(scope, functionResult.Function.ReturnType ?? ModuleLoader.GetTypeRegistry().m0Q(), functionResult.Function, functionResult.InvocationArguments);
+							ITypeDefinition returnType = EvaluateType(scope, functionResult.Function.ReturnType ?? ModuleLoader.GetTypeRegistry().None, functionResult.Function, functionResult.InvocationArguments);
 							if (returnType != null)
 							{
 								scope.AddType(returnType, null, true);
@@ -2830,7 +2830,7 @@ internal class PythonResolver : IResolver
 					IParameterResolverResult parameterResult = (result as IParameterResolverResult);
 					if (parameterResult != null)
 					{
-						ITypeDefinition parameterType = EvaluateType(scope, parameterResult.Type ?? ModuleLoader.GetTypeRegistry().m0Q(), parameterResult.Parameter, null);
+						ITypeDefinition parameterType = EvaluateType(scope, parameterResult.Type ?? ModuleLoader.GetTypeRegistry().None, parameterResult.Parameter, null);
 						if (parameterType != null)
 						{
 							scope.AddType(parameterType, null, parameterResult.TypeIsInstance);
@@ -2901,7 +2901,7 @@ internal class PythonResolver : IResolver
 					IVariableResolverResult variableResult = (result as IVariableResolverResult);
 					if (variableResult != null)
 					{
-						ITypeDefinition variableType = EvaluateType(scope, variableResult.Type ?? ModuleLoader.GetTypeRegistry().m0Q(), variableResult.Variable, null);
+						ITypeDefinition variableType = EvaluateType(scope, variableResult.Type ?? ModuleLoader.GetTypeRegistry().None, variableResult.Variable, null);
 						if (variableType != null)
 						{
 							scope.AddType(variableType, null, variableResult.TypeIsInstance);
@@ -3030,11 +3030,11 @@ internal class PythonResolver : IResolver
 								}
 
 								// Annotations resolve as instances. An unresolved one is stored as
-								// m0Q together with its text range, which is what EvaluateType
+								// None together with its text range, which is what EvaluateType
 								// later reads to retry.
 								ITypeDefinition type = ResolveExpressionType(scope, expression, true);
 								if (type == null)
-									type = ModuleLoader.GetTypeRegistry().m0Q();
+									type = ModuleLoader.GetTypeRegistry().None;
 
 								TextRange typeRange = TextRange.Deleted;
 								if ((expression.StartOffset.HasValue) && (expression.EndOffset.HasValue))
