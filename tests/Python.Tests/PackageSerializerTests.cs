@@ -28,7 +28,7 @@ namespace Python.Tests
 				FileSize = 120,
 				FileLastModifiedDateTime = new DateTime(2020, 1, 2, 3, 4, 5, DateTimeKind.Utc),
 				publicNames = new[] { "Shape" },
-				imports = new IImportDefinition[] { new ImportDefinition { source = new AliasedText("os", "o"), mergedNames = AliasArrayFactory.VsM(new IAliasedText[] { new AliasedText("path", "p") }) } },
+				imports = new IImportDefinition[] { new ImportDefinition { source = new AliasedText("os", "o"), mergedNames = AliasArrayFactory.Create(new IAliasedText[] { new AliasedText("path", "p") }) } },
 				types = TypeDefinitionCollection.FromItems(new ITypeDefinition[] { shape }),
 				variables = VariableDefinitionCollection.CreateFrom(new IVariableDefinition[] { new VariableDefinition { variableName = "default", typeDefinition = shape, typeExpressionRange = new TextRange(50, 57) } }),
 			};

@@ -156,7 +156,7 @@ namespace QuaneniaSoftware.Internal
     {
         private bool isReadOnly;
 
-        internal static IList<IAliasedText> VsM(IEnumerable<IAliasedText> items)
+        internal static IList<IAliasedText> Create(IEnumerable<IAliasedText> items)
         {
             return new ReadOnlyCollection<IAliasedText>((items ?? new IAliasedText[0]).ToArray());
         }
@@ -199,7 +199,7 @@ namespace QuaneniaSoftware.Internal
     {
         private bool isReadOnly;
 
-        internal static IEnumerable<IImportDefinition> YtA(IEnumerable<IImportDefinition> items)
+        internal static IEnumerable<IImportDefinition> Create(IEnumerable<IImportDefinition> items)
         {
             ImportCollectionFactory collection = new ImportCollectionFactory();
             if (items != null)

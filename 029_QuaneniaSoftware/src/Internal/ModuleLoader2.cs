@@ -485,13 +485,13 @@ namespace QuaneniaSoftware.Internal
 							{
 								break;
 							}
-							importDefinition.mergedNames = AliasArrayFactory.VsM(aliases);
+							importDefinition.mergedNames = AliasArrayFactory.Create(aliases);
 						}
 						else
 						{
 							// With no identifier list, the import gets a single AliasedText.Osw
 							// entry as its name list.
-							importDefinition.mergedNames = AliasArrayFactory.VsM(new IAliasedText[] { AliasedText.Osw });
+							importDefinition.mergedNames = AliasArrayFactory.Create(new IAliasedText[] { AliasedText.Osw });
 						}
 
 						imports.Add(importDefinition);
@@ -822,7 +822,7 @@ namespace QuaneniaSoftware.Internal
 			}
 			if (imports.Count > 0)
 			{
-				module.imports = ImportCollectionFactory.YtA(imports);
+				module.imports = ImportCollectionFactory.Create(imports);
 			}
 			if (types.Count > 0)
 			{
