@@ -68,7 +68,7 @@ namespace Python.Tests
 			Assert.Equal("o", imports[0].Source.Alias);
 			Assert.Null(imports[0].MergedNames);
 			Assert.Equal("alias", imports[1].MergedNames.Single().Alias);
-			Assert.Same(AliasedText.Osw, imports[2].MergedNames.Single());
+			Assert.Same(AliasedText.Wildcard, imports[2].MergedNames.Single());
 		}
 
 		[Fact]

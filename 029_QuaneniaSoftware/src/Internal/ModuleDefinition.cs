@@ -133,7 +133,7 @@ namespace QuaneniaSoftware.Internal
     internal class AliasedText : IAliasedText
     {
         /// <summary>The single merged name of an import that takes every public name (<c>from m import *</c>).</summary>
-        public static readonly AliasedText Osw = new AliasedText(StringTable.jMZ(1406), null);
+        public static readonly AliasedText Wildcard = new AliasedText(StringTable.jMZ(1406), null);
 
         public AliasedText(string text, string alias)
         {

@@ -489,9 +489,9 @@ namespace QuaneniaSoftware.Internal
 						}
 						else
 						{
-							// With no identifier list, the import gets a single AliasedText.Osw
+							// With no identifier list, the import gets a single AliasedText.Wildcard
 							// entry as its name list.
-							importDefinition.mergedNames = AliasArrayFactory.Create(new IAliasedText[] { AliasedText.Osw });
+							importDefinition.mergedNames = AliasArrayFactory.Create(new IAliasedText[] { AliasedText.Wildcard });
 						}
 
 						imports.Add(importDefinition);
