@@ -835,7 +835,7 @@ internal class PythonResolver : IResolver
 		Boolean found = false;
 		// Builtins are checked before nothing else; they are only reached after scope lookup
 		// fails, and each kind returns on its first named match.
-		foreach (NamedVariable variable in (IEnumerable<IVariableDefinition>)ModuleLoader.GetReflectionCache().EsC())
+		foreach (NamedVariable variable in (IEnumerable<IVariableDefinition>)ModuleLoader.GetReflectionCache().GetBuiltinVariables())
 		{
 			if ((name == null) || (variable.Name == name))
 			{

@@ -65,7 +65,7 @@ namespace QuaneniaSoftware.Internal
     /// </summary>
     internal class ReflectionCache
     {
-        public IVariableDefinitionCollection EsC()
+        public IVariableDefinitionCollection GetBuiltinVariables()
         {
             return VariableDefinitionCollection.empty;
         }
