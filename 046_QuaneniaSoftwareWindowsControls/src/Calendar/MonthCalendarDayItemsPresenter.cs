@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
-using QuaneniaSoftware.Internal;
 using QuaneniaSoftware.Windows.Controls.Calendar;
 using QuaneniaSoftware.Windows.Controls.Primitives;
 
@@ -17,8 +16,6 @@ namespace QuaneniaSoftware.Windows.Controls.Calendar {
 		/// Initializes the <see cref="MonthCalendarDayItemsPresenter"/> class.
 		/// </summary>
 		static MonthCalendarDayItemsPresenter() {
-			Xa.NMVukz();
-
 			// Registers this type as its own default style key, so theme styles must target
 			// MonthCalendarDayItemsPresenter and not ListBox.
 			DefaultStyleKeyProperty.OverrideMetadata(typeof(MonthCalendarDayItemsPresenter), new FrameworkPropertyMetadata(typeof(MonthCalendarDayItemsPresenter)));
@@ -42,7 +39,6 @@ namespace QuaneniaSoftware.Windows.Controls.Calendar {
 		/// Initializes a new instance of the <see cref="MonthCalendarDayItemsPresenter"/> class.
 		/// </summary>
 		public MonthCalendarDayItemsPresenter() {
-			Xa.NMVukz();
 		}
 
 		/// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
-using QuaneniaSoftware.Internal;
 using QuaneniaSoftware.Windows.Controls.Calendar;
 using QuaneniaSoftware.Windows.Controls.Primitives;
 
@@ -16,8 +15,6 @@ namespace QuaneniaSoftware.Windows.Controls.Calendar {
 		/// Initializes the <see cref="MonthCalendarDayOfWeekItemsPresenter"/> class.
 		/// </summary>
 		static MonthCalendarDayOfWeekItemsPresenter() {
-			Xa.NMVukz();
-
 			// The header row cannot take focus, so keyboard navigation passes over the weekday
 			// names.
 			UIElement.FocusableProperty.OverrideMetadata(typeof(MonthCalendarDayOfWeekItemsPresenter), new FrameworkPropertyMetadata(false));
@@ -33,7 +30,6 @@ namespace QuaneniaSoftware.Windows.Controls.Calendar {
 		/// Initializes a new instance of the <see cref="MonthCalendarDayOfWeekItemsPresenter"/> class.
 		/// </summary>
 		public MonthCalendarDayOfWeekItemsPresenter() {
-			Xa.NMVukz();
 		}
 
 		/// <summary>

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
-using QuaneniaSoftware.Internal;
 using QuaneniaSoftware.Windows.Controls.Calendar;
 using QuaneniaSoftware.Windows.Controls.Primitives;
 
@@ -15,8 +14,6 @@ namespace QuaneniaSoftware.Windows.Controls.Calendar {
 		/// Initializes the <see cref="MonthCalendarTitle"/> class.
 		/// </summary>
 		static MonthCalendarTitle() {
-			Xa.NMVukz();
-
 			// Registers this type as its own default style key, so theme styles must target
 			// MonthCalendarTitle rather than ContentControl.
 			DefaultStyleKeyProperty.OverrideMetadata(typeof(MonthCalendarTitle), new FrameworkPropertyMetadata(typeof(MonthCalendarTitle)));
@@ -27,7 +24,6 @@ namespace QuaneniaSoftware.Windows.Controls.Calendar {
 		/// Initializes a new instance of the <see cref="MonthCalendarTitle"/> class.
 		/// </summary>
 		public MonthCalendarTitle() {
-			Xa.NMVukz();
 		}
 	}
 }

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
-using QuaneniaSoftware.Internal;
 using QuaneniaSoftware.Windows.Controls.Calendar;
 using QuaneniaSoftware.Windows.Controls.Primitives;
 
@@ -16,7 +15,6 @@ namespace QuaneniaSoftware.Windows.Controls.Calendar {
 		/// Initializes the <see cref="MonthCalendarWeekNumbersPresenter"/> class.
 		/// </summary>
 		static MonthCalendarWeekNumbersPresenter() {
-			Xa.NMVukz();
 			// The week number column cannot take focus, so keyboard navigation passes over it.
 			UIElement.FocusableProperty.OverrideMetadata(typeof(MonthCalendarWeekNumbersPresenter), new FrameworkPropertyMetadata(false));
 			// Week numbers are centred within their cells by default.
@@ -30,7 +28,6 @@ namespace QuaneniaSoftware.Windows.Controls.Calendar {
 		/// Initializes a new instance of the <see cref="MonthCalendarWeekNumbersPresenter"/> class.
 		/// </summary>
 		public MonthCalendarWeekNumbersPresenter() {
-			Xa.NMVukz();
 		}
 
 		/// <summary>

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
-using QuaneniaSoftware.Internal;
 using QuaneniaSoftware.Windows.Controls.Calendar;
 
 namespace QuaneniaSoftware.Windows.Controls.Calendar {
@@ -14,8 +13,6 @@ namespace QuaneniaSoftware.Windows.Controls.Calendar {
 		/// Initializes the <see cref="NextMonthButton"/> class.
 		/// </summary>
 		static NextMonthButton() {
-			Xa.NMVukz();
-
 			// This class only sets the style key and raises RepeatButton's repeated Click while
 			// held; nothing here changes the month.
 			DefaultStyleKeyProperty.OverrideMetadata(typeof(NextMonthButton), new FrameworkPropertyMetadata(typeof(NextMonthButton)));
@@ -26,7 +23,6 @@ namespace QuaneniaSoftware.Windows.Controls.Calendar {
 		/// Initializes a new instance of the <see cref="NextMonthButton"/> class.
 		/// </summary>
 		public NextMonthButton() {
-			Xa.NMVukz();
 		}
 	}
 }

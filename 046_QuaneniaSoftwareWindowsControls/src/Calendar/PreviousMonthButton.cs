@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
-using QuaneniaSoftware.Internal;
 using QuaneniaSoftware.Windows.Controls.Calendar;
 
 namespace QuaneniaSoftware.Windows.Controls.Calendar {
@@ -14,8 +13,6 @@ namespace QuaneniaSoftware.Windows.Controls.Calendar {
 		/// Initializes the <see cref="PreviousMonthButton"/> class.
 		/// </summary>
 		static PreviousMonthButton() {
-			Xa.NMVukz();
-
 			// This class only sets the style key and raises RepeatButton's repeated Click while
 			// held; nothing here changes the month.
 			DefaultStyleKeyProperty.OverrideMetadata(typeof(PreviousMonthButton), new FrameworkPropertyMetadata(typeof(PreviousMonthButton)));
@@ -26,7 +23,6 @@ namespace QuaneniaSoftware.Windows.Controls.Calendar {
 		/// Initializes a new instance of the <see cref="PreviousMonthButton"/> class.
 		/// </summary>
 		public PreviousMonthButton() {
-			Xa.NMVukz();
 		}
 	}
 }

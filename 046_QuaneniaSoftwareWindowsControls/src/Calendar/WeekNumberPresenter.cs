@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
-using QuaneniaSoftware.Internal;
 using QuaneniaSoftware.Windows.Controls.Calendar;
 using QuaneniaSoftware.Windows.Controls.Primitives;
 
@@ -15,7 +14,6 @@ namespace QuaneniaSoftware.Windows.Controls.Calendar {
 		/// Initializes the <see cref="WeekNumberPresenter"/> class.
 		/// </summary>
 		static WeekNumberPresenter() {
-			Xa.NMVukz();
 			FrameworkElement.DefaultStyleKeyProperty.OverrideMetadata(typeof(WeekNumberPresenter), new FrameworkPropertyMetadata(typeof(WeekNumberPresenter)));
 			// Each week number cell is at least 22 device-independent units wide, about 5.8 mm at
 			// 96 DPI, even when its content is narrower.
@@ -26,7 +24,6 @@ namespace QuaneniaSoftware.Windows.Controls.Calendar {
 		/// Initializes a new instance of the <see cref="WeekNumberPresenter"/> class.
 		/// </summary>
 		public WeekNumberPresenter() {
-			Xa.NMVukz();
 		}
 	}
 }
