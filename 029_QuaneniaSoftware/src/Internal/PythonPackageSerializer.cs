@@ -456,11 +456,6 @@ namespace QuaneniaSoftware.Internal
 			return types;
 		}
 
-		private static ITypeReference DeserializeTypeReference(BinaryReader reader, SerializationContext aggregatedData)
-		{
-			return DeserializeDeferredTypeReference(reader, aggregatedData)();
-		}
-
 		private static Func<ITypeReference> DeserializeDeferredTypeReference(BinaryReader reader, SerializationContext aggregatedData)
 		{
 			int refIndex = reader.ReadInt32();
