@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Editors.Tests {
 
-	// Patterns here use literals, character classes and operators only: the named classes and escape sets of the
+	// Patterns here use literals, character classes, \s and operators only: the named classes and escape sets of the
 	// engine come from the hidden string table, which this repository has only as placeholders.
 	public class MaskEngineTests {
 
@@ -24,6 +24,7 @@ namespace Editors.Tests {
 		[InlineData("([0-9]+-?)+", "1-2", "Succeed")]
 		[InlineData("([0-9]+-?)+", "12-34-5", "Succeed")]
 		[InlineData("[a-]x", "-x", "Complete")]
+		[InlineData(@"a\s", "a\n", "Complete")]
 		public void MatchStates(string pattern, string text, string expected) {
 			Assert.Equal(expected, MatcherCache.GetMatcher(pattern).Match(text, true).ToString());
 		}

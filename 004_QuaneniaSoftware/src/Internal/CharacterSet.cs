@@ -305,13 +305,14 @@ namespace QuaneniaSoftware.Internal
         {
             get
             {
-                // The set is exactly these six characters. Line feed and carriage return are not
-                // members.
+                // The set is exactly these eight characters, line feed and carriage return included.
                 return new CharacterSet
                 {
                     '\x000C',
                     '\x0009',
                     '\x000B',
+                    '\x000A',
+                    '\x000D',
                     '\x0085',
                     ' ',
                     '\x00A0',
