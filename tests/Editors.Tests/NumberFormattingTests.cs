@@ -48,6 +48,12 @@ namespace Editors.Tests {
 		}
 
 		[Fact]
+		public void Int32NegativeScientificMaskIsBuilt() {
+			NumberFormatter.ParseFormatSpecifier("E", true, out string format, out NumericFormatKind kind);
+			Assert.StartsWith("{1}{0}6", format);
+		}
+
+		[Fact]
 		public void Int32SpinStopsOrWrapsAtBounds() {
 			Assert.Equal(10, NumberFormatter.ComputeSpinUp(8, 0, 10, 5, SpinBehavior.NoWrap));
 			Assert.Equal(10, NumberFormatter.ComputeSpinUp(10, 0, 10, 5, SpinBehavior.NoWrap));
