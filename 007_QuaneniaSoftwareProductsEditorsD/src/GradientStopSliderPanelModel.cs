@@ -11,7 +11,7 @@ namespace QuaneniaSoftware.Products.Editors.Design.Models {
 		/// <summary>
 		/// The type identifier for the <see cref="GradientStopSliderPanelModel"/>.
 		/// </summary>
-		public readonly static new Microsoft.Windows.Design.Metadata.TypeIdentifier Type = new Microsoft.Windows.Design.Metadata.TypeIdentifier("http://schemas.quaneniasoftware.com/winfx/xaml/Editors", "GradientStopSliderPanel");
+		public readonly static new Microsoft.Windows.Design.Metadata.TypeIdentifier Type = new Microsoft.Windows.Design.Metadata.TypeIdentifier("http://schemas.quaneniasoftware.com/winfx/xaml/editors", "GradientStopSliderPanel");
 
 		/// <summary>
 		/// Suppressed because an array is returned. Each read yields a fresh array that callers may

@@ -34,7 +34,7 @@ namespace QuaneniaSoftware.Products.Editors.Design.Models {
 		/// <summary>
 		/// Holds type identification data for this type.
 		/// </summary>
-		public static readonly TypeIdentifier Type = new TypeIdentifier(@"http://schemas.quaneniasoftware.com/winfx/xaml/Editors", @"RatingPanel");
+		public static readonly TypeIdentifier Type = new TypeIdentifier(@"http://schemas.quaneniasoftware.com/winfx/xaml/editors", @"RatingPanel");
 		
 		/// <summary>
 		/// Holds attribute data for this type.
